@@ -277,11 +277,11 @@ namespace ZalviTra.WinForm
             int tmpVal;
             if (sKeywordType == "string")
             {
-                tmpVal = sResultStrVal.IndexOf(Convert.ToChar(0x22));
+                tmpVal = sResultStrVal.IndexOf(System.Convert.ToChar(0x22));
             }
             else
             {
-                tmpVal = sResultStrVal.IndexOf(Convert.ToChar(0x2c));
+                tmpVal = sResultStrVal.IndexOf(System.Convert.ToChar(0x2c));
             }
             if (tmpVal > 0)
             {

@@ -1,9 +1,6 @@
+using ZalviTra.bllSkinForm;
 using ZalviTra.bllBase;
 using ZalviTra.bllConvert;
-using ZalviTra.bllConvert.Convert;
-using ZalviTra.bllConvert.FormatFunction;
-using ZalviTra.Common;
-using ZalviTra.WinForm.Log;
 using ZalviTra.WinForm.Ucontrol;
 using System;
 using System.Collections.Generic;

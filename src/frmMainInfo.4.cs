@@ -7,16 +7,12 @@ using System.Management;
 using System.Security;
 using Microsoft.Win32;
 
-using ZalviTra.repository;
 using ZalviTra.bllBase;
 using ZalviTra.bllConvert;
 using ZalviTra.bllSkinForm;
 using Fconstant = ZalviTra.bllConvert.Fconstant;
-using conv = ZalviTra.bllConvert.ConvertPDF;
 
-using Aspose.Pdf;
 
-using ZalviTra.WinForm.Dialog;
 using ZalviTra.WinForm.Ucontrol;
 
 using ZalviTra.WinForm.Properties;

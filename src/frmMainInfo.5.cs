@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using ZalviTra.bllBase;
 using ZalviTra.bllSkinForm;
 using ZalviTra.bllConvert;
-using Convert = ZalviTra.bllConvert.Convert;
 using System.Net;
 using ZalviTra.WinForm.Ucontrol;
 

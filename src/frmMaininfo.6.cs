@@ -13,7 +13,6 @@ using ZalviTra.bllConvert;
 using ZalviTra.bllSkinForm;
 using ZalviTra.bllBase;
 using ZalviTra.WinForm.Ucontrol;
-using ZalviTra.Resource;
 using System.Threading;
 using System.Management;
 namespace ZalviTra.WinForm

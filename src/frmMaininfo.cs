@@ -11,7 +11,6 @@ using System.Threading;
 using System.Timers;
 using System.Reflection;
 
-using UtilsClass;
 using ZalviTra.bllSkinForm;
 using ZalviTra.WinForm.Ucontrol;
 using ZalviTra.WinForm.Properties;

@@ -87,7 +87,7 @@ namespace ZalviTra.WinForm
             txtMachineCode.Text = Program.httpMachineCode;
             txtMachineCode.ReadOnly = true;
             txtMachineCode.BackColor = Color.White;
-            txtRegCode.PasswordChar = Convert.ToChar(0);
+            txtRegCode.PasswordChar = System.Convert.ToChar(0);
         }
         //获取注册码并进行验证//
         private void registerCodeEnter()
