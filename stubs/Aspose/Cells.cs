@@ -208,6 +208,7 @@ namespace Aspose.Cells
             for (int r = to.LastRowNum; r >= 0; r--) { var row = to.GetRow(r); if (row != null) to.RemoveRow(row); }
             bool same = from.Workbook.GetType() == to.Workbook.GetType();
             var styles = new Dictionary<short, ICellStyle>();
+            var eval = from.Workbook.GetCreationHelper().CreateFormulaEvaluator();
             int cols = 0;
             for (int r = 0; r <= from.LastRowNum; r++)
             {
@@ -219,17 +220,29 @@ namespace Aspose.Cells
                 foreach (var c in src.Cells)
                 {
                     var d = dst.CreateCell(c.ColumnIndex);
-                    var type = c.CellType == CellType.Formula ? c.CachedFormulaResultType : c.CellType;
-                    if (type == CellType.Numeric) d.SetCellValue(c.NumericCellValue);
-                    else if (type == CellType.String) d.SetCellValue(c.StringCellValue);
-                    else if (type == CellType.Boolean) d.SetCellValue(c.BooleanCellValue);
+                    CellValue v = null;
+                    try { v = eval.Evaluate(c); } catch { }
+                    if (v?.CellType == CellType.Numeric) d.SetCellValue(v.NumberValue);
+                    else if (v?.CellType == CellType.String) d.SetCellValue(v.StringValue);
+                    else if (v?.CellType == CellType.Boolean) d.SetCellValue(v.BooleanValue);
                     if (!styles.TryGetValue(c.CellStyle.Index, out var st))
                     {
                         st = to.Workbook.CreateCellStyle();
                         try
                         {
                             if (same) st.CloneStyleFrom(c.CellStyle);
-                            else st.DataFormat = to.Workbook.CreateDataFormat().GetFormat(c.CellStyle.GetDataFormatString());
+                            else
+                            {
+                                var sf = from.Workbook.GetFontAt(c.CellStyle.FontIndex);
+                                var df = to.Workbook.CreateFont();
+                                df.IsBold = sf.IsBold;
+                                df.IsItalic = sf.IsItalic;
+                                df.FontHeightInPoints = sf.FontHeightInPoints;
+                                st.SetFont(df);
+                                st.Alignment = c.CellStyle.Alignment;
+                                st.WrapText = c.CellStyle.WrapText;
+                                st.DataFormat = to.Workbook.CreateDataFormat().GetFormat(c.CellStyle.GetDataFormatString());
+                            }
                         }
                         catch { }
                         styles[c.CellStyle.Index] = st;

@@ -178,7 +178,7 @@ namespace Aspose.Slides
         {
             var src = ((Slide)sourceSlide).Part;
             var sp = NewSlide();
-            using (var s = src.GetStream()) sp.FeedData(s);
+            sp.Slide = (P.Slide)src.Slide.CloneNode(true);
             foreach (var r in src.Parts)
             {
                 if (r.OpenXmlPart is SlideLayoutPart lp)

@@ -72,6 +72,7 @@ namespace Aspose
                 var pg = doc.AddPage();
                 pg.Width = XUnit.FromPoint(p.Width);
                 pg.Height = XUnit.FromPoint(p.Height);
+                if (p.Items.Count == 0) continue;
                 using (var g = XGraphics.FromPdfPage(pg))
                     foreach (var it in p.Items)
                     {
@@ -113,7 +114,7 @@ namespace Aspose
             using (var pen = new Pen(Color.Gray, 0.5f))
             {
                 g.Clear(Color.White);
-                g.PageUnit = GraphicsUnit.Point;
+                g.ScaleTransform(dpi / 72f, dpi / 72f);
                 foreach (var it in Items)
                 {
                     if (it.Img != null)
@@ -123,7 +124,7 @@ namespace Aspose
                     }
                     else if (it.Text != null)
                     {
-                        using (var f = new Font(Fonts.FamilyFor(it.Text), (float)it.Size, it.Bold ? FontStyle.Bold : FontStyle.Regular, GraphicsUnit.Point))
+                        using (var f = new Font(Fonts.FamilyFor(it.Text), (float)it.Size, it.Bold ? FontStyle.Bold : FontStyle.Regular, GraphicsUnit.Pixel))
                             g.DrawString(it.Text, f, Brushes.Black, (float)it.X, (float)it.Y);
                     }
                     else g.DrawRectangle(pen, (float)it.X, (float)it.Y, (float)it.W, (float)it.H);
