@@ -104,6 +104,16 @@ namespace Aspose.Words
                 body.Append(c);
             }
             if (sect != null) body.Append(sect);
+            uint n = 0;
+            foreach (var d in body.Descendants<DocumentFormat.OpenXml.Drawing.Wordprocessing.DocProperties>()) d.Id = ++n;
+        }
+
+        // Paragraphs and tables, also those inside content controls.
+        static IEnumerable<OpenXmlElement> Blocks(OpenXmlElement parent)
+        {
+            foreach (var e in parent.ChildElements)
+                if (e is W.Paragraph || e is W.Table) yield return e;
+                else foreach (var b in Blocks(e)) yield return b;
         }
 
         // Parts an appended block points to (pictures, links) are copied and the ids renamed.
@@ -156,7 +166,7 @@ namespace Aspose.Words
         string PlainText()
         {
             var sb = new StringBuilder();
-            foreach (var e in Body.ChildElements)
+            foreach (var e in Blocks(Body))
             {
                 if (e is W.Paragraph p) sb.Append(ParaText(p).Replace("\f", "")).Append("\r\n");
                 else if (e is W.Table t)
@@ -211,7 +221,7 @@ namespace Aspose.Words
                 }
                 y += sz * 0.4;
             };
-            foreach (var e in Body.ChildElements)
+            foreach (var e in Blocks(Body))
             {
                 if (e is W.Paragraph p)
                 {
