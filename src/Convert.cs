@@ -905,7 +905,7 @@ namespace ZalviTra.WinForm
 
                 // Uses the reserved merge points. With 3 chunks and 4 points, chunk 3 adds 3·4/3 =
                 // 4.
-                UpdateProcess(frmmainInfo, lv, lst * pdfdevEndRate / count + startBar + pdfdevEndRate);
+                UpdateProcess(frmmainInfo, lv, lst * pdfdevEndRate / count + startBar + intrateBar);
 
             }
 
@@ -1167,9 +1167,7 @@ namespace ZalviTra.WinForm
             {
                 DocResult2.Save(outPath);
             }
-            // This variant always ends at 100, which finalises the item even inside a multi-group
-            // run.
-            UpdateProcess(frmmainInfo, lv, 100);
+            UpdateProcess(frmmainInfo, lv, endBar);
 
             Fconstant.memoryDispose(this);
         }
@@ -1331,7 +1329,7 @@ namespace ZalviTra.WinForm
                     else
                     {
                         pdfDoc.Save(outPath, xlsOptions);
-                        UpdateProcess(mainInfo, lv, 100);
+                        UpdateProcess(mainInfo, lv, endBar);
                     }
 
                 }
@@ -1404,7 +1402,7 @@ namespace ZalviTra.WinForm
                     // later pages keep their indexes.
                     if (book.Worksheets.Count < i + 1)
                     {
-                        book.Worksheets.Add((i + 1).ToString());
+                        book.Worksheets.Add(pageLst[i].ToString());
                     }
                 }
                 pp.FreeMemory();
@@ -1705,13 +1703,10 @@ namespace ZalviTra.WinForm
                         // through 50-page temporary files.
                         if (pdfDoc.Pages.Count > 10)
                         {
-                            if (PageRange == null || PageRange.Count < 1)
+                            PageRange = new List<int>();
+                            for (int i = 1; i <= pdfDoc.Pages.Count; i++)
                             {
-                                PageRange = new List<int>();
-                                for (int i = 1; i <= pdfDoc.Pages.Count; i++)
-                                {
-                                    PageRange.Add(i);
-                                }
+                                PageRange.Add(i);
                             }
                             if (PageRange.Count > 80)
                             {
@@ -1729,7 +1724,7 @@ namespace ZalviTra.WinForm
                                 isFilePath = false;
                                 Aspose.Pdf.PptxSaveOptions options1 = new Aspose.Pdf.PptxSaveOptions();
                                 pdfDoc.Save(outPath, options1);
-                                UpdateProcess(mainInfo, lv, 100);
+                                UpdateProcess(mainInfo, lv, endBar);
                             }
                             catch
                             {
@@ -1989,7 +1984,7 @@ namespace ZalviTra.WinForm
                 if (lst == 1)
                 {
 
-                    pptDoc3 = pptDoc2;
+                    pptDoc3.Dispose(); pptDoc3 = pptDoc2;
                 }
                 else
                 {
@@ -2001,12 +1996,12 @@ namespace ZalviTra.WinForm
                 }
                 f2.Close();
                 f2.Dispose();
-                pptDoc2.Dispose();
+                if (lst > 1) pptDoc2.Dispose();
                 if (File.Exists(TempResults))
                     File.Delete(TempResults);
                 // For example, 3 chunks with 4 reserved points: chunk 2 reports 2·4/3 + startBar +
-                // 4.
-                UpdateProcess(mainInfo, lv, lst * pdfPageEndRate / count + startBar + pdfPageEndRate);
+                // intrateBar.
+                UpdateProcess(mainInfo, lv, lst * pdfPageEndRate / count + startBar + intrateBar);
                 Fconstant.memoryDispose(this);
             }
 
@@ -2026,10 +2021,6 @@ namespace ZalviTra.WinForm
         /// <param name="startRate"></param>
         private void FileToImgPPT(frmMainInfo mainInfo, ListViewItem lv, Aspose.Pdf.Document pdfDoc, string filePath, string SaveFilePath, int docPcount,int startRate=0)
         {
-            FileStream f = new FileStream(filePath, FileMode.Open, FileAccess.Read);
-
-            pdfDoc = new Aspose.Pdf.Document(f);
-
             Aspose.Slides.Presentation pptresults = new Aspose.Slides.Presentation();
             foreach (Aspose.Slides.MasterSlide m in pptresults.Masters)
             {
@@ -2075,9 +2066,6 @@ namespace ZalviTra.WinForm
                         (float)pdfDoc.Pages[p].Rect.Width, (float)pdfDoc.Pages[p].Rect.Height, newImage);
                     pictureFrame.LineFormat.FillFormat.FillType = Aspose.Slides.FillType.Picture;
 
-                    // The filled slide is cloned, so each page yields two slides. The default
-                    // first slide is removed before saving.
-                    pptresults.Slides.AddClone(slideTemp);
                 }
                 catch
                 {
@@ -2390,7 +2378,7 @@ namespace ZalviTra.WinForm
                         }
                         if (j != i)
                         {
-                            UpdateProcess(mainInfo, lv, i * (temUpbar - endBar - 1) / PageCount + endBar);
+                            UpdateProcess(mainInfo, lv, i * (temUpbar - startBar - 1) / PageCount + startBar);
                             System.Threading.Thread.Sleep(30);
                         }
                     }
@@ -3120,7 +3108,7 @@ namespace ZalviTra.WinForm
             {
                 Aspose.Pdf.Document pdfDoc = DocToPDF(dlg, lv, strPages, startBar,midRate);
                 UpdateProcess(mainInfo, lv, midRate);
-                PDFCIMG(mainInfo, lv, pdfDoc, outPath, strPages, pdfDoc.Pages.Count, midRate, 100);
+                PDFCIMG(mainInfo, lv, pdfDoc, outPath, "", pdfDoc.Pages.Count, midRate, endBar);
             }
             else if (fileType == ".ppt" || fileType == ".pptx")
             {
@@ -3128,7 +3116,7 @@ namespace ZalviTra.WinForm
                 UpdateProcess(mainInfo, lv, midRate);
 
 
-                PDFCIMG(mainInfo, lv, pdfDoc, outPath, strPages, pdfDoc.Pages.Count, midRate, endBar);
+                PDFCIMG(mainInfo, lv, pdfDoc, outPath, "", pdfDoc.Pages.Count, midRate, endBar);
             }
             else if (fileType == ".xls" || fileType == ".xlsx")
             {
@@ -4056,9 +4044,6 @@ namespace ZalviTra.WinForm
 
                         if (targetFormat == Fconstant.FORMAT.PPTToPDF)
                         {
-                            // The source deck is released before saving, so later groups of the
-                            // same file cannot use it in this mode.
-                            ppt_doc.Dispose();
                             pdfResult.Save(outPath);
                             Aspose.Pdf.TextStamp txt = (ZalviTra.bllConvert.Fconstant.g_WaterSettings.int_mode == 1 && ZalviTra.bllConvert.Fconstant.g_WaterSettings.textStamp.Length > 0)
                                                   ? new Aspose.Pdf.TextStamp(ZalviTra.bllConvert.Fconstant.g_WaterSettings.textStamp) : null;
@@ -4176,6 +4161,7 @@ namespace ZalviTra.WinForm
                                 string strErrorMsg = GetINI.Language_Load(strLan, "Convert.cs", "MSG_01");
                                 string strBody = GetINI.Language_Load(strLan, "Convert.cs", "MSG_05");
                                 MessageBox.Show(strBody, strErrorMsg, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                continue;
                             }
                         }
 

@@ -839,14 +839,14 @@ namespace ZalviTra.WinForm
                         {
                             diclst.Remove(info.FileFullPath);
                         }
-                        // Queue<T> has no Remove, so the queue is rebuilt without this item,
-                        // keeping the order of the rest.
-                        if (fileQueue.Contains(lviewFile.Items[index]))
-                        {
-                            List<ListViewItem> list = new List<ListViewItem>(fileQueue.ToArray());
-                            list.Remove(lviewFile.Items[index]);
-                            fileQueue = new Queue<ListViewItem>(list);
-                        }
+                    }
+                    // Queue<T> has no Remove, so the queue is rebuilt without this item,
+                    // keeping the order of the rest.
+                    if (fileQueue.Contains(lviewFile.Items[index]))
+                    {
+                        List<ListViewItem> list = new List<ListViewItem>(fileQueue.ToArray());
+                        list.Remove(lviewFile.Items[index]);
+                        fileQueue = new Queue<ListViewItem>(list);
                     }
                     lviewFile.RemoveFile(index);
                     int cpuNum = cpuNumber;

@@ -491,6 +491,7 @@ namespace ZalviTra.WinForm
                 while (true)
                 {
                     if (isClose) { break; }
+                    lvc = null;
                     lock (fileQueue)
                     {
                         if (fileQueue != null && fileQueue.Count > 0)
@@ -517,6 +518,7 @@ namespace ZalviTra.WinForm
                                 MessageBox.Show(Str);
                                 item.Status = StatusType.Done;
                                 item.PersentValue = 100;
+                                diclst.Remove(fileName);
                                 lviewFile.RemoveFile(lvc.Index);
 
                                 if (FuncName != "lblPSmerge")

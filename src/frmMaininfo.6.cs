@@ -495,14 +495,14 @@ namespace ZalviTra.WinForm
                     {
                         string msgtips = GetINI.Language_Load(iniLanguage, this.Name, "MSG_01");
                         string msg = string.Empty;
-                        if (isFileNameTrue && oFileDialog.FileNames.Length == 1)
+                        if (isFileNameTrue && info.Length == 1)
                         {
                             isFileNameTrue = false;
                             msg = GetINI.Language_Load(iniLanguage, this.Name, "MSG_02");
                             msg = GetINI.strReplace(msg, "$S", new string[] { Path.GetFileName(filename) });
                             MessageBox.Show(msg, "Tips", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         }
-                        else if (isFileNameTrue && oFileDialog.FileNames.Length != 1) //拖拽多文件，并且有已经存在的，只提示有已经存在的
+                        else if (isFileNameTrue && info.Length != 1) //拖拽多文件，并且有已经存在的，只提示有已经存在的
                         {
                             isFileNameTrue = false;
                             msg = GetINI.Language_Load(iniLanguage, this.Name, "MSG_03");
@@ -523,9 +523,7 @@ namespace ZalviTra.WinForm
                         lviewFile.AddFile(_iformation);
                         diclst.Add(filename, false);
                         backGroundShowHide();
-                        // The buttons are re-enabled for each file added from the folder, even if
-                        // the list already held unfinished items.
-                        SetThreeButtonValidate(true);
+                        SetThreeButtonValidate(lviewFile.IsAllFinished);
                     }
                 }
             }

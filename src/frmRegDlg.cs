@@ -128,11 +128,11 @@ namespace ZalviTra.WinForm
 
                 try
                 {
-                    Process.Start(" http://pdf.vendor.example/smallpdf6/pdf2word/buy/" + Program.httpVersionCurrent + "/" + Program.setupName + "/" + Program.httpMachineCode);
+                    Process.Start("http://pdf.vendor.example/smallpdf6/pdf2word/buy/" + Program.httpVersionCurrent + "/" + Program.setupName + "/" + Program.httpMachineCode);
                 }
                 catch
                 {
-                    Process.Start("iexplore.exe", " http://pdf.vendor.example/smallpdf6/pdf2word/buy/" + Program.httpVersionCurrent + "/" + Program.setupName + "/" + Program.httpMachineCode);
+                    Process.Start("iexplore.exe", "http://pdf.vendor.example/smallpdf6/pdf2word/buy/" + Program.httpVersionCurrent + "/" + Program.setupName + "/" + Program.httpMachineCode);
                 }
             }
         }
