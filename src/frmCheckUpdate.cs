@@ -166,7 +166,7 @@ namespace ZalviTra.WinForm
             aleadyNew = true;
 
             //线程跑下面的
-            if (Program.httpVersionNew.Trim() == "")
+            if (Program.httpVersionNew.Trim() == "" || urlDownload == null)
             {
                 //尝试从服务器获取新版信息
                 //先尝试连接服务器

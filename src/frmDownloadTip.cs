@@ -119,7 +119,7 @@ namespace ZalviTra.WinForm
                 int seed = 10;
                 var r1 = new Random(seed);
                 long tick = DateTime.Now.Ticks;
-                var ran = new Random((int)(tick & 0xffffffffL) | (int)(tick >> 32)); int temp = r1.Next();
+                var ran = new Random((int)(tick & 0xffffffffL) | (int)(tick >> 32)); int temp = ran.Next();
                 filename = Application.StartupPath + "\\Update\\" + softName + temp.ToString() + ".exe";
             }
             else
