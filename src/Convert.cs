@@ -640,6 +640,7 @@ namespace ZalviTra.WinForm
                     {
                         intFnum = 5;
                     }
+                    PageRange = Fpagenum.GetPage(strPages, intFnum, strappTips);
 
                     if (PageRange == null || PageRange.Count < 1)
                     {
@@ -1302,7 +1303,7 @@ namespace ZalviTra.WinForm
                     MinimizeTheNumberOfWorksheets = false
                 };               
 
-                List<int> PageRange = Fpagenum.GetPage(strPages, pdfDoc.Pages.Count, strappTips);
+                List<int> PageRange = Fpagenum.GetPage(strPages, intFnum, strappTips);
                 //转换全部页数
                 if (!(PageRange != null && PageRange.Count >= 1 || !new reg().Is_Reg()) || intRate > 0)
                 {
