@@ -2830,9 +2830,7 @@ namespace ZalviTra.WinForm
                 else
                 {
 
-                    // The range is resolved against the full slide count, before the trial cap is
-                    // applied.
-                    List<int> intPages = Fpagenum.GetPage(strPages, intcount, strappTips);
+                    List<int> intPages = Fpagenum.GetPage(strPages, !boolReg && intcount >= intFnum ? intFnum : intcount, strappTips);
                     Aspose.Pdf.Text.TextAbsorber absorber = new Aspose.Pdf.Text.TextAbsorber();
 
                     if (!boolReg && intcount >= intFnum)
@@ -2895,7 +2893,7 @@ namespace ZalviTra.WinForm
                 else
                 {
 
-                    List<int> intPages = Fpagenum.GetPage(strPages, intcount, strappTips);
+                    List<int> intPages = Fpagenum.GetPage(strPages, !boolReg && intcount >= intFnum ? intFnum : intcount, strappTips);
                     Aspose.Pdf.Text.TextAbsorber absorber = new Aspose.Pdf.Text.TextAbsorber();
 
                     if (!boolReg && intcount >= intFnum)
@@ -4651,7 +4649,7 @@ namespace ZalviTra.WinForm
                     lv.SubItems[2].Text = docPcount.ToString();
                 }
 
-                List<int> PageRange = Fpagenum.GetPage(((ItemInfomation)lv.Tag).pageRangeSave, pdfDoc.Pages.Count, strappTips);
+                List<int> PageRange = Fpagenum.GetPage(((ItemInfomation)lv.Tag).pageRangeSave, new reg().Is_Reg() ? docPcount : Math.Min(5, docPcount), strappTips);
 
                 if (PageRange == null || PageRange.Count < 1)
                 {
