@@ -2224,8 +2224,8 @@ namespace ZalviTra.WinForm
                 // those pages are then deleted.
                 if (strPages != string.Empty && !strPages.Contains(strAll) && twageRate == 0)
                 {
-                    string filePageNum = Fpagenum.numberDeduction(strPages, strappTips, docPcount);
-                    List<int> PageRange = Fpagenum.GetPage(Fpagenum.strMergeNum(filePageNum, true), docPcount, strappTips);
+                    string filePageNum = Fpagenum.numberDeduction(strPages, strappTips, pdfDoc.Pages.Count);
+                    List<int> PageRange = Fpagenum.GetPage(Fpagenum.strMergeNum(filePageNum, true), pdfDoc.Pages.Count, strappTips);
                     if (PageRange != null && PageRange.Count > 0)
                     {
                         pdfDoc.Pages.Delete(PageRange.ToArray());
