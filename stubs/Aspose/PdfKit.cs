@@ -1,0 +1,176 @@
+// Stand-in part for the PDF library the program calls: the text absorber (Aspose.Pdf.Text) and the
+// shared helpers of the PDF stand-in: text lines of a page in reading order (PdfPig), page images
+// drawn with System.Drawing (text at its positions plus the page's images; no renderer), image
+// decoding and JPEG recompression.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using Pig = UglyToad.PdfPig;
+using Sharp = PdfSharp.Pdf;
+
+namespace Aspose.Pdf.Text
+{
+    /// <summary>Takes the text of the page or pages that accept it.</summary>
+    public class TextAbsorber
+    {
+        public string Text { get; internal set; } = "";
+    }
+}
+
+namespace Aspose.Pdf
+{
+    /// <summary>One text line of a page: its cells (runs of words split by wide gaps) and place.</summary>
+    internal class PdfLine
+    {
+        public double Left, Top, Bottom, Size;
+        public readonly List<Pig.Content.Word> Words = new List<Pig.Content.Word>();
+        public readonly List<string> Cells = new List<string>();
+        public string Text => string.Join("\t", Cells);
+    }
+
+    internal static class PdfKit
+    {
+        /// <summary>The text lines of a page from top to bottom, each read left to right.</summary>
+        internal static List<PdfLine> Lines(Pig.Content.Page page)
+        {
+            var lines = new List<PdfLine>();
+            foreach (var w in page.GetWords().Where(w => !string.IsNullOrWhiteSpace(w.Text)).OrderByDescending(w => w.BoundingBox.Top))
+            {
+                var b = w.BoundingBox;
+                double mid = (b.Top + b.Bottom) / 2;
+                var l = lines.FirstOrDefault(x => mid <= x.Top && mid >= x.Bottom);
+                if (l == null) lines.Add(l = new PdfLine { Top = b.Top, Bottom = b.Bottom });
+                l.Words.Add(w);
+            }
+            foreach (var l in lines)
+            {
+                var ws = l.Words.OrderBy(w => w.BoundingBox.Left).ToList();
+                l.Left = ws[0].BoundingBox.Left;
+                l.Size = ws.SelectMany(w => w.Letters).Select(c => c.PointSize).DefaultIfEmpty(10).Max();
+                string cell = null;
+                Pig.Content.Word prev = null;
+                foreach (var w in ws)
+                {
+                    if (prev != null)
+                    {
+                        double gap = w.BoundingBox.Left - prev.BoundingBox.Right;
+                        double ch = Math.Max(1, prev.BoundingBox.Width / Math.Max(1, prev.Text.Length));
+                        if (gap > 3 * ch) { l.Cells.Add(cell); cell = null; }
+                    }
+                    cell = cell == null ? w.Text : cell + (w.BoundingBox.Left - prev.BoundingBox.Right > 0.1 * l.Size ? " " : "") + w.Text;
+                    prev = w;
+                }
+                l.Cells.Add(cell);
+            }
+            return lines;
+        }
+
+        internal static string PageText(Pig.Content.Page page) => string.Join("\r\n", Lines(page).Select(l => l.Text));
+
+        /// <summary>Decodes an embedded image, or null when neither PdfPig nor System.Drawing can.</summary>
+        internal static Bitmap Decode(Pig.Content.IPdfImage image)
+        {
+            byte[] data;
+            if (!image.TryGetPng(out data)) data = image.RawMemory.ToArray();
+            try
+            {
+                using (var b = new Bitmap(new MemoryStream(data))) return new Bitmap(b);
+            }
+            catch (ArgumentException) { return null; }
+        }
+
+        /// <summary>A PDFsharp image from file bytes; anything but JPEG goes through PNG, since
+        /// PDFsharp refuses GIF and 16-bit PNG.</summary>
+        internal static PdfSharp.Drawing.XImage LoadXImage(byte[] data)
+        {
+            if (data.Length > 2 && data[0] == 0xFF && data[1] == 0xD8)
+                return PdfSharp.Drawing.XImage.FromStream(new MemoryStream(data));
+            var png = new MemoryStream();
+            using (var b = new Bitmap(new MemoryStream(data))) b.Save(png, ImageFormat.Png);
+            png.Position = 0;
+            return PdfSharp.Drawing.XImage.FromStream(png);
+        }
+
+        /// <summary>Re-encodes RGB and gray JPEG images at the given quality where that is smaller.</summary>
+        internal static void RecompressImages(Sharp.PdfDocument doc, int quality)
+        {
+            var codec = ImageCodecInfo.GetImageEncoders().First(c => c.FormatID == ImageFormat.Jpeg.Guid);
+            var ps = new EncoderParameters(1);
+            ps.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)quality);
+            foreach (var d in doc.Internals.GetAllObjects().OfType<Sharp.PdfDictionary>())
+            {
+                if (d.Stream == null || d.Elements.GetName("/Subtype") != "/Image" || d.Elements.GetName("/Filter") != "/DCTDecode") continue;
+                string cs = d.Elements.GetName("/ColorSpace");
+                if (cs != "/DeviceRGB" && cs != "/DeviceGray") continue;
+                try
+                {
+                    var ms = new MemoryStream();
+                    using (var b = new Bitmap(new MemoryStream(d.Stream.Value))) b.Save(ms, codec, ps);
+                    if (ms.Length >= d.Stream.Value.Length) continue;
+                    d.Stream.Value = ms.ToArray();
+                    d.Elements.SetName("/ColorSpace", "/DeviceRGB");
+                    d.Elements.SetInteger("/BitsPerComponent", 8);
+                    d.Elements.Remove("/Decode");
+                }
+                catch (ArgumentException) { }
+            }
+        }
+
+        static readonly object drawLock = new object();
+
+        /// <summary>Draws a page on a white bitmap at the given resolution: its images where they
+        /// lie and, if asked, each letter at its baseline.</summary>
+        internal static Bitmap Render(Pig.Content.Page page, double dpi, bool withText)
+        {
+            double k = dpi / 72.0;
+            var box = page.MediaBox.Bounds;
+            int W = Math.Max(1, (int)Math.Round(box.Width * k)), H = Math.Max(1, (int)Math.Round(box.Height * k));
+            var bmp = new Bitmap(W, H, PixelFormat.Format24bppRgb);
+            bmp.SetResolution((float)dpi, (float)dpi);
+            lock (drawLock)
+            using (var g = Graphics.FromImage(bmp))
+            {
+                g.Clear(Color.White);
+                g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+                foreach (var img in page.GetImages())
+                {
+                    using (var b = Decode(img))
+                    {
+                        if (b == null) continue;
+                        var r = img.Bounds;
+                        g.DrawImage(b, (float)((r.Left - box.Left) * k), (float)((box.Top - r.Top) * k), (float)(r.Width * k), (float)(r.Height * k));
+                    }
+                }
+                if (!withText) return bmp;
+                g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+                var fonts = new Dictionary<string, Font>();
+                var brushes = new Dictionary<int, Brush>();
+                foreach (var c in page.Letters)
+                {
+                    if (string.IsNullOrWhiteSpace(c.Value)) continue;
+                    float size = (float)Math.Max(1, (c.PointSize > 0 ? c.PointSize : c.FontSize) * k);
+                    string fam = Fonts.FamilyFor(c.Value);
+                    string key = fam + size.ToString("0.0");
+                    if (!fonts.TryGetValue(key, out var f)) fonts[key] = f = new Font(fam, size, FontStyle.Regular, GraphicsUnit.Pixel);
+                    int argb = Argb(c.Color);
+                    if (!brushes.TryGetValue(argb, out var br)) brushes[argb] = br = new SolidBrush(Color.FromArgb(argb));
+                    float ascent = size * f.FontFamily.GetCellAscent(FontStyle.Regular) / f.FontFamily.GetEmHeight(FontStyle.Regular);
+                    g.DrawString(c.Value, f, br, (float)((c.StartBaseLine.X - box.Left) * k), (float)((box.Top - c.StartBaseLine.Y) * k) - ascent, StringFormat.GenericTypographic);
+                }
+                foreach (var f in fonts.Values) f.Dispose();
+                foreach (var b in brushes.Values) b.Dispose();
+            }
+            return bmp;
+        }
+
+        static int Argb(Pig.Graphics.Colors.IColor color)
+        {
+            if (color == null) return Color.Black.ToArgb();
+            var (r, g, b) = color.ToRGBValues();
+            return Color.FromArgb((int)(r * 255), (int)(g * 255), (int)(b * 255)).ToArgb();
+        }
+    }
+}
