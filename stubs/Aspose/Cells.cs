@@ -140,7 +140,8 @@ namespace Aspose.Cells
             var heights = new List<double>();
             foreach (var r in rows)
             {
-                double rh = sheet.GetRow(heights.Count)?.HeightInPoints ?? sheet.DefaultRowHeightInPoints;
+                double rh = sheet.GetRow(heights.Count)?.HeightInPoints ?? 0;
+                if (rh <= 0) rh = sheet.DefaultRowHeightInPoints > 0 ? sheet.DefaultRowHeightInPoints : 15;
                 if (h + rh > max - 2 * m) break;
                 heights.Add(rh);
                 h += rh;
@@ -215,7 +216,7 @@ namespace Aspose.Cells
                 var src = from.GetRow(r);
                 if (src == null) continue;
                 var dst = to.CreateRow(r);
-                dst.Height = src.Height;
+                if (src.Height > 0) dst.Height = src.Height;
                 cols = Math.Max(cols, (int)src.LastCellNum);
                 foreach (var c in src.Cells)
                 {
