@@ -288,16 +288,29 @@ namespace Aspose.Slides
             PlainPage.ToPdf(slides.Select(n => SlidePage(((Slide)all[n - 1]).Part, w, h)).ToList(), stream);
         }
 
-        /// <summary>A slide's pictures and shape text at their frames (a placeholder without its own
-        /// frame takes the layout's or master's one of the same kind).</summary>
+        /// <summary>A slide's pictures and shape text at their frames, over the master's and layout's
+        /// own shapes (a placeholder without its own frame takes the layout's or master's one).</summary>
         static PlainPage SlidePage(SlidePart part, double w, double h)
         {
             var page = new PlainPage(w, h);
-            double next = h * 0.1;
-            foreach (var e in part.Slide.CommonSlideData.ShapeTree.Descendants().Where(x => x is P.Shape || x is P.Picture || x is P.GraphicFrame))
+            var layout = part.SlideLayoutPart;
+            var master = layout?.SlideMasterPart;
+            if (master != null && part.Slide.ShowMasterShapes?.Value != false && layout.SlideLayout.ShowMasterShapes?.Value != false)
+                Draw(page, master, master.SlideMaster.CommonSlideData.ShapeTree, null);
+            if (layout != null && part.Slide.ShowMasterShapes?.Value != false) Draw(page, layout, layout.SlideLayout.CommonSlideData.ShapeTree, null);
+            Draw(page, part, part.Slide.CommonSlideData.ShapeTree, part);
+            return page;
+        }
+
+        // Draws the shapes of one tree; for a master or layout (slide null) placeholders are left out.
+        static void Draw(PlainPage page, OpenXmlPart part, P.ShapeTree tree, SlidePart slide)
+        {
+            double w = page.Width, h = page.Height, next = h * 0.1;
+            foreach (var e in tree.Descendants().Where(x => x is P.Shape || x is P.Picture || x is P.GraphicFrame))
             {
                 var ph = e.Descendants<P.PlaceholderShape>().FirstOrDefault();
-                var off = Frame(e) ?? Inherited(part, ph);
+                if (slide == null && ph != null) continue;
+                var off = Frame(e) ?? (slide == null ? null : Inherited(slide, ph));
                 double x = off?.Item1 ?? w * 0.05, y = off?.Item2 ?? next, fw = off?.Item3 ?? w * 0.9, fh = off?.Item4 ?? h * 0.1;
                 if (e is P.Picture pic)
                 {
@@ -323,7 +336,6 @@ namespace Aspose.Slides
                 }
                 next = Math.Max(next, Math.Max(ty, y + fh));
             }
-            return page;
         }
 
         // The frame (x, y, width, height in points) an element sets itself.

@@ -190,6 +190,21 @@ namespace Aspose.Words
             return sb.ToString();
         }
 
+        // Run properties of a paragraph style and the styles it is based on, then the defaults.
+        IEnumerable<OpenXmlElement> StyleRuns(string styleId)
+        {
+            var styles = Main.StyleDefinitionsPart?.Styles;
+            if (styles == null) yield break;
+            for (int depth = 0; styleId != null && depth < 10; depth++)
+            {
+                var st = styles.Elements<W.Style>().FirstOrDefault(x => x.StyleId?.Value == styleId);
+                if (st == null) break;
+                yield return st.StyleRunProperties;
+                styleId = st.BasedOn?.Val?.Value;
+            }
+            yield return styles.DocDefaults?.RunPropertiesDefault?.RunPropertiesBaseStyle;
+        }
+
         /// <summary>Lays the text and inline pictures out on pages of the last section's size.</summary>
         List<PlainPage> Layout()
         {
@@ -227,8 +242,10 @@ namespace Aspose.Words
                 {
                     if (p.ParagraphProperties?.PageBreakBefore != null && y > top) newPage();
                     var rp = p.Descendants<W.RunProperties>().FirstOrDefault();
-                    double sz = double.TryParse(rp?.FontSize?.Val?.Value, out double hp) ? hp / 2 : 10.5;
-                    put(ParaText(p), sz, rp?.Bold != null);
+                    var styled = StyleRuns(p.ParagraphProperties?.ParagraphStyleId?.Val?.Value).Prepend(rp).Where(r => r != null).ToList();
+                    var fs = styled.Select(r => r.GetFirstChild<W.FontSize>()?.Val?.Value).FirstOrDefault(v => v != null);
+                    double sz = double.TryParse(fs, out double hp) ? hp / 2 : 10.5;
+                    put(ParaText(p), sz, styled.Any(r => r.GetFirstChild<W.Bold>() != null));
                     foreach (var blip in p.Descendants<DocumentFormat.OpenXml.Drawing.Blip>())
                     {
                         var ext = blip.Ancestors<W.Drawing>().FirstOrDefault()?.Descendants<DocumentFormat.OpenXml.Drawing.Wordprocessing.Extent>().FirstOrDefault();
