@@ -258,7 +258,8 @@ namespace Aspose.Slides
             data.Write(bytes, 0, bytes.Length);
             data.Position = 0;
             Doc = PresentationDocument.Open(data, true);
-            if (Doc.PresentationPart?.Presentation?.SlideIdList == null) throw new InvalidDataException("No presentation.");
+            var pres = Doc.PresentationPart?.Presentation ?? throw new InvalidDataException("No presentation.");
+            if (pres.SlideIdList == null) pres.InsertAfter(new P.SlideIdList(), pres.NotesMasterIdList ?? (OpenXmlElement)pres.SlideMasterIdList);
         }
 
         public SlideCollection Slides => new SlideCollection(this);
