@@ -366,10 +366,11 @@ namespace Aspose.Pdf
             {
                 Sharp = PdfReader.Open(new MemoryStream(data), pwd, PdfDocumentOpenMode.Modify);
             }
-            catch (Exception) when (!string.IsNullOrEmpty(pwd))
+            catch (PdfReaderException)
             {
-                // Opened with the user password only: PDFsharp reads it for import, so the pages
-                // are copied into a new, unprotected document.
+                // Without the owner password PDFsharp reads a protected file only for import, so
+                // the pages are copied into a new, unprotected document. A missing or wrong
+                // password throws here.
                 var src = PdfReader.Open(new MemoryStream(data), pwd, PdfDocumentOpenMode.Import);
                 Sharp = new Sharp.PdfDocument();
                 foreach (var p in src.Pages) Sharp.AddPage(p);
@@ -436,11 +437,8 @@ namespace Aspose.Pdf
         /// <summary>Removes the protection, so the document saves unencrypted.</summary>
         public void Decrypt()
         {
-            if (Sharp.SecuritySettings.IsEncrypted)
-            {
-                Sharp.SecurityHandler.SetEncryptionToNoneAndResetPasswords();
-                Dirty();
-            }
+            Sharp.SecurityHandler.SetEncryptionToNoneAndResetPasswords();
+            Dirty();
         }
 
         /// <summary>Compresses streams and re-encodes JPEG images at the asked quality when smaller.</summary>

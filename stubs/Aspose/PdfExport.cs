@@ -118,7 +118,7 @@ namespace Aspose.Pdf
             return sb.ToString();
         }
 
-        /// <summary>One slide per page, each text line in a text box where it stands on the page.</summary>
+        /// <summary>One slide per page, each run of text in a text box where it stands on the page.</summary>
         internal static void Pptx(Document doc, Stream target)
         {
             var pig = doc.Pig();
@@ -154,16 +154,17 @@ namespace Aspose.Pdf
                     var sb = new StringBuilder("<p:sld " + NsP + "><p:cSld><p:spTree>" + Tree);
                     int shape = 1;
                     foreach (var line in PdfKit.Lines(page))
-                    {
-                        shape++;
-                        long x = (long)((line.Left - page.MediaBox.Bounds.Left) * emu * kx), y = (long)((page.MediaBox.Bounds.Top - line.Top) * emu * ky);
-                        long w = Math.Max(12700, cx - x), h = (long)(Math.Max(1, line.Top - line.Bottom) * emu * ky * 1.3);
-                        int sz = Math.Max(100, Math.Min(400000, (int)Math.Round(line.Size * ky * 100)));
-                        sb.Append("<p:sp><p:nvSpPr><p:cNvPr id=\"" + shape + "\" name=\"Text " + shape + "\"/><p:cNvSpPr txBox=\"1\"/><p:nvPr/></p:nvSpPr>"
-                            + "<p:spPr><a:xfrm><a:off x=\"" + x + "\" y=\"" + y + "\"/><a:ext cx=\"" + w + "\" cy=\"" + h + "\"/></a:xfrm><a:prstGeom prst=\"rect\"><a:avLst/></a:prstGeom><a:noFill/></p:spPr>"
-                            + "<p:txBody><a:bodyPr wrap=\"none\" lIns=\"0\" tIns=\"0\" rIns=\"0\" bIns=\"0\"/><a:lstStyle/><a:p><a:r><a:rPr lang=\"en-US\" sz=\"" + sz + "\"/><a:t>"
-                            + SecurityElement.Escape(line.Text.Replace('\t', ' ')) + "</a:t></a:r></a:p></p:txBody></p:sp>");
-                    }
+                        for (int i = 0; i < line.Cells.Count; i++)
+                        {
+                            shape++;
+                            long x = (long)((line.CellX[i] - page.MediaBox.Bounds.Left) * emu * kx), y = (long)((page.MediaBox.Bounds.Top - line.Top) * emu * ky);
+                            long w = Math.Max(12700, cx - x), h = (long)(Math.Max(1, line.Top - line.Bottom) * emu * ky * 1.3);
+                            int sz = Math.Max(100, Math.Min(400000, (int)Math.Round(line.Size * ky * 100)));
+                            sb.Append("<p:sp><p:nvSpPr><p:cNvPr id=\"" + shape + "\" name=\"Text " + shape + "\"/><p:cNvSpPr txBox=\"1\"/><p:nvPr/></p:nvSpPr>"
+                                + "<p:spPr><a:xfrm><a:off x=\"" + x + "\" y=\"" + y + "\"/><a:ext cx=\"" + w + "\" cy=\"" + h + "\"/></a:xfrm><a:prstGeom prst=\"rect\"><a:avLst/></a:prstGeom><a:noFill/></p:spPr>"
+                                + "<p:txBody><a:bodyPr wrap=\"none\" lIns=\"0\" tIns=\"0\" rIns=\"0\" bIns=\"0\"/><a:lstStyle/><a:p><a:r><a:rPr lang=\"en-US\" sz=\"" + sz + "\"/><a:t>"
+                                + SecurityElement.Escape(line.Cells[i]) + "</a:t></a:r></a:p></p:txBody></p:sp>");
+                        }
                     sb.Append("</p:spTree></p:cSld><p:clrMapOvr><a:masterClrMapping/></p:clrMapOvr></p:sld>");
                     Feed(slide, sb.ToString());
                 }
@@ -193,8 +194,9 @@ namespace Aspose.Pdf
                 sb.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "<div class=\"page\" style=\"width:{0:0.##}pt;height:{1:0.##}pt\"><img src=\"{2}/{3}\" style=\"width:{0:0.##}pt;height:{1:0.##}pt\" alt=\"\">\n",
                     box.Width, box.Height, Uri.EscapeDataString(name + "_files"), img);
                 foreach (var line in PdfKit.Lines(page))
-                    sb.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "<span style=\"left:{0:0.##}pt;top:{1:0.##}pt;font-size:{2:0.##}pt\">{3}</span>\n",
-                        line.Left - box.Left, box.Top - line.Top, line.Size, SecurityElement.Escape(line.Text.Replace("\t", "    ")));
+                    for (int i = 0; i < line.Cells.Count; i++)
+                        sb.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "<span style=\"left:{0:0.##}pt;top:{1:0.##}pt;font-size:{2:0.##}pt\">{3}</span>\n",
+                            line.CellX[i] - box.Left, box.Top - line.Top, line.Size, SecurityElement.Escape(line.Cells[i]));
                 sb.Append("</div>\n");
             }
             sb.Append("</body></html>\n");

@@ -28,6 +28,7 @@ namespace Aspose.Pdf
         public double Left, Top, Bottom, Size;
         public readonly List<Pig.Content.Word> Words = new List<Pig.Content.Word>();
         public readonly List<string> Cells = new List<string>();
+        public readonly List<double> CellX = new List<double>();
         public string Text => string.Join("\t", Cells);
     }
 
@@ -60,6 +61,7 @@ namespace Aspose.Pdf
                         double ch = Math.Max(1, prev.BoundingBox.Width / Math.Max(1, prev.Text.Length));
                         if (gap > 3 * ch) { l.Cells.Add(cell); cell = null; }
                     }
+                    if (cell == null) l.CellX.Add(w.BoundingBox.Left);
                     cell = cell == null ? w.Text : cell + (w.BoundingBox.Left - prev.BoundingBox.Right > 0.1 * l.Size ? " " : "") + w.Text;
                     prev = w;
                 }
@@ -158,7 +160,12 @@ namespace Aspose.Pdf
                     int argb = Argb(c.Color);
                     if (!brushes.TryGetValue(argb, out var br)) brushes[argb] = br = new SolidBrush(Color.FromArgb(argb));
                     float ascent = size * f.FontFamily.GetCellAscent(FontStyle.Regular) / f.FontFamily.GetEmHeight(FontStyle.Regular);
-                    g.DrawString(c.Value, f, br, (float)((c.StartBaseLine.X - box.Left) * k), (float)((box.Top - c.StartBaseLine.Y) * k) - ascent, StringFormat.GenericTypographic);
+                    var st = g.Save();
+                    g.TranslateTransform((float)((c.StartBaseLine.X - box.Left) * k), (float)((box.Top - c.StartBaseLine.Y) * k));
+                    double dx = c.EndBaseLine.X - c.StartBaseLine.X, dy = c.EndBaseLine.Y - c.StartBaseLine.Y;
+                    if (Math.Abs(dy) > 0.01) g.RotateTransform((float)(-Math.Atan2(dy, dx) * 180 / Math.PI));
+                    g.DrawString(c.Value, f, br, 0, -ascent, StringFormat.GenericTypographic);
+                    g.Restore(st);
                 }
                 foreach (var f in fonts.Values) f.Dispose();
                 foreach (var b in brushes.Values) b.Dispose();
