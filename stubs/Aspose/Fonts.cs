@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using PdfSharp.Fonts;
 
 namespace Aspose
@@ -36,7 +37,7 @@ namespace Aspose
         public FontResolverInfo ResolveTypeface(string familyName, bool isBold, bool isItalic)
         {
             string f = (familyName ?? "").ToLowerInvariant();
-            if ((f.Contains("wenquanyi") || f.Contains("zenhei") || f.Contains("song") || f.Contains("hei")) && File.Exists(Cjk))
+            if (new[] { "wenquanyi", "hei", "song", "sim", "kai", "fang", "ming" }.Any(f.Contains) && File.Exists(Cjk))
                 return new FontResolverInfo("wqy", isBold, isItalic);
             string b = f.Contains("mono") || f.Contains("courier") ? "DejaVuSansMono"
                 : f.Contains("serif") && !f.Contains("sans") || f.Contains("times") ? "DejaVuSerif" : "DejaVuSans";

@@ -13,7 +13,7 @@ namespace Aspose.Pdf.Devices
     public sealed class Resolution
     {
         public Resolution(int value) { Value = value; }
-        public int Value { get; }
+        internal readonly int Value;
     }
 
     public abstract class ImageDevice

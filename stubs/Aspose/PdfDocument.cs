@@ -13,7 +13,7 @@ using Pig = UglyToad.PdfPig;
 
 namespace Aspose.Pdf
 {
-    public enum SaveFormat { Pdf, Doc, Excel, Html, Pptx }
+    public enum SaveFormat { Html, Pptx }
 
     public abstract class SaveOptions
     {
@@ -61,10 +61,7 @@ namespace Aspose.Pdf
     public class Rectangle
     {
         public Rectangle(double llx, double lly, double urx, double ury) { LLX = llx; LLY = lly; URX = urx; URY = ury; }
-        public double LLX { get; }
-        public double LLY { get; }
-        public double URX { get; }
-        public double URY { get; }
+        internal readonly double LLX, LLY, URX, URY;
         public double Width => URX - LLX;
         public double Height => URY - LLY;
     }
@@ -176,7 +173,6 @@ namespace Aspose.Pdf
     {
         internal readonly Document Owner;
         internal Sharp.PdfPage Sharp;
-        internal Rectangle Crop;
         internal readonly Paragraphs Pending = new Paragraphs();
 
         internal Page(Document owner, Sharp.PdfPage page) { Owner = owner; Sharp = page; }
@@ -194,8 +190,7 @@ namespace Aspose.Pdf
 
         public Rectangle CropBox
         {
-            get { var c = Sharp.CropBox; return new Rectangle(c.X1, c.Y1, c.X2, c.Y2); }
-            set { Crop = value; Sharp.CropBox = new Sharp.PdfRectangle(new XPoint(value.LLX, value.LLY), new XPoint(value.URX, value.URY)); Owner.Dirty(); }
+            set { Sharp.CropBox = new Sharp.PdfRectangle(new XPoint(value.LLX, value.LLY), new XPoint(value.URX, value.URY)); Owner.Dirty(); }
         }
 
         public void SetPageSize(double width, double height)
@@ -320,8 +315,7 @@ namespace Aspose.Pdf
 
         public void Accept(Text.TextAbsorber absorber)
         {
-            var pig = doc.Pig();
-            absorber.Text = string.Join("\r\n", pig.GetPages().Select(PdfKit.PageText));
+            absorber.Text = List.Count == 0 ? "" : string.Join("\r\n", doc.Pig().GetPages().Select(PdfKit.PageText));
         }
     }
 
@@ -454,22 +448,11 @@ namespace Aspose.Pdf
 
         public void Save(string path) { File.WriteAllBytes(path, Bytes()); }
 
+        /// <summary>Html writes the page set beside the file (see PdfExport.Html); Pptx one slide per page.</summary>
         public void Save(string path, SaveFormat format)
         {
             if (format == SaveFormat.Html) PdfExport.Html(this, path);
-            else using (var fs = File.Create(path)) Save(fs, format);
-        }
-
-        void Save(Stream stream, SaveFormat format)
-        {
-            switch (format)
-            {
-                case SaveFormat.Pptx: PdfExport.Pptx(this, stream); break;
-                case SaveFormat.Doc: PdfExport.Docx(this, stream); break;
-                case SaveFormat.Excel: PdfExport.Xlsx(this, stream); break;
-                case SaveFormat.Pdf: var b = Bytes(); stream.Write(b, 0, b.Length); break;
-                default: throw new NotSupportedException(format.ToString());
-            }
+            else using (var fs = File.Create(path)) PdfExport.Pptx(this, fs);
         }
 
         public void Save(string path, SaveOptions options)
@@ -480,8 +463,10 @@ namespace Aspose.Pdf
         /// <summary>Writes the document in the format the options stand for and leaves the stream at its start.</summary>
         public void Save(Stream stream, SaveOptions options)
         {
-            Save(stream, options is DocSaveOptions ? SaveFormat.Doc : options is ExcelSaveOptions ? SaveFormat.Excel
-                : options is PptxSaveOptions ? SaveFormat.Pptx : throw new NotSupportedException(options?.GetType().Name));
+            if (options is DocSaveOptions) PdfExport.Docx(this, stream);
+            else if (options is ExcelSaveOptions) PdfExport.Xlsx(this, stream);
+            else if (options is PptxSaveOptions) PdfExport.Pptx(this, stream);
+            else throw new NotSupportedException(options?.GetType().Name);
             stream.Flush();
             if (stream.CanSeek && !(stream is FileStream)) stream.Position = 0;
         }
