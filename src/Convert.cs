@@ -640,6 +640,7 @@ namespace ZalviTra.WinForm
                     {
                         intFnum = 5;
                     }
+                    PageRange = Fpagenum.GetPage(strPages, intFnum, strappTips);
 
                     if (PageRange == null || PageRange.Count < 1)
                     {
@@ -905,7 +906,7 @@ namespace ZalviTra.WinForm
 
                 // Uses the reserved merge points. With 3 chunks and 4 points, chunk 3 adds 3·4/3 =
                 // 4.
-                UpdateProcess(frmmainInfo, lv, lst * pdfdevEndRate / count + startBar + pdfdevEndRate);
+                UpdateProcess(frmmainInfo, lv, lst * pdfdevEndRate / count + startBar + intrateBar);
 
             }
 
@@ -1167,9 +1168,7 @@ namespace ZalviTra.WinForm
             {
                 DocResult2.Save(outPath);
             }
-            // This variant always ends at 100, which finalises the item even inside a multi-group
-            // run.
-            UpdateProcess(frmmainInfo, lv, 100);
+            UpdateProcess(frmmainInfo, lv, endBar);
 
             Fconstant.memoryDispose(this);
         }
@@ -1304,7 +1303,7 @@ namespace ZalviTra.WinForm
                     MinimizeTheNumberOfWorksheets = false
                 };               
 
-                List<int> PageRange = Fpagenum.GetPage(strPages, pdfDoc.Pages.Count, strappTips);
+                List<int> PageRange = Fpagenum.GetPage(strPages, intFnum, strappTips);
                 //转换全部页数
                 if (!(PageRange != null && PageRange.Count >= 1 || !new reg().Is_Reg()) || intRate > 0)
                 {
@@ -1331,7 +1330,7 @@ namespace ZalviTra.WinForm
                     else
                     {
                         pdfDoc.Save(outPath, xlsOptions);
-                        UpdateProcess(mainInfo, lv, 100);
+                        UpdateProcess(mainInfo, lv, endBar);
                     }
 
                 }
@@ -1404,7 +1403,7 @@ namespace ZalviTra.WinForm
                     // later pages keep their indexes.
                     if (book.Worksheets.Count < i + 1)
                     {
-                        book.Worksheets.Add((i + 1).ToString());
+                        book.Worksheets.Add(pageLst[i].ToString());
                     }
                 }
                 pp.FreeMemory();
@@ -1705,13 +1704,10 @@ namespace ZalviTra.WinForm
                         // through 50-page temporary files.
                         if (pdfDoc.Pages.Count > 10)
                         {
-                            if (PageRange == null || PageRange.Count < 1)
+                            PageRange = new List<int>();
+                            for (int i = 1; i <= pdfDoc.Pages.Count; i++)
                             {
-                                PageRange = new List<int>();
-                                for (int i = 1; i <= pdfDoc.Pages.Count; i++)
-                                {
-                                    PageRange.Add(i);
-                                }
+                                PageRange.Add(i);
                             }
                             if (PageRange.Count > 80)
                             {
@@ -1729,7 +1725,7 @@ namespace ZalviTra.WinForm
                                 isFilePath = false;
                                 Aspose.Pdf.PptxSaveOptions options1 = new Aspose.Pdf.PptxSaveOptions();
                                 pdfDoc.Save(outPath, options1);
-                                UpdateProcess(mainInfo, lv, 100);
+                                UpdateProcess(mainInfo, lv, endBar);
                             }
                             catch
                             {
@@ -1989,7 +1985,7 @@ namespace ZalviTra.WinForm
                 if (lst == 1)
                 {
 
-                    pptDoc3 = pptDoc2;
+                    pptDoc3.Dispose(); pptDoc3 = pptDoc2;
                 }
                 else
                 {
@@ -2001,12 +1997,12 @@ namespace ZalviTra.WinForm
                 }
                 f2.Close();
                 f2.Dispose();
-                pptDoc2.Dispose();
+                if (lst > 1) pptDoc2.Dispose();
                 if (File.Exists(TempResults))
                     File.Delete(TempResults);
                 // For example, 3 chunks with 4 reserved points: chunk 2 reports 2·4/3 + startBar +
-                // 4.
-                UpdateProcess(mainInfo, lv, lst * pdfPageEndRate / count + startBar + pdfPageEndRate);
+                // intrateBar.
+                UpdateProcess(mainInfo, lv, lst * pdfPageEndRate / count + startBar + intrateBar);
                 Fconstant.memoryDispose(this);
             }
 
@@ -2026,10 +2022,6 @@ namespace ZalviTra.WinForm
         /// <param name="startRate"></param>
         private void FileToImgPPT(frmMainInfo mainInfo, ListViewItem lv, Aspose.Pdf.Document pdfDoc, string filePath, string SaveFilePath, int docPcount,int startRate=0)
         {
-            FileStream f = new FileStream(filePath, FileMode.Open, FileAccess.Read);
-
-            pdfDoc = new Aspose.Pdf.Document(f);
-
             Aspose.Slides.Presentation pptresults = new Aspose.Slides.Presentation();
             foreach (Aspose.Slides.MasterSlide m in pptresults.Masters)
             {
@@ -2075,9 +2067,6 @@ namespace ZalviTra.WinForm
                         (float)pdfDoc.Pages[p].Rect.Width, (float)pdfDoc.Pages[p].Rect.Height, newImage);
                     pictureFrame.LineFormat.FillFormat.FillType = Aspose.Slides.FillType.Picture;
 
-                    // The filled slide is cloned, so each page yields two slides. The default
-                    // first slide is removed before saving.
-                    pptresults.Slides.AddClone(slideTemp);
                 }
                 catch
                 {
@@ -2235,8 +2224,8 @@ namespace ZalviTra.WinForm
                 // those pages are then deleted.
                 if (strPages != string.Empty && !strPages.Contains(strAll) && twageRate == 0)
                 {
-                    string filePageNum = Fpagenum.numberDeduction(strPages, strappTips, docPcount);
-                    List<int> PageRange = Fpagenum.GetPage(Fpagenum.strMergeNum(filePageNum, true), docPcount, strappTips);
+                    string filePageNum = Fpagenum.numberDeduction(strPages, strappTips, pdfDoc.Pages.Count);
+                    List<int> PageRange = Fpagenum.GetPage(Fpagenum.strMergeNum(filePageNum, true), pdfDoc.Pages.Count, strappTips);
                     if (PageRange != null && PageRange.Count > 0)
                     {
                         pdfDoc.Pages.Delete(PageRange.ToArray());
@@ -2390,7 +2379,7 @@ namespace ZalviTra.WinForm
                         }
                         if (j != i)
                         {
-                            UpdateProcess(mainInfo, lv, i * (temUpbar - endBar - 1) / PageCount + endBar);
+                            UpdateProcess(mainInfo, lv, i * (temUpbar - startBar - 1) / PageCount + startBar);
                             System.Threading.Thread.Sleep(30);
                         }
                     }
@@ -2841,9 +2830,7 @@ namespace ZalviTra.WinForm
                 else
                 {
 
-                    // The range is resolved against the full slide count, before the trial cap is
-                    // applied.
-                    List<int> intPages = Fpagenum.GetPage(strPages, intcount, strappTips);
+                    List<int> intPages = Fpagenum.GetPage(strPages, !boolReg && intcount >= intFnum ? intFnum : intcount, strappTips);
                     Aspose.Pdf.Text.TextAbsorber absorber = new Aspose.Pdf.Text.TextAbsorber();
 
                     if (!boolReg && intcount >= intFnum)
@@ -2906,7 +2893,7 @@ namespace ZalviTra.WinForm
                 else
                 {
 
-                    List<int> intPages = Fpagenum.GetPage(strPages, intcount, strappTips);
+                    List<int> intPages = Fpagenum.GetPage(strPages, !boolReg && intcount >= intFnum ? intFnum : intcount, strappTips);
                     Aspose.Pdf.Text.TextAbsorber absorber = new Aspose.Pdf.Text.TextAbsorber();
 
                     if (!boolReg && intcount >= intFnum)
@@ -3120,7 +3107,7 @@ namespace ZalviTra.WinForm
             {
                 Aspose.Pdf.Document pdfDoc = DocToPDF(dlg, lv, strPages, startBar,midRate);
                 UpdateProcess(mainInfo, lv, midRate);
-                PDFCIMG(mainInfo, lv, pdfDoc, outPath, strPages, pdfDoc.Pages.Count, midRate, 100);
+                PDFCIMG(mainInfo, lv, pdfDoc, outPath, "", pdfDoc.Pages.Count, midRate, endBar);
             }
             else if (fileType == ".ppt" || fileType == ".pptx")
             {
@@ -3128,7 +3115,7 @@ namespace ZalviTra.WinForm
                 UpdateProcess(mainInfo, lv, midRate);
 
 
-                PDFCIMG(mainInfo, lv, pdfDoc, outPath, strPages, pdfDoc.Pages.Count, midRate, endBar);
+                PDFCIMG(mainInfo, lv, pdfDoc, outPath, "", pdfDoc.Pages.Count, midRate, endBar);
             }
             else if (fileType == ".xls" || fileType == ".xlsx")
             {
@@ -4056,9 +4043,6 @@ namespace ZalviTra.WinForm
 
                         if (targetFormat == Fconstant.FORMAT.PPTToPDF)
                         {
-                            // The source deck is released before saving, so later groups of the
-                            // same file cannot use it in this mode.
-                            ppt_doc.Dispose();
                             pdfResult.Save(outPath);
                             Aspose.Pdf.TextStamp txt = (ZalviTra.bllConvert.Fconstant.g_WaterSettings.int_mode == 1 && ZalviTra.bllConvert.Fconstant.g_WaterSettings.textStamp.Length > 0)
                                                   ? new Aspose.Pdf.TextStamp(ZalviTra.bllConvert.Fconstant.g_WaterSettings.textStamp) : null;
@@ -4176,6 +4160,7 @@ namespace ZalviTra.WinForm
                                 string strErrorMsg = GetINI.Language_Load(strLan, "Convert.cs", "MSG_01");
                                 string strBody = GetINI.Language_Load(strLan, "Convert.cs", "MSG_05");
                                 MessageBox.Show(strBody, strErrorMsg, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                continue;
                             }
                         }
 
@@ -4664,7 +4649,7 @@ namespace ZalviTra.WinForm
                     lv.SubItems[2].Text = docPcount.ToString();
                 }
 
-                List<int> PageRange = Fpagenum.GetPage(((ItemInfomation)lv.Tag).pageRangeSave, pdfDoc.Pages.Count, strappTips);
+                List<int> PageRange = Fpagenum.GetPage(((ItemInfomation)lv.Tag).pageRangeSave, new reg().Is_Reg() ? docPcount : Math.Min(5, docPcount), strappTips);
 
                 if (PageRange == null || PageRange.Count < 1)
                 {
