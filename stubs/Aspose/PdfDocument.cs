@@ -118,11 +118,7 @@ namespace Aspose.Pdf
     public class ImageStamp : Stamp
     {
         readonly string path;
-        public ImageStamp(string file)
-        {
-            if (!File.Exists(file)) throw new FileNotFoundException("Stamp image not found", file);
-            path = file;
-        }
+        public ImageStamp(string file) { path = file; }
 
         internal override void Draw(XGraphics g, double w, double h)
         {
@@ -471,10 +467,10 @@ namespace Aspose.Pdf
             if (stream.CanSeek && !(stream is FileStream)) stream.Position = 0;
         }
 
+        // Drops the cached copies (not disposed: the HTML save may still read them on its thread).
         public void FreeMemory()
         {
             import = null;
-            pig?.Dispose();
             pig = null;
         }
 
