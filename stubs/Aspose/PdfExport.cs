@@ -179,6 +179,7 @@ namespace Aspose.Pdf
         internal static void Html(Document doc, string path)
         {
             var pig = doc.Pig();
+            if (Path.DirectorySeparatorChar == '/') path = path.Replace('\\', '/');
             string name = Path.GetFileNameWithoutExtension(path);
             string dir = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(path)), name + "_files");
             Directory.CreateDirectory(dir);
