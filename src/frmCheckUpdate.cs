@@ -260,7 +260,7 @@ namespace ZalviTra.WinForm
         /// <param name="sStr"></param>
         /// <param name="sKeywordType"></param>
         /// <returns></returns>
-        private string remoteInfoSplit(string sRemoteStr, string sStr, string sKeywordType)
+        internal static string remoteInfoSplit(string sRemoteStr, string sStr, string sKeywordType)
         {
             int sKeywordTypeVal;
             if (sKeywordType == "string")
