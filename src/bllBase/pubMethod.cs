@@ -19,14 +19,16 @@ namespace ZalviTra.bllBase
         }
 
         /// <summary>
-        /// 输出目录过长时保留盘符和末尾部分，供 tbFolder 显示
+        /// 输出目录过长时保留盘符和末尾的几级目录，供 tbFolder 显示
         /// </summary>
         public static string GetShortName(string path)
         {
             const int maxLength = 30;
             if (path.Length <= maxLength) return path;
             string root = Path.GetPathRoot(path) ?? string.Empty;
-            return root + "..." + path.Substring(path.Length - (maxLength - root.Length - 3));
+            string tail = path.Substring(path.Length - (maxLength - root.Length - 3));
+            int cut = tail.IndexOfAny(new[] { '\\', '/' });
+            return root + "..." + (cut > 0 ? tail.Substring(cut) : tail);
         }
 
         /// <summary>
