@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+
+namespace ZalviTra.WinForm.Ucontrol
+{
+    /// <summary>A double-buffered PictureBox.</summary>
+    public class ucBufferPicture : PictureBox
+    {
+        public ucBufferPicture()
+        {
+            DoubleBuffered = true;
+        }
+    }
+}
