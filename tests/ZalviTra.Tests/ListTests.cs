@@ -92,7 +92,7 @@ namespace ZalviTra.Tests
             {
                 using (var form = new Form { Size = new Size(900, 300) })
                 {
-                    var lv = new ucListViewPlus { Dock = DockStyle.Fill, OwnerDraw = true, StatusWidth = 150 };
+                    var lv = new ucListViewPlus { Dock = DockStyle.Fill, StatusWidth = 150 };
                     form.Controls.Add(lv);
                     lv.AddFile(new ItemInfomation(Path.Combine(Path.GetTempPath(), "a.pdf")));
                     lv.AddFile(new ItemInfomation(Path.Combine(Path.GetTempPath(), "b.pdf")));
