@@ -39,7 +39,7 @@ namespace Aspose.Pdf
         public int ImageResolutionY { get; set; }
     }
 
-    /// <summary>Writes an .xlsx workbook with one sheet per page.</summary>
+    /// <summary>Writes a workbook with one sheet per page.</summary>
     public class ExcelSaveOptions : UnifiedSaveOptions
     {
         public bool UniformWorksheets { get; set; }
@@ -451,16 +451,19 @@ namespace Aspose.Pdf
             else using (var fs = File.Create(path)) PdfExport.Pptx(this, fs);
         }
 
+        /// <summary>As the stream save; a workbook named .xls is written as Excel 97-2003.</summary>
         public void Save(string path, SaveOptions options)
         {
-            using (var fs = File.Create(path)) Save(fs, options);
+            using (var fs = File.Create(path))
+                if (options is ExcelSaveOptions) PdfExport.Xlsx(this, fs, path.EndsWith(".xls", StringComparison.OrdinalIgnoreCase));
+                else Save(fs, options);
         }
 
         /// <summary>Writes the document in the format the options stand for and leaves the stream at its start.</summary>
         public void Save(Stream stream, SaveOptions options)
         {
             if (options is DocSaveOptions) PdfExport.Docx(this, stream);
-            else if (options is ExcelSaveOptions) PdfExport.Xlsx(this, stream);
+            else if (options is ExcelSaveOptions) PdfExport.Xlsx(this, stream, false);
             else if (options is PptxSaveOptions) PdfExport.Pptx(this, stream);
             else throw new NotSupportedException(options?.GetType().Name);
             stream.Flush();

@@ -1,6 +1,6 @@
-// Stand-in part for the PDF library the program calls: saving a PDF as Word (.docx), Excel (.xlsx),
-// PowerPoint (.pptx) and HTML. The text lines of each page (read with PdfPig) are written with the
-// Open XML SDK; HTML gets positioned text over a picture of each page's images.
+// Stand-in part for the PDF library the program calls: saving a PDF as Word (.docx), Excel (.xls or
+// .xlsx), PowerPoint (.pptx) and HTML. The text lines of each page (read with PdfPig) are written with
+// the Open XML SDK (Excel with NPOI); HTML gets positioned text over a picture of each page's images.
 using System;
 using System.Drawing.Imaging;
 using System.IO;
@@ -10,7 +10,6 @@ using System.Text;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using W = DocumentFormat.OpenXml.Wordprocessing;
-using X = DocumentFormat.OpenXml.Spreadsheet;
 
 namespace Aspose.Pdf
 {
@@ -55,42 +54,31 @@ namespace Aspose.Pdf
             CopyOut(ms, target);
         }
 
-        internal static void Xlsx(Document doc, Stream target)
+        /// <summary>One sheet per page, a row per text line, a cell per run of text (numbers as
+        /// numbers); Excel 97-2003 when asked, else .xlsx. Written with NPOI.</summary>
+        internal static void Xlsx(Document doc, Stream target, bool xls)
         {
             var pig = doc.Pig();
-            var ms = new MemoryStream();
-            using (var s = SpreadsheetDocument.Create(ms, SpreadsheetDocumentType.Workbook))
+            NPOI.SS.UserModel.IWorkbook wb = xls ? (NPOI.SS.UserModel.IWorkbook)new NPOI.HSSF.UserModel.HSSFWorkbook() : new NPOI.XSSF.UserModel.XSSFWorkbook();
+            foreach (var page in pig.GetPages())
             {
-                var wb = s.AddWorkbookPart();
-                var sheets = new X.Sheets();
-                wb.Workbook = new X.Workbook(sheets);
-                uint id = 0;
-                foreach (var page in pig.GetPages())
+                var sheet = wb.CreateSheet("Sheet" + page.Number);
+                int r = 0;
+                foreach (var line in PdfKit.Lines(page))
                 {
-                    id++;
-                    var data = new X.SheetData();
-                    uint r = 0;
-                    foreach (var line in PdfKit.Lines(page))
+                    var row = sheet.CreateRow(r++);
+                    for (int c = 0; c < line.Cells.Count; c++)
                     {
-                        var row = new X.Row { RowIndex = ++r };
-                        for (int c = 0; c < line.Cells.Count; c++)
-                        {
-                            string t = line.Cells[c], rf = Column(c) + r;
-                            row.Append(double.TryParse(t, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _)
-                                ? new X.Cell { CellReference = rf, CellValue = new X.CellValue(t) }
-                                : new X.Cell { CellReference = rf, DataType = X.CellValues.InlineString, InlineString = new X.InlineString(new X.Text(t) { Space = SpaceProcessingModeValues.Preserve }) });
-                        }
-                        data.Append(row);
+                        if (double.TryParse(line.Cells[c], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double v))
+                            row.CreateCell(c).SetCellValue(v);
+                        else row.CreateCell(c).SetCellValue(line.Cells[c]);
                     }
-                    var part = wb.AddNewPart<WorksheetPart>();
-                    part.Worksheet = new X.Worksheet(data);
-                    sheets.Append(new X.Sheet { Id = wb.GetIdOfPart(part), SheetId = id, Name = "Sheet" + id });
                 }
             }
+            var ms = new MemoryStream();
+            wb.Write(ms, true);
             CopyOut(ms, target);
         }
-
-        static string Column(int i) => i < 26 ? ((char)('A' + i)).ToString() : Column(i / 26 - 1) + (char)('A' + i % 26);
 
         const string NsP = "xmlns:a=\"http://schemas.openxmlformats.org/drawingml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\" xmlns:p=\"http://schemas.openxmlformats.org/presentationml/2006/main\"";
         const string Tree = "<p:nvGrpSpPr><p:cNvPr id=\"1\" name=\"\"/><p:cNvGrpSpPr/><p:nvPr/></p:nvGrpSpPr><p:grpSpPr/>";
