@@ -50,7 +50,8 @@ namespace Aspose.Pdf
             {
                 var ws = l.Words.OrderBy(w => w.BoundingBox.Left).ToList();
                 l.Left = ws[0].BoundingBox.Left;
-                l.Size = ws.SelectMany(w => w.Letters).Select(c => c.PointSize).DefaultIfEmpty(10).Max();
+                l.Size = ws.SelectMany(w => w.Letters).Select(c => c.PointSize).DefaultIfEmpty(0).Max();
+                if (l.Size <= 0) l.Size = Math.Max(1, l.Top - l.Bottom);
                 string cell = null;
                 Pig.Content.Word prev = null;
                 foreach (var w in ws)
