@@ -2,7 +2,8 @@
 # Host environment wrapper for running the program under Mono on Linux: stubs/hostenv.sh CMD ARGS...
 # Builds the fopen shim (stubs/fopenshim.c) into stubs/bin/ if missing, gives Mono a fresh copy of the
 # stand-in registry (stubs/registry) in a temp folder, puts the browser stand-in (stubs/browser) first
-# on PATH, exports MONO_IOMAP=all, LD_PRELOAD and MONO_REGISTRY_PATH, and execs CMD.
+# on PATH, starts the window activation stand-in (stubs/activator.py, one per X display) when DISPLAY
+# is set, exports MONO_IOMAP=all, LD_PRELOAD and MONO_REGISTRY_PATH, and execs CMD.
 set -e
 stubs="$(cd "$(dirname "${BASH_SOURCE[0]}")" && pwd)"
 shim="$stubs/bin/fopenshim.so"
@@ -13,6 +14,13 @@ fi
 find "${TMPDIR:-/tmp}" -maxdepth 1 -name 'zalvitra-registry.*' -mmin +720 -exec rm -rf {} + 2>/dev/null || true
 reg="$(mktemp -d "${TMPDIR:-/tmp}/zalvitra-registry.XXXXXX")"
 cp -r "$stubs/registry/." "$reg/"
+if [ -n "$DISPLAY" ]; then
+    pidfile="${TMPDIR:-/tmp}/zalvitra-activator-${DISPLAY//[^A-Za-z0-9.]/_}.pid"
+    if ! { [ -f "$pidfile" ] && kill -0 "$(cat "$pidfile")" 2>/dev/null; }; then
+        python3 "$stubs/activator.py" </dev/null >/dev/null 2>&1 &
+        echo $! > "$pidfile"
+    fi
+fi
 export MONO_IOMAP=all
 export LD_PRELOAD="$shim${LD_PRELOAD:+:$LD_PRELOAD}"
 export MONO_REGISTRY_PATH="$reg"
