@@ -16,7 +16,7 @@ reg="$(mktemp -d "${TMPDIR:-/tmp}/zalvitra-registry.XXXXXX")"
 cp -r "$stubs/registry/." "$reg/"
 if [ -n "$DISPLAY" ]; then
     pidfile="${TMPDIR:-/tmp}/zalvitra-activator-${DISPLAY//[^A-Za-z0-9.]/_}.pid"
-    if ! { [ -f "$pidfile" ] && kill -0 "$(cat "$pidfile")" 2>/dev/null; }; then
+    if ! grep -qs activator.py "/proc/$(cat "$pidfile" 2>/dev/null)/cmdline"; then
         python3 "$stubs/activator.py" </dev/null >/dev/null 2>&1 &
         echo $! > "$pidfile"
     fi
