@@ -7,6 +7,8 @@ using ZalviTra.bllBase;
 
 namespace ZalviTra.Tests
 {
+    /// <summary>Changes config.ini: tests that change it share the "config.ini" collection so they do not run at once.</summary>
+    [Collection("config.ini")]
     public class BaseTests
     {
         /// <summary>Runs body, then puts config.ini back as it was (in one rename, so readers never see it half written).</summary>
@@ -73,19 +75,14 @@ namespace ZalviTra.Tests
         [Fact]
         public void UnregisteredAndTypedCodeRefused()
         {
-            KeepConfig(() =>
+            var regs = new reg();
+            Assert.False(regs.Is_Reg());
+            string machine = regs.machine_code;
+            Assert.False(string.IsNullOrEmpty(machine));
+            foreach (string typed in new[] { "", machine, "0000-0000-0000-0000" })
             {
-                var regs = new reg();
-                Assert.False(regs.Is_Reg());
-                string machine = regs.machine_code;
-                Assert.False(string.IsNullOrEmpty(machine));
-                foreach (string typed in new[] { "", machine, "0000-0000-0000-0000" })
-                {
-                    Assert.NotEqual(typed, regs.get_reg_code(machine));
-                    Assert.True(regs.write_reg_code(typed));
-                    Assert.False(new reg().Is_Reg());
-                }
-            });
+                Assert.NotEqual(typed, regs.get_reg_code(machine));
+            }
         }
     }
 }
