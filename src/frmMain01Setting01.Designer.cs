@@ -49,14 +49,14 @@ namespace ZalviTra.WinForm
             // 
             // uctlContent
             // 
-            this.uctlContent.Location = new System.Drawing.Point(26, 44);
+            this.uctlContent.Location = new System.Drawing.Point(26, 42);
             this.uctlContent.Name = "uctlContent";
-            this.uctlContent.Size = new System.Drawing.Size(314, 30);
+            this.uctlContent.Size = new System.Drawing.Size(314, 58);
             this.uctlContent.Text = "uctlContent";
             // 
             // txtPage
             // 
-            this.txtPage.Location = new System.Drawing.Point(26, 80);
+            this.txtPage.Location = new System.Drawing.Point(26, 104);
             this.txtPage.Name = "txtPage";
             this.txtPage.Size = new System.Drawing.Size(314, 23);
             this.txtPage.TabIndex = 0;
@@ -66,7 +66,7 @@ namespace ZalviTra.WinForm
             // 
             this.lblConfirm.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(36)))), ((int)(((byte)(119)))), ((int)(((byte)(254)))));
             this.lblConfirm.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblConfirm.Location = new System.Drawing.Point(60, 122);
+            this.lblConfirm.Location = new System.Drawing.Point(60, 142);
             this.lblConfirm.Name = "lblConfirm";
             this.lblConfirm.Size = new System.Drawing.Size(119, 35);
             this.lblConfirm.Text = "Confirm";
@@ -77,7 +77,7 @@ namespace ZalviTra.WinForm
             // 
             this.lblOver.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(253)))), ((int)(((byte)(161)))), ((int)(((byte)(39)))));
             this.lblOver.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblOver.Location = new System.Drawing.Point(188, 122);
+            this.lblOver.Location = new System.Drawing.Point(188, 142);
             this.lblOver.Name = "lblOver";
             this.lblOver.Size = new System.Drawing.Size(119, 35);
             this.lblOver.Text = "Over";
@@ -89,7 +89,7 @@ namespace ZalviTra.WinForm
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            this.ClientSize = new System.Drawing.Size(366, 171);
+            this.ClientSize = new System.Drawing.Size(366, 190);
             this.Controls.Add(this.txtPage);
             this.Controls.Add(this.uctlContent);
             this.Controls.Add(this.uctlTitle);
