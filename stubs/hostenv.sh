@@ -2,8 +2,8 @@
 # Host environment wrapper for running the program under Mono on Linux: stubs/hostenv.sh CMD ARGS...
 # Builds the fopen shim (stubs/fopenshim.c) into stubs/bin/ if missing, gives Mono a fresh copy of the
 # stand-in registry (stubs/registry) in a temp folder, puts the browser stand-in (stubs/browser) first
-# on PATH, starts the window activation stand-in (stubs/activator.py, one per X display) when DISPLAY
-# is set, exports MONO_IOMAP=all, LD_PRELOAD and MONO_REGISTRY_PATH, and execs CMD.
+# on PATH, starts a window manager (openbox) when the X display has none, so that shown windows are
+# activated as on a desktop, exports MONO_IOMAP=all, LD_PRELOAD and MONO_REGISTRY_PATH, and execs CMD.
 set -e
 stubs="$(cd "$(dirname "${BASH_SOURCE[0]}")" && pwd)"
 shim="$stubs/bin/fopenshim.so"
@@ -14,12 +14,11 @@ fi
 find "${TMPDIR:-/tmp}" -maxdepth 1 -name 'zalvitra-registry.*' -mmin +720 -exec rm -rf {} + 2>/dev/null || true
 reg="$(mktemp -d "${TMPDIR:-/tmp}/zalvitra-registry.XXXXXX")"
 cp -r "$stubs/registry/." "$reg/"
-if [ -n "$DISPLAY" ]; then
-    pidfile="${TMPDIR:-/tmp}/zalvitra-activator-${DISPLAY//[^A-Za-z0-9.]/_}.pid"
-    if ! grep -qs activator.py "/proc/$(cat "$pidfile" 2>/dev/null)/cmdline"; then
-        python3 "$stubs/activator.py" </dev/null >/dev/null 2>&1 &
-        echo $! > "$pidfile"
-    fi
+if [ -n "${DISPLAY:-}" ] && ! xprop -root _NET_SUPPORTING_WM_CHECK 2>/dev/null | grep -q "window id"; then
+    openbox </dev/null >/dev/null 2>&1 &
+    for i in 1 2 3 4 5 6 7 8 9 10; do
+        xprop -root _NET_SUPPORTING_WM_CHECK 2>/dev/null | grep -q "window id" && break; sleep 0.3
+    done
 fi
 export MONO_IOMAP=all
 export LD_PRELOAD="$shim${LD_PRELOAD:+:$LD_PRELOAD}"
