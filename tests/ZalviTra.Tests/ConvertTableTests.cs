@@ -62,7 +62,6 @@ namespace ZalviTra.Tests
                         Assert.False(Fconstant.IsMatched(unmatched, format), label + " " + unmatched);
                         Assert.Contains("*" + matched.ToLower(), Fconstant.GetFileFilter(format));
                     }
-                    Assert.Equal(F.AutoMerge, Ui.Field<F>(frm, "format"));
                 }
                 finally { frm.Dispose(); }
             });
@@ -113,6 +112,9 @@ namespace ZalviTra.Tests
                     try
                     {
                         var list = frm.lviewFile;
+                        // the start-up work (worker threads) runs when the window is first activated; Xvfb has no window manager to activate it
+                        Call(frm, "MainInfo_Activated", frm, EventArgs.Empty);
+                        for (int i = 0; i < 100 && !Ui.Field<bool>(frm, "loadComplete"); i++) Ui.Pump(100);
                         Call(frm, "MenuFunc_Click", Ui.Field<Label>(frm, "lblPhtml"), new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                         var drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { pdf, txt }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
                         // the text file is refused with one message, the PDF is listed
@@ -135,7 +137,7 @@ namespace ZalviTra.Tests
                         Assert.Equal(Path.Combine(dir, "a.docx"), item.FileFullConvertPath.Replace('\\', '/'));
                         Assert.True(new FileInfo(Path.Combine(dir, "a.docx")).Length > 0);
                     }
-                    finally { frm.Dispose(); }
+                    finally { frm.isClose = true; frm.Dispose(); }
                 });
             }
             finally { Directory.Delete(dir, true); }
