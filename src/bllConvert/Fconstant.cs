@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 
 namespace ZalviTra.bllConvert
 {
@@ -79,55 +78,38 @@ namespace ZalviTra.bllConvert
         public static SplitSettings g_splitsettings = new SplitSettings();
         public static picFormat pictureFormat = picFormat.JPEG;
 
-        /// <summary>
-        /// 文件类型，顺序与 GetFunFileExt 的九条文字相同：PDF、Word、Excel、PPT、图片、TXT、HTML、电子书、CAJ
-        /// </summary>
-        private static readonly string[][] fileKinds =
-        {
-            new[] { ".pdf" },
-            new[] { ".doc", ".docx" },
-            new[] { ".xls", ".xlsx" },
-            new[] { ".ppt", ".pptx" },
-            new[] { ".jpg", ".jpeg", ".gif", ".bmp", ".png", ".tif", ".tiff" },
-            new[] { ".txt" },
-            new[] { ".html", ".htm" },
-            new[] { ".epub", ".mobi", ".azw3" },
-            new[] { ".caj" }
-        };
+        private static readonly string[] extPdf = { ".pdf" };
+        private static readonly string[] extImage = { ".jpg", ".jpeg", ".gif", ".bmp", ".png", ".tif", ".tiff" };
 
         /// <summary>
-        /// 各功能在 Convert.cs 中可转换的文件类型（fileKinds 的序号）
+        /// Convert.cs 各分支处理的源文件类型，和 GetFunFileExt 的第几条文字
         /// </summary>
-        private static int[] FunKinds(FORMAT format)
+        private static string[] FileExts(FORMAT format, out int textIndex)
         {
             switch (format)
             {
-                case FORMAT.PDFToWord: return new[] { 0, 8, 3, 2 };
-                case FORMAT.PDFToExcel: return new[] { 0, 1, 3 };
-                case FORMAT.PDFToPPT: return new[] { 0, 1, 2 };
+                case FORMAT.PDFToWord:
+                case FORMAT.DocToPDF:
+                    textIndex = 5; return new[] { ".pdf", ".caj", ".ppt", ".pptx", ".xls", ".xlsx" };
+                case FORMAT.PDFToExcel:
+                    textIndex = 6; return new[] { ".pdf", ".ppt", ".pptx", ".doc", ".docx" };
+                case FORMAT.PDFToPPT:
+                    textIndex = 7; return new[] { ".pdf", ".xls", ".xlsx", ".doc", ".docx" };
                 case FORMAT.PDFToHTML:
                 case FORMAT.PDFToTXT:
-                case FORMAT.PDFToIMG: return new[] { 0, 1, 2, 3 };
-                case FORMAT.ImageToPDF: return new[] { 4 };
-                case FORMAT.WordToPDF: return new[] { 1 };
-                case FORMAT.ExcelToPDF: return new[] { 2 };
-                case FORMAT.PPTToPDF: return new[] { 3 };
-                case FORMAT.EbookConvert:
-                case FORMAT.PDFToEpub:
-                case FORMAT.PDFToDoc:
-                case FORMAT.PDFToMobi:
-                case FORMAT.PDFToTxt: return new[] { 0, 7, 5, 6 };
-                case FORMAT.DocToPDF: return new[] { 8 };
-                default: return new[] { 0 };
+                case FORMAT.PDFToIMG:
+                    textIndex = 8; return new[] { ".pdf", ".doc", ".docx", ".ppt", ".pptx", ".xls", ".xlsx" };
+                case FORMAT.ImageToPDF:
+                    textIndex = 1; return extImage;
+                case FORMAT.WordToPDF:
+                    textIndex = 2; return new[] { ".doc", ".docx" };
+                case FORMAT.ExcelToPDF:
+                    textIndex = 3; return new[] { ".xls", ".xlsx" };
+                case FORMAT.PPTToPDF:
+                    textIndex = 4; return new[] { ".ppt", ".pptx" };
+                default: // PDF 的其他操作、电子书
+                    textIndex = 0; return extPdf;
             }
-        }
-
-        private static List<string> FunExts(FORMAT format)
-        {
-            List<string> exts = new List<string>();
-            foreach (int kind in FunKinds(format))
-                exts.AddRange(fileKinds[kind]);
-            return exts;
         }
 
         /// <summary>
@@ -168,7 +150,8 @@ namespace ZalviTra.bllConvert
         /// </summary>
         public static string GetFileFilter(FORMAT format)
         {
-            string exts = "*" + string.Join(";*", FunExts(format));
+            int textIndex;
+            string exts = "*" + string.Join(";*", FileExts(format, out textIndex));
             return exts + "|" + exts;
         }
 
@@ -185,20 +168,19 @@ namespace ZalviTra.bllConvert
         /// </summary>
         public static bool ChekFileExt(string ext, FORMAT format)
         {
-            return FunExts(format).Contains((ext ?? "").ToLower());
+            int textIndex;
+            return Array.IndexOf(FileExts(format, out textIndex), (ext ?? "").ToLower()) >= 0;
         }
 
         /// <summary>
-        /// 该功能可转换的类型名称，如 "PDF文件/Word文件"；九条文字依次是 PDF、Word、Excel、PPT、图片、TXT、HTML、电子书、CAJ 文件
+        /// 九条文字（PDF、图片、Word、Excel、PPT，及转 Word、转 Excel、转 PPT、转 HTML/TXT/图片 可用的类型）中说明该功能可用类型的一条
         /// </summary>
         public static string GetFunFileExt(FORMAT format, string msg_11, string msg_12, string msg_13, string msg_14, string msg_25,
             string msg_32, string msg_33, string msg_34, string msg_35)
         {
-            string[] names = { msg_11, msg_12, msg_13, msg_14, msg_25, msg_32, msg_33, msg_34, msg_35 };
-            List<string> kinds = new List<string>();
-            foreach (int kind in FunKinds(format))
-                kinds.Add(names[kind]);
-            return string.Join("/", kinds);
+            int textIndex;
+            FileExts(format, out textIndex);
+            return new[] { msg_11, msg_12, msg_13, msg_14, msg_25, msg_32, msg_33, msg_34, msg_35 }[textIndex];
         }
 
         /// <summary>

@@ -112,9 +112,9 @@ namespace ZalviTra.Tests
                     try
                     {
                         var list = frm.lviewFile;
-                        // the start-up work (worker threads) runs when the window is first activated; Xvfb has no window manager to activate it
-                        Call(frm, "MainInfo_Activated", frm, EventArgs.Empty);
+                        // the start-up work (worker threads) runs when the window is first activated
                         for (int i = 0; i < 100 && !Ui.Field<bool>(frm, "loadComplete"); i++) Ui.Pump(100);
+                        Assert.True(Ui.Field<bool>(frm, "loadComplete"));
                         Call(frm, "MenuFunc_Click", Ui.Field<Label>(frm, "lblPhtml"), new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                         var drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { pdf, txt }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
                         // the text file is refused with one message, the PDF is listed
