@@ -49,15 +49,15 @@ namespace ZalviTra.Tests
                     // b runs, c is paused: b keeps the list busy, c alone keeps it unfinished.
                     rows[1].Status = StatusType.Start;
                     rows[2].Status = StatusType.Pause;
-                    frm.UpdateProcess(new TempClass(1, 50));
-                    Ui.Pump(300);
+                    lv.SetStausPV(1, 50);
                     Assert.Equal(50, rows[1].PersentValue);
                     Assert.Equal(1, lv.convertNum);
                     Assert.False(lv.IsAllFinished || lv.IsNoneConversion);
 
+                    // At 100 the window shows the value and the converter finalises the row.
                     var conv = (ZalviTra.WinForm.Convert)FormatterServices.GetUninitializedObject(typeof(ZalviTra.WinForm.Convert));
-                    conv.UpdateProcess(frm, lv.Items[1], 100);
-                    Ui.Pump(300);
+                    lv.SetStausPV(1, 100);
+                    conv.UpdateLstState(lv.Items[1], frm);
                     Assert.Equal(StatusType.Done, rows[1].Status);
                     Assert.False(frm.diclst.ContainsKey(rows[1].FileFullPath));
                     Assert.True(lv.IsNoneConversion);
