@@ -112,6 +112,8 @@ namespace ZalviTra.Tests
         /// <summary>Adds the folder's files to the main window's list and starts the batch, as the buttons do.</summary>
         static ListView AddAndStart(frmMainInfo frm, string folder)
         {
+            frm.Activate();
+            Assert.True(PumpUntil(() => Ui.Field<bool>(frm, "loadComplete")), "window never finished loading " + Ui.Field<bool>(frm, "loadStart"));
             Answerer.Call(frm, "GetFolder", folder);
             Answerer.Call(frm, "startConversion");
             return Ui.Field<ListView>(frm, "lviewFile");
