@@ -20,6 +20,7 @@ namespace ZalviTra.Tests
         readonly Action<Form> answer;
         volatile bool stop;
         public readonly List<string> Seen = new List<string>();
+        readonly List<Form> answered = new List<Form>();
 
         public Answerer(Action<Form> answer)
         {
@@ -39,7 +40,7 @@ namespace ZalviTra.Tests
                 {
                     if (f is frmMainInfo || done.Contains(f) || !f.Visible || !f.IsHandleCreated) continue;
                     done.Add(f);
-                    lock (Seen) Seen.Add(f.GetType().Name);
+                    lock (Seen) { Seen.Add(f.GetType().Name); answered.Add(f); }
                     try { f.BeginInvoke((Action)(() => answer(f))); } catch (InvalidOperationException) { }
                 }
                 Thread.Sleep(100);
@@ -48,7 +49,15 @@ namespace ZalviTra.Tests
 
         public bool Saw(string name) { lock (Seen) return Seen.Contains(name); }
 
-        public void Dispose() { stop = true; }
+        /// <summary>
+        /// Disposes the answered dialogs while the main window lives: the program leaves them to the
+        /// finalizer, where Mono would lay out the disposed main window and crash.
+        /// </summary>
+        public void Dispose()
+        {
+            stop = true;
+            lock (Seen) { answered.ForEach(f => f.Dispose()); answered.Clear(); }
+        }
 
         /// <summary>Types into a dialog's text box and clicks one of its labels, through its own handlers.</summary>
         public static void Click(Form f, string label, string box = null, string text = null)
@@ -109,14 +118,21 @@ namespace ZalviTra.Tests
             return done();
         }
 
-        /// <summary>Adds the folder's files to the main window's list and starts the batch, as the buttons do.</summary>
+        /// <summary>Adds the folder's files to the main window's list, as the add-folder button does.</summary>
+        static ListView Add(frmMainInfo frm, string folder)
+        {
+            Assert.True(PumpUntil(() => Ui.Field<bool>(frm, "loadComplete")), "window never finished loading");
+            Answerer.Call(frm, "GetFolder", folder);
+            Answerer.Call(frm, "threadGetPageCount");
+            return Ui.Field<ListView>(frm, "lviewFile");
+        }
+
+        /// <summary>Adds the folder's files and starts the batch, as the buttons do.</summary>
         static ListView AddAndStart(frmMainInfo frm, string folder)
         {
-            frm.Activate();
-            Assert.True(PumpUntil(() => Ui.Field<bool>(frm, "loadComplete")), "window never finished loading " + Ui.Field<bool>(frm, "loadStart"));
-            Answerer.Call(frm, "GetFolder", folder);
+            var lv = Add(frm, folder);
             Answerer.Call(frm, "startConversion");
-            return Ui.Field<ListView>(frm, "lviewFile");
+            return lv;
         }
 
         [Fact]
@@ -143,7 +159,7 @@ namespace ZalviTra.Tests
                         Assert.False(item.HasError);
                         Assert.True(File.Exists(item.FileFullConvertPath), item.FileFullConvertPath);
                     }
-                    finally { frm.Dispose(); }
+                    finally { a.Dispose(); frm.Dispose(); }
                 }
             });
         }
@@ -167,7 +183,7 @@ namespace ZalviTra.Tests
                         var lv = AddAndStart(frm, dir);
                         Assert.True(PumpUntil(() => a.Saw("frmPasswordDlg") && lv.Items.Count == 0), string.Join(",", a.Seen));
                     }
-                    finally { frm.Dispose(); }
+                    finally { a.Dispose(); frm.Dispose(); }
                 }
             });
         }
@@ -187,8 +203,7 @@ namespace ZalviTra.Tests
                     var frm = Ui.StartMain();
                     try
                     {
-                        Answerer.Call(frm, "GetFolder", dir);
-                        var lv = Ui.Field<ListView>(frm, "lviewFile");
+                        var lv = Add(frm, dir);
                         Assert.True(PumpUntil(() => lv.Items[0].SubItems[2].Text == "3"), lv.Items[0].SubItems[2].Text);
                         lv.Items[0].Selected = true;
                         Answerer.Call(frm, "tsmiPageSet_Click", frm, EventArgs.Empty);
@@ -197,7 +212,7 @@ namespace ZalviTra.Tests
                         string all = ZalviTra.bllBase.GetINI.Language_Load(Ui.Field<string>(frm, "iniLanguage"), "frmMainInfo", "MSG_04");
                         Assert.Equal(all, lv.Items[0].SubItems[3].Text);
                     }
-                    finally { frm.Dispose(); }
+                    finally { a.Dispose(); frm.Dispose(); }
                 }
             });
         }
