@@ -18,19 +18,6 @@ namespace ZalviTra.bllSkinForm
             ShowInTaskbar = false;
         }
 
-        /// <summary>
-        /// A window shown on Windows is activated. Where the platform does not activate it (an X
-        /// display without a window manager), Activated is raised here, once it is shown.
-        /// </summary>
-        protected override void OnShown(System.EventArgs e)
-        {
-            base.OnShown(e);
-            if (ActiveForm != this)
-            {
-                OnActivated(e);
-            }
-        }
-
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

@@ -27,19 +27,6 @@ namespace ZalviTra.bllSkinForm
         }
 
         /// <summary>
-        /// A window shown on Windows is activated. Where the platform does not activate it (an X
-        /// display without a window manager), Activated is raised here, once it is shown.
-        /// </summary>
-        protected override void OnShown(System.EventArgs e)
-        {
-            base.OnShown(e);
-            if (ActiveForm != this)
-            {
-                OnActivated(e);
-            }
-        }
-
-        /// <summary>
         /// config.ini [App] language, else the installed UI culture, as the dialogs derive it.
         /// </summary>
         internal static string LanguageGet()
