@@ -111,6 +111,17 @@ namespace ZalviTra.Tests
             return path;
         }
 
+        /// <summary>
+        /// Mono's WindowsFormsSynchronizationContext posts through one control made on the first UI
+        /// thread of the process; each test runs on a new thread, so it is made again on this one.
+        /// </summary>
+        static void OwnPosts()
+        {
+            var c = new Control();
+            c.CreateControl();
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, c);
+        }
+
         static bool PumpUntil(Func<bool> done, int ms = 60000)
         {
             var end = DateTime.Now.AddMilliseconds(ms);
@@ -141,6 +152,7 @@ namespace ZalviTra.Tests
             MakePdf(2, "secret");
             Ui.Run(() =>
             {
+                OwnPosts();
                 using (var a = new Answerer(f =>
                 {
                     if (f is frmPasswordDlg) Answerer.Click(f, "lblConfirm", "txtPassword", "secret");
@@ -152,8 +164,8 @@ namespace ZalviTra.Tests
                     try
                     {
                         var lv = AddAndStart(frm, dir);
-                        Assert.True(PumpUntil(() => a.Saw("frmRegTips")), string.Join(",", a.Seen));
                         var item = (ItemInfomation)lv.Items[0].Tag;
+                        Assert.True(PumpUntil(() => a.Saw("frmRegTips")), string.Join(",", a.Seen) + " " + item.Status + " " + item.PersentValue + " " + Program.appIsReg);
                         Assert.True(a.Saw("frmPasswordDlg"));
                         Assert.Equal(StatusType.Done, item.Status);
                         Assert.False(item.HasError);
@@ -170,6 +182,7 @@ namespace ZalviTra.Tests
             MakePdf(1, "secret");
             Ui.Run(() =>
             {
+                OwnPosts();
                 using (var a = new Answerer(f =>
                 {
                     if (f is frmPasswordDlg) Answerer.Click(f, "lblOver");
@@ -194,6 +207,7 @@ namespace ZalviTra.Tests
             MakePdf(3, null);
             Ui.Run(() =>
             {
+                OwnPosts();
                 using (var a = new Answerer(f =>
                 {
                     if (f is frmMain01Setting03) Answerer.Click(f, "lblConfirm", "txtPage", "2-9");
