@@ -98,7 +98,8 @@ namespace ZalviTra.Tests
         /// <summary>A PDF of blank pages, locked with a user password when one is given.</summary>
         string MakePdf(int pages, string password)
         {
-            // The program only ever opens locked files, so PDFsharp (under the Aspose stand-in) locks it.
+            // The program never locks a file itself (nor does the stand-in), so PDFsharp, which the
+            // stand-in is built on, does it here.
             var doc = new PdfSharp.Pdf.PdfDocument();
             for (int i = 0; i < pages; i++) doc.AddPage();
             if (password != null)
@@ -106,7 +107,7 @@ namespace ZalviTra.Tests
                 doc.SecuritySettings.UserPassword = password;
                 doc.SecuritySettings.OwnerPassword = password + "-owner";
             }
-            string path = Path.Combine(dir, "locked.pdf");
+            string path = Path.Combine(dir, "doc.pdf");
             doc.Save(path);
             return path;
         }
