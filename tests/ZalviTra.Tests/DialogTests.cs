@@ -98,7 +98,8 @@ namespace ZalviTra.Tests
         /// <summary>A PDF of blank pages, locked with a user password when one is given.</summary>
         string MakePdf(int pages, string password)
         {
-            // The program only ever opens locked files, so PDFsharp (under the Aspose stand-in) locks it.
+            // The program never locks a file itself (nor does the stand-in), so PDFsharp, which the
+            // stand-in is built on, does it here.
             var doc = new PdfSharp.Pdf.PdfDocument();
             for (int i = 0; i < pages; i++) doc.AddPage();
             if (password != null)
@@ -106,9 +107,20 @@ namespace ZalviTra.Tests
                 doc.SecuritySettings.UserPassword = password;
                 doc.SecuritySettings.OwnerPassword = password + "-owner";
             }
-            string path = Path.Combine(dir, "locked.pdf");
+            string path = Path.Combine(dir, "doc.pdf");
             doc.Save(path);
             return path;
+        }
+
+        /// <summary>
+        /// Mono's WindowsFormsSynchronizationContext posts through one control made on the first UI
+        /// thread of the process; each test runs on a new thread, so it is made again on this one.
+        /// </summary>
+        static void OwnPosts()
+        {
+            var c = new Control();
+            c.CreateControl();
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, c);
         }
 
         static bool PumpUntil(Func<bool> done, int ms = 60000)
@@ -141,6 +153,7 @@ namespace ZalviTra.Tests
             MakePdf(2, "secret");
             Ui.Run(() =>
             {
+                OwnPosts();
                 using (var a = new Answerer(f =>
                 {
                     if (f is frmPasswordDlg) Answerer.Click(f, "lblConfirm", "txtPassword", "secret");
@@ -152,8 +165,8 @@ namespace ZalviTra.Tests
                     try
                     {
                         var lv = AddAndStart(frm, dir);
-                        Assert.True(PumpUntil(() => a.Saw("frmRegTips")), string.Join(",", a.Seen));
                         var item = (ItemInfomation)lv.Items[0].Tag;
+                        Assert.True(PumpUntil(() => a.Saw("frmRegTips")), string.Join(",", a.Seen) + " " + item.Status + " " + item.PersentValue + " " + Program.appIsReg);
                         Assert.True(a.Saw("frmPasswordDlg"));
                         Assert.Equal(StatusType.Done, item.Status);
                         Assert.False(item.HasError);
@@ -170,6 +183,7 @@ namespace ZalviTra.Tests
             MakePdf(1, "secret");
             Ui.Run(() =>
             {
+                OwnPosts();
                 using (var a = new Answerer(f =>
                 {
                     if (f is frmPasswordDlg) Answerer.Click(f, "lblOver");
@@ -194,6 +208,7 @@ namespace ZalviTra.Tests
             MakePdf(3, null);
             Ui.Run(() =>
             {
+                OwnPosts();
                 using (var a = new Answerer(f =>
                 {
                     if (f is frmMain01Setting03) Answerer.Click(f, "lblConfirm", "txtPage", "2-9");
