@@ -3283,9 +3283,7 @@ namespace ZalviTra.WinForm
                     {
                         intFnum2 = intFnum;
                     }
-                    // Uses the item's stored range, not the group string, so that each group
-                    // renders the same sheets.
-                    List<int> PageRange = Fpagenum.GetPage(((ItemInfomation)lv.Tag).pageRangeSave, intFnum2, strappTips);
+                    List<int> PageRange = Fpagenum.GetPage(strPages, intFnum2, strappTips);
                     if (PageRange == null || PageRange.Count < 1)
                     {
                         PageRange = new List<int>();
