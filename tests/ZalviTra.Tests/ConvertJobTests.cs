@@ -152,7 +152,9 @@ namespace ZalviTra.Tests
         /// each row the range, then converts the rows one after the other on a worker thread the way
         /// WorkThread does (output beside the source, the window's format, SaveConvert, Close).
         /// </summary>
-        static ItemInfomation[] Rows(frmMainInfo frm, string function, string range, params string[] files)
+        static ItemInfomation[] Rows(frmMainInfo frm, string function, string range, params string[] files) => Rows(frm, function, range, null, files);
+
+        static ItemInfomation[] Rows(frmMainInfo frm, string function, string range, Action<ListViewItem> starting, string[] files)
         {
             var lv = frm.lviewFile;
             lv.Items.Clear();
@@ -177,6 +179,7 @@ namespace ZalviTra.Tests
                     if (conv.Can_work()) conv.SaveConvert(frm, Path.GetExtension(file).ToLower(), row);
                     conv.Close();
                 });
+                starting?.Invoke(row);
                 worker.Start();
                 while (worker.IsAlive) Ui.Pump(50);
             }
@@ -349,6 +352,47 @@ namespace ZalviTra.Tests
                 }
             });
             Assert.Equal(Texts("Page", 1, 2), SlideTexts(Path.Combine(dir, "doc.pptx")));
+        }
+
+        [Fact]
+        public void PausedRowWaitsUntilResumed()
+        {
+            string pdf = Pdf("doc.pdf", 2);
+            ItemInfomation[] rows = null;
+            int imagesWhilePaused = -1;
+            Window(frm => rows = Rows(frm, "lblPimg", "", row =>
+            {
+                // the row's status button pauses it; 1.5 s later the same button resumes it
+                Answerer.Call(frm, "lviewFile_OnStatusButtonClicked", row.Index, StatusType.Start, "");
+                var resume = new System.Windows.Forms.Timer { Interval = 1500 };
+                resume.Tick += (s, e) =>
+                {
+                    resume.Dispose();
+                    imagesWhilePaused = Directory.GetFiles(Path.Combine(dir, "doc_IMG")).Length;
+                    Answerer.Call(frm, "lviewFile_OnStatusButtonClicked", row.Index, ((ItemInfomation)row.Tag).Status, "");
+                };
+                resume.Start();
+            }, new[] { pdf }));
+            Assert.Equal(0, imagesWhilePaused);
+            AllDone(rows);
+            Assert.Equal(2, Directory.GetFiles(Path.Combine(dir, "doc_IMG")).Length);
+        }
+
+        [Fact]
+        public void TrialMergesAtMostFiveFiles()
+        {
+            string[] pdfs = Enumerable.Range(1, 6).Select(i => Pdf(i + ".pdf", 1)).ToArray();
+            using (var a = new Answerer(f => f.Close()))
+                Window(frm =>
+                {
+                    Answerer.Call(frm, "MenuFunc_Click", Ui.Field<Label>(frm, "lblPSmerge"), new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                    Answerer.Call(frm, "lviewFile_DragDrop", frm.lviewFile, new DragEventArgs(new DataObject(DataFormats.FileDrop, pdfs), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                    Answerer.Call(frm, "picStartconvert_MouseClick", frm, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                    Assert.True(PumpUntil(() => a.Saw("frmRegMerge"), 10000));
+                    Ui.Pump(1000);
+                    Assert.All(frm.lviewFile.Items.Cast<ListViewItem>(), r => Assert.Equal(StatusType.Ready, ((ItemInfomation)r.Tag).Status));
+                });
+            Assert.Equal(6, Directory.GetFiles(dir).Length); // nothing merged
         }
 
         [Fact]
