@@ -609,7 +609,7 @@ namespace ZalviTra.WinForm
                     break;
 
                 case "tsmitemLanTW":
-                    this.rerunThisApp("zh-TW");
+                    this.rerunThisApp("zh-tw");
                     break;
 
                 case "tsmitemLanEN":
@@ -617,7 +617,7 @@ namespace ZalviTra.WinForm
                     break;
 
                 case "tsmitemLanCN":
-                    this.rerunThisApp("zh-CN");
+                    this.rerunThisApp("zh-cn");
                     break;
 
                 case "tsmitemAbout":
