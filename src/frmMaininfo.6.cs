@@ -667,9 +667,9 @@ namespace ZalviTra.WinForm
         {
             if (e.Button == MouseButtons.Left)
             {
-                // A left click on the source-folder button while files are listed switches back to
-                // the custom folder when dirSelect is 1.
-                if (!picConvertstep.Visible)
+                // A left click on the source-folder button while listed files are converting switches
+                // back to the custom folder when dirSelect is 1.
+                if (!picConvertstep.Visible && !lviewFile.IsAllFinished)
                 {
                     if (dirSelect == 1)
                     {
