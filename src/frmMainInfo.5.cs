@@ -525,6 +525,7 @@ namespace ZalviTra.WinForm
                                 {
                                     if (lviewFile.Items.Count > 0 && (lviewFile.IsAllFinished || lviewFile.IsNoneConversion))
                                     {
+                                        pnlClearList.Enabled = true;
                                         picClearList.Enabled = true;
                                         picClearList.BackgroundImage = System.Drawing.Image.FromFile(spathicon + "clearlist01.png");
                                         lblClearListTxt.Enabled = true;
