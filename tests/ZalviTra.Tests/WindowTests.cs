@@ -27,7 +27,9 @@ namespace ZalviTra.Tests
 
         static readonly MouseEventArgs Left = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
 
-        /// <summary>Answers OK to every dialog or message box that opens while body runs; returns their type names.</summary>
+        /// <summary>Answers OK to every dialog or message box that opens while body runs (also from a
+        /// worker thread); returns their type names. The answered dialogs are disposed while the
+        /// main window lives, since Mono's finalizer would lay out a disposed main window.</summary>
         static List<string> Answering(Action body)
         {
             var seen = new List<string>();
@@ -35,15 +37,18 @@ namespace ZalviTra.Tests
             var timer = new Timer { Interval = 150 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !(f is frmMainInfo) && f.Visible && done.Add(f)).ToList())
+                Form[] forms;
+                try { forms = Application.OpenForms.Cast<Form>().ToArray(); }
+                catch (InvalidOperationException) { return; }
+                foreach (Form f in forms.Where(f => !(f is frmMainInfo) && f.Visible && f.IsHandleCreated && done.Add(f)))
                 {
                     seen.Add(f.GetType().Name);
-                    f.DialogResult = DialogResult.OK;
+                    f.BeginInvoke(new Action(() => f.DialogResult = DialogResult.OK));
                 }
             };
             timer.Start();
             try { body(); }
-            finally { timer.Dispose(); }
+            finally { timer.Dispose(); foreach (Form f in done) f.Dispose(); }
             return seen;
         }
 
@@ -174,6 +179,60 @@ namespace ZalviTra.Tests
                     Assert.True(Ui.Field<Control>(frm, "picConvertstep").Visible);
                     Assert.Empty(Answering(() => Drop(frm, a)));
                     Assert.Equal(1, frm.lviewFile.Items.Count);
+                }
+                finally { frm.Dispose(); }
+            });
+        }
+
+        [Fact]
+        public void SourceMissingAtItsStartIsRemovedCanBeAddedAgainAndTheListStaysClearable()
+        {
+            string a = Pdf("a.pdf", 1), b = Pdf("b.pdf", 1);
+            Ui.Run(() =>
+            {
+                var frm = Ui.StartMain();
+                try
+                {
+                    Loaded(frm);
+                    Drop(frm, a, b);
+                    File.Delete(b);
+                    Assert.Equal(new[] { "MessageBoxForm" }, Answering(() =>
+                    {
+                        Call(frm, "lviewFile_OnStatusButtonClicked", 1, StatusType.Ready, "");
+                        for (int i = 0; i < 200 && frm.lviewFile.Items.Count > 1; i++) Ui.Pump(100);
+                        Ui.Pump(300);
+                    }));
+                    Assert.Equal(1, frm.lviewFile.Items.Count);
+                    Assert.False(frm.diclst.ContainsKey(b));
+                    Assert.True(Ui.Field<Control>(frm, "pnlClearList").Enabled);
+                    Pdf("b.pdf", 1);
+                    Assert.Empty(Answering(() => Drop(frm, b)));
+                    Assert.Equal(2, frm.lviewFile.Items.Count);
+                }
+                finally { frm.Dispose(); }
+            });
+        }
+
+        [Fact]
+        public void SameAsSourceOutputCanBeChosenAgainOnceTheListIsFinished()
+        {
+            string a = Pdf("a.pdf", 1);
+            Ui.Run(() =>
+            {
+                var frm = Ui.StartMain();
+                try
+                {
+                    Loaded(frm);
+                    Drop(frm, a);
+                    var custom = Ui.Field<RadioButton>(frm, "rbtnDirectoryN");
+                    var source = Ui.Field<RadioButton>(frm, "rbtnDirectoryO");
+                    custom.Checked = true;
+                    Answering(() => Call(frm, "rbtnDirectoryN_MouseClick", custom, Left));
+                    Assert.Equal("rbtnDirectoryN", Ui.Field<string>(frm, "outFolderSelect"));
+                    source.Checked = true;
+                    Call(frm, "rbtnDirectoryO_MouseClick", source, Left);
+                    Assert.True(source.Checked);
+                    Assert.Equal("rbtnDirectoryO", Ui.Field<string>(frm, "outFolderSelect"));
                 }
                 finally { frm.Dispose(); }
             });
