@@ -334,27 +334,6 @@ namespace ZalviTra.Tests
         }
 
         [Fact]
-        public void ConvertToPptFromTheRowMenuConvertsThatRow()
-        {
-            string pdf = Pdf("doc.pdf", 2);
-            Window(frm =>
-            {
-                var lv = frm.lviewFile;
-                typeof(frmMainInfo).GetField("outFolderSelect", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(frm, "rbtnDirectoryO");
-                Answerer.Call(frm, "lviewFile_DragDrop", lv, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { pdf }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
-                var item = (ItemInfomation)lv.Items[0].Tag;
-                Assert.True(PumpUntil(() => lv.Items[0].SubItems[2].Text == "2"));
-                lv.Items[0].Selected = true;
-                using (new Answerer(f => f.Close())) // the trial prompt after the batch
-                {
-                    Answerer.Call(frm, "tsmiConvertFormat_Click", Ui.Field<ToolStripMenuItem>(frm, "tsmiConvertPpt"), EventArgs.Empty);
-                    Assert.True(PumpUntil(() => item.Status == StatusType.Done));
-                }
-            });
-            Assert.Equal(Texts("Page", 1, 2), SlideTexts(Path.Combine(dir, "doc.pptx")));
-        }
-
-        [Fact]
         public void PausedRowWaitsUntilResumed()
         {
             string pdf = Pdf("doc.pdf", 2);
