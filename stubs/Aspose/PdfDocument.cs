@@ -420,7 +420,7 @@ namespace Aspose.Pdf
         internal Pig.PdfDocument Pig()
         {
             if (pig == null)
-                pig = UglyToad.PdfPig.PdfDocument.Open(Bytes(), new Pig.ParsingOptions { Password = password, UseLenientParsing = true });
+                pig = UglyToad.PdfPig.PdfDocument.Open(Bytes(), new Pig.ParsingOptions { Password = password, UseLenientParsing = true, FilterProvider = PigFilters.Instance });
             return pig;
         }
 

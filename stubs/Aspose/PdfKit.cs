@@ -1,7 +1,7 @@
 // Stand-in part for the PDF library the program calls: the text absorber (Aspose.Pdf.Text) and the
 // shared helpers of the PDF stand-in: text lines of a page in reading order (PdfPig), page images
 // drawn with System.Drawing (text at its positions plus the page's images; no renderer), image
-// decoding and JPEG recompression.
+// decoding, JPEG recompression and the stream filters PdfPig reads with.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -77,12 +77,23 @@ namespace Aspose.Pdf
         internal static Bitmap Decode(Pig.Content.IPdfImage image)
         {
             byte[] data;
-            if (!image.TryGetPng(out data)) data = image.RawMemory.ToArray();
+            if (!image.TryGetPng(out data)) data = Unfiltered(image);
             try
             {
                 using (var b = new Bitmap(new MemoryStream(data))) return new Bitmap(b);
             }
             catch (ArgumentException) { return null; }
+        }
+
+        /// <summary>The image's stream with each filter of its chain undone up to the image codec
+        /// (DCT, JPX), which PdfPig leaves to the caller: a JPEG behind ASCII85 or Flate comes out as JPEG.</summary>
+        static byte[] Unfiltered(Pig.Content.IPdfImage image)
+        {
+            var mem = image.RawMemory;
+            var filters = PigFilters.Instance.GetFilters(image.ImageDictionary);
+            for (int i = 0; i < filters.Count && filters[i].IsSupported; i++)
+                mem = filters[i].Decode(mem, image.ImageDictionary, PigFilters.Instance, i);
+            return mem.ToArray();
         }
 
         /// <summary>A PDFsharp image from file bytes; anything but JPEG goes through PNG, since
@@ -97,7 +108,13 @@ namespace Aspose.Pdf
             return PdfSharp.Drawing.XImage.FromStream(png);
         }
 
-        /// <summary>Re-encodes RGB and gray JPEG images at the given quality where that is smaller.</summary>
+        /// <summary>The names of a name entry or, for an array such as a filter chain, of its items.</summary>
+        static string[] Names(Sharp.PdfItem item) =>
+            item is Sharp.PdfArray a ? a.Elements.OfType<Sharp.PdfName>().Select(n => n.Value).ToArray()
+            : item is Sharp.PdfName n ? new[] { n.Value } : new string[0];
+
+        /// <summary>Re-encodes RGB and gray JPEG images at the given quality where that is smaller; a
+        /// JPEG behind other filters is unfiltered first and stored with /DCTDecode alone.</summary>
         internal static void RecompressImages(Sharp.PdfDocument doc, int quality)
         {
             var codec = ImageCodecInfo.GetImageEncoders().First(c => c.FormatID == ImageFormat.Jpeg.Guid);
@@ -105,15 +122,21 @@ namespace Aspose.Pdf
             ps.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)quality);
             foreach (var d in doc.Internals.GetAllObjects().OfType<Sharp.PdfDictionary>())
             {
-                if (d.Stream == null || d.Elements.GetName("/Subtype") != "/Image" || d.Elements.GetName("/Filter") != "/DCTDecode") continue;
-                string cs = d.Elements.GetName("/ColorSpace");
+                if (d.Stream == null || d.Elements.GetName("/Subtype") != "/Image") continue;
+                var filters = Names(d.Elements["/Filter"]);
+                if (filters.LastOrDefault() != "/DCTDecode") continue;
+                string cs = (d.Elements["/ColorSpace"] as Sharp.PdfName)?.Value;
                 if (cs != "/DeviceRGB" && cs != "/DeviceGray") continue;
                 try
                 {
+                    byte[] jpeg = filters.Length == 1 ? d.Stream.Value
+                        : PdfSharp.Pdf.Filters.Filtering.Decode(d.Stream.Value, d.Elements["/Filter"], d.Elements["/DecodeParms"]);
                     var ms = new MemoryStream();
-                    using (var b = new Bitmap(new MemoryStream(d.Stream.Value))) b.Save(ms, codec, ps);
+                    using (var b = new Bitmap(new MemoryStream(jpeg))) b.Save(ms, codec, ps);
                     if (ms.Length >= d.Stream.Value.Length) continue;
                     d.Stream.Value = ms.ToArray();
+                    d.Elements.SetName("/Filter", "/DCTDecode");
+                    d.Elements.Remove("/DecodeParms");
                     d.Elements.SetName("/ColorSpace", "/DeviceRGB");
                     d.Elements.SetInteger("/BitsPerComponent", 8);
                     d.Elements.Remove("/Decode");
@@ -179,6 +202,29 @@ namespace Aspose.Pdf
             if (color == null) return Color.Black.ToArgb();
             var (r, g, b) = color.ToRGBValues();
             return Color.FromArgb((int)(r * 255), (int)(g * 255), (int)(b * 255)).ToArgb();
+        }
+    }
+
+    /// <summary>PdfPig's stream filters, with ASCII85 decoded by PDFsharp: PdfPig's own decoder
+    /// grows its output a byte at a time and takes minutes over a large picture.</summary>
+    internal sealed class PigFilters : Pig.Filters.IFilterProvider
+    {
+        internal static readonly PigFilters Instance = new PigFilters();
+        static readonly Pig.Filters.IFilterProvider pig = Pig.Filters.DefaultFilterProvider.Instance;
+        static readonly Pig.Filters.IFilter ascii85 = new Ascii85();
+
+        static IReadOnlyList<Pig.Filters.IFilter> Swap(IReadOnlyList<Pig.Filters.IFilter> filters) =>
+            filters.Select(f => f is Pig.Filters.Ascii85Filter ? ascii85 : f).ToList();
+
+        public IReadOnlyList<Pig.Filters.IFilter> GetFilters(Pig.Tokens.DictionaryToken dictionary) => Swap(pig.GetFilters(dictionary));
+        public IReadOnlyList<Pig.Filters.IFilter> GetNamedFilters(IReadOnlyList<Pig.Tokens.NameToken> names) => Swap(pig.GetNamedFilters(names));
+        public IReadOnlyList<Pig.Filters.IFilter> GetAllFilters() => Swap(pig.GetAllFilters());
+
+        sealed class Ascii85 : Pig.Filters.IFilter
+        {
+            public bool IsSupported => true;
+            public Memory<byte> Decode(Memory<byte> input, Pig.Tokens.DictionaryToken streamDictionary, Pig.Filters.IFilterProvider filterProvider, int filterIndex) =>
+                PdfSharp.Pdf.Filters.Filtering.Ascii85Decode.Decode(input.ToArray(), (PdfSharp.Pdf.Filters.FilterParms)null);
         }
     }
 }

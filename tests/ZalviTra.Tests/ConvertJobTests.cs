@@ -101,13 +101,22 @@ namespace ZalviTra.Tests
             return path;
         }
 
-        /// <summary>A PDF with one picture per page, made with the stand-in's Aspose.Pdf surface.</summary>
+        /// <summary>A PDF with one picture per page, made with the stand-in's Aspose.Pdf surface; each
+        /// picture is then put behind ASCII85, as report generators store them
+        /// (/Filter [/ASCII85Decode /DCTDecode] or [/ASCII85Decode /FlateDecode]).</summary>
         string ImagePdf(string name, params string[] images)
         {
             var doc = new Aspose.Pdf.Document();
             foreach (string i in images) doc.Pages.Add().Paragraphs.Add(new Aspose.Pdf.Image { ImageStream = new MemoryStream(File.ReadAllBytes(i)) });
             string path = Path.Combine(dir, name);
             doc.Save(path);
+            var pdf = PdfSharp.Pdf.IO.PdfReader.Open(path, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Modify);
+            foreach (var d in pdf.Internals.GetAllObjects().OfType<PdfSharp.Pdf.PdfDictionary>().Where(d => d.Elements.GetName("/Subtype") == "/Image"))
+            {
+                d.Elements["/Filter"] = new PdfSharp.Pdf.PdfArray(pdf, new PdfSharp.Pdf.PdfName("/ASCII85Decode"), d.Elements["/Filter"]);
+                d.Stream.Value = PdfSharp.Pdf.Filters.Filtering.Ascii85Decode.Encode(d.Stream.Value);
+            }
+            pdf.Save(path);
             return path;
         }
 
@@ -326,7 +335,7 @@ namespace ZalviTra.Tests
         [Fact]
         public void ExtractImagesSavesEachPagesPicture()
         {
-            string pdf = ImagePdf("pics.pdf", Picture("a.png", 60, 40), Picture("b.png", 30, 50));
+            string pdf = ImagePdf("pics.pdf", Picture("a.png", 60, 40), Picture("b.jpg", 30, 50));
             Window(frm => AllDone(Rows(frm, "lblPSgetimg", "", pdf)));
             string folder = Path.Combine(dir, "pics_IMG");
             Assert.Equal(new[] { "pics_1_1.jpg", "pics_2_1.jpg" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n));
