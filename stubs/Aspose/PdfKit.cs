@@ -129,8 +129,8 @@ namespace Aspose.Pdf
                 if (cs != "/DeviceRGB" && cs != "/DeviceGray") continue;
                 try
                 {
-                    byte[] jpeg = filters.Length == 1 ? d.Stream.Value
-                        : PdfSharp.Pdf.Filters.Filtering.Decode(d.Stream.Value, d.Elements["/Filter"], d.Elements["/DecodeParms"]);
+                    // PDFsharp passes /DCTDecode through, so this leaves the JPEG itself.
+                    byte[] jpeg = PdfSharp.Pdf.Filters.Filtering.Decode(d.Stream.Value, d.Elements["/Filter"], d.Elements["/DecodeParms"]);
                     var ms = new MemoryStream();
                     using (var b = new Bitmap(new MemoryStream(jpeg))) b.Save(ms, codec, ps);
                     if (ms.Length >= d.Stream.Value.Length) continue;
