@@ -541,9 +541,8 @@ namespace ZalviTra.WinForm
                 if (isNeedDownload)
                 {
                     Invalidate(Rectangle.FromLTRB(0, 0, 3, this.Height));
-                    // FromLTRB takes left, top, right, bottom, so this region starts at a top of
-                    // this.Width - 3.
-                    Invalidate(Rectangle.FromLTRB(0, this.Width - 3, this.Width, this.Height));
+                    // FromLTRB takes left, top, right, bottom: the 3-pixel strip at the right edge.
+                    Invalidate(Rectangle.FromLTRB(this.Width - 3, 0, this.Width, this.Height));
                     //显示下载插件
                     downloadEbookCore();
 
@@ -740,7 +739,7 @@ namespace ZalviTra.WinForm
             string hasFile = "C:\\Calibre2\\ebook-convert.exe";
             if (!File.Exists(hasFile))
             {
-                DialogResult dresult = new frmDownloadTip()
+                using (frmDownloadTip dialog = new frmDownloadTip()
                 {
                     StartPosition = FormStartPosition.CenterParent,
                     urlDownload = downloadURL,
@@ -749,7 +748,10 @@ namespace ZalviTra.WinForm
                     ifUnzip = true,
                     ifRun = false,
                     hasFile = hasFile
-                }.ShowDialog();
+                })
+                {
+                    DialogResult dresult = dialog.ShowDialog();
+                }
             }
         }
 

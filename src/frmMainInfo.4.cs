@@ -27,9 +27,8 @@ namespace ZalviTra.WinForm
 
         #region 检查文件类型
         /// <summary>
-        /// Returns false only when the list holds fewer than int_minfile items. It still returns
-        /// true after non-PDF entries are removed, even if that leaves the list empty or below the
-        /// minimum.
+        /// Returns false when the list holds fewer than int_minfile items, before or after non-PDF
+        /// entries are removed.
         /// </summary>
         public bool GetPdfFile_Count(int int_minfile, bool hasbox)
         {
@@ -85,7 +84,8 @@ namespace ZalviTra.WinForm
                 picConvertstep.Visible = true;
             }
 
-            return true;
+            // Fewer than int_minfile left after the cleanup is answered as above.
+            return lviewFile.Items.Count < int_minfile ? GetPdfFile_Count(int_minfile, hasbox) : true;
         }
         #endregion
 
@@ -257,11 +257,10 @@ namespace ZalviTra.WinForm
                     Thread.Sleep(500);
                 }
 
-                DirectoryInfo DicInfo = new DirectoryInfo(outFolder);
+                DirectoryInfo DicInfo = outFolder.Length < 1 ? null : new DirectoryInfo(outFolder);
                 string errorMsg = string.Empty;
-                // The check uses the path text of outFolder. An empty text shows MSG_15 and
-                // nothing is queued.
-                if (DicInfo.ToString().Length < 1)
+                // An empty outFolder shows MSG_15 and nothing is queued.
+                if (DicInfo == null)
                 {
                     errorMsg = GetINI.Language_Load(iniLanguage, this.Name, "MSG_15");
                     MessageBox.Show(errorMsg);

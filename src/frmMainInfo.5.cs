@@ -300,7 +300,7 @@ namespace ZalviTra.WinForm
             if (drs == DialogResult.OK)
             {
                 diclst.Clear();
-                fileQueue.Clear();
+                lock (fileQueue) { fileQueue.Clear(); }
                 dicThreadManagement.Clear();
                 lviewFile.Items.Clear(); 
                 uctblPage.Text = "";
@@ -484,6 +484,8 @@ namespace ZalviTra.WinForm
         /// <param name="pram">线程号</param>
         private void WorkThread(object pram)
         {
+            // A pass that throws ends only itself: the worker waits and goes on with the queue.
+            while (!isClose)
             try
             {
                 int tmp = System.Convert.ToInt32(pram);
@@ -548,7 +550,7 @@ namespace ZalviTra.WinForm
                                     }
                                 }
                                 if (lviewFile.Items.Count == 0) { picConvertstep.Visible = true; }
-                                return;
+                                continue;
                             }
 
                             FileStream fileInfo = null;
@@ -568,12 +570,12 @@ namespace ZalviTra.WinForm
                                 item.PersentValue = 0;
                                 item.Status = StatusType.Ready;
                                 lviewFile.SetStausPV(lvc.Index, 0);
-                                break;
+                                continue;
                             }
                             //合并的时候多于两个文件就开始合并
                             if (FuncName == "lblPSmerge" && !this.GetPdfFile_Count(2, false))
                             {
-                                break;
+                                continue;
                             }
 
                             string formatStr = item.ConvertFormat;
@@ -727,7 +729,7 @@ namespace ZalviTra.WinForm
                                 {                                    
                                     ucAnimation_StartConvert1.Visible = false;
                                 }
-                                break;
+                                continue;
                             }
                         }
                     }
@@ -743,7 +745,8 @@ namespace ZalviTra.WinForm
                                 if (lviewFile.IsAllFinished)
                                 {
                                     picClearList.Enabled = true;
-                                    picClearList.BackgroundImage = System.Drawing.Image.FromFile(spathicon + "clearlist01.png");
+                                    // The picture is loaded when the panel turns on, not on every pass.
+                                    if (!pnlClearList.Enabled) picClearList.BackgroundImage = System.Drawing.Image.FromFile(spathicon + "clearlist01.png");
                                     pnlClearList.Enabled = true;
                                     lblClearListTxt.Enabled = true;
                                 }
@@ -777,7 +780,7 @@ namespace ZalviTra.WinForm
                     Thread.Sleep(500);
                 }//end while
             }
-            catch { }
+            catch { Thread.Sleep(500); }
             
 
         }//end void

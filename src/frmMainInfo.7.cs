@@ -290,6 +290,8 @@ namespace ZalviTra.WinForm
                     p1.StartInfo.CreateNoWindow = true;
                     p1.Start();
                     p1.StandardInput.WriteLine(@"Regsvr32 /s " + "\"" + showMenu + "\"");
+                    // The end of its input lets cmd exit once the command has run.
+                    p1.StandardInput.Close();
                 }
             }
             catch
@@ -422,7 +424,10 @@ namespace ZalviTra.WinForm
                         {
                             if (!string.IsNullOrEmpty(arraryinfo[i]))
                             {
-                                win_AddRightMenu_AddFile(arraryinfo[i]);
+                                // The list and the questions belong to the window's thread, where a
+                                // Yes waits for the start-up work; so that work is let finish first.
+                                while (!loadComplete) { Thread.Sleep(500); }
+                                Invoke(new Action<string>(win_AddRightMenu_AddFile), arraryinfo[i]);
                             }
                         }
                     }

@@ -457,15 +457,18 @@ namespace ZalviTra.WinForm
             string msg_01 = GetINI.Language_Load(iniLanguage, "ListViewPlus.cs", "MSG_01");
             try
             {
-                for (int i = 0; i < lviewFile.Items.Count; i++)
+                // The rows are listed and written on the window's thread, so a row removed or added
+                // meanwhile does not shift the one being counted; only the files are read here.
+                ListViewItem[] rows = (ListViewItem[])Invoke(new Func<ListViewItem[]>(() => lviewFile.Items.Cast<ListViewItem>().ToArray()));
+                foreach (ListViewItem row in rows)
                 {
-                    if (lviewFile.Items[i].SubItems[2].Text == msg_01)
+                    if (row.SubItems[2].Text == msg_01)
                     {
-                        ItemInfomation file = (ItemInfomation)lviewFile.Items[i].Tag;
+                        ItemInfomation file = (ItemInfomation)row.Tag;
                         string strPageCount = Fpagenum.filePageCountGet(file.FileFullPath);
                         // Every character other than a digit or a dot is stripped, so a value such
                         // as "12 pages" becomes "12". This removes any suffix added to the count.
-                        lviewFile.Items[i].SubItems[2].Text = Regex.Replace(strPageCount, @"[^\d.\d]", "");//MOD 20170222 正则获取页数（避免转换已完成后面添加页数数量导致获取页数出现问题）
+                        Invoke(new Action(() => row.SubItems[2].Text = Regex.Replace(strPageCount, @"[^\d.\d]", "")));//MOD 20170222 正则获取页数（避免转换已完成后面添加页数数量导致获取页数出现问题）
                         Fconstant.memoryDispose(this);
                     }
                 }

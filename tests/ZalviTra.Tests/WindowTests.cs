@@ -185,7 +185,7 @@ namespace ZalviTra.Tests
         }
 
         [Fact]
-        public void SourceMissingAtItsStartIsRemovedCanBeAddedAgainAndTheListStaysClearable()
+        public void SourceMissingAtItsStartIsRemovedTheRestConvertsAndItCanBeAddedAgain()
         {
             string a = Pdf("a.pdf", 1), b = Pdf("b.pdf", 1);
             Ui.Run(() =>
@@ -195,19 +195,73 @@ namespace ZalviTra.Tests
                 {
                     Loaded(frm);
                     Drop(frm, a, b);
-                    File.Delete(b);
-                    Assert.Equal(new[] { "MessageBoxForm" }, Answering(() =>
+                    File.Delete(a);
+                    var rest = (ItemInfomation)frm.lviewFile.Items[1].Tag;
+                    var seen = Answering(() =>
                     {
-                        Call(frm, "lviewFile_OnStatusButtonClicked", 1, StatusType.Ready, "");
-                        for (int i = 0; i < 200 && frm.lviewFile.Items.Count > 1; i++) Ui.Pump(100);
+                        Call(frm, "picStartconvert_MouseClick", frm, Left);
+                        for (int i = 0; i < 300 && rest.Status != StatusType.Done; i++) Ui.Pump(100);
                         Ui.Pump(300);
-                    }));
+                    });
+                    Assert.Equal("MessageBoxForm", seen[0]);
                     Assert.Equal(1, frm.lviewFile.Items.Count);
-                    Assert.False(frm.diclst.ContainsKey(b));
+                    // the worker goes on with the rest of the batch
+                    Assert.Equal(StatusType.Done, rest.Status);
+                    Assert.False(frm.diclst.ContainsKey(a));
                     Assert.True(Ui.Field<Control>(frm, "pnlClearList").Enabled);
-                    Pdf("b.pdf", 1);
-                    Assert.Empty(Answering(() => Drop(frm, b)));
+                    // the finished list's clear picture is loaded once, not on each pass of the worker
+                    var picture = Ui.Field<Control>(frm, "picClearList").BackgroundImage;
+                    Ui.Pump(1200);
+                    Assert.Same(picture, Ui.Field<Control>(frm, "picClearList").BackgroundImage);
+                    Pdf("a.pdf", 1);
+                    Assert.Empty(Answering(() => Drop(frm, a)));
                     Assert.Equal(2, frm.lviewFile.Items.Count);
+                }
+                finally { frm.Dispose(); }
+            });
+        }
+
+        [Fact]
+        public void PageCountLandsOnItsOwnRowWhenARowAboveIsDeletedMeanwhile()
+        {
+            string a = Pdf("a.pdf", 1), c = Pdf("c.pdf", 2), slow = Path.Combine(dir, "slow.pdf");
+            // a file whose reading waits until the test lets it, as a slow disk would
+            Process.Start("mkfifo", "\"" + slow + "\"").WaitForExit();
+            Ui.Run(() =>
+            {
+                var frm = Ui.StartMain();
+                try
+                {
+                    Drop(frm, a);
+                    for (int i = 0; i < 100 && frm.lviewFile.Items[0].SubItems[2].Text != "1"; i++) Ui.Pump(100);
+                    Drop(frm, slow, c);
+                    Ui.Pump(500);
+                    Call(frm, "lviewFile_OnDeleteButtonClicked", 0);
+                    using (File.OpenWrite(slow)) { }
+                    var counts = new Func<string[]>(() => frm.lviewFile.Items.Cast<ListViewItem>().Select(r => r.SubItems[2].Text).ToArray());
+                    for (int i = 0; i < 100 && !counts().SequenceEqual(new[] { "0", "2" }); i++) Ui.Pump(100);
+                    Assert.Equal(new[] { "0", "2" }, counts());
+                }
+                finally { frm.Dispose(); }
+            });
+        }
+
+        [Fact]
+        public void MergeStartedWithOnlyOtherTypesListedRemovesThemAndQueuesNothing()
+        {
+            // PDF to Word lists Excel and PowerPoint files; they stay when the function turns to merge
+            string x = Pdf("x.pptx", 1), y = Pdf("y.xlsx", 1);
+            Ui.Run(() =>
+            {
+                var frm = Ui.StartMain();
+                try
+                {
+                    Loaded(frm);
+                    Drop(frm, x, y);
+                    Call(frm, "MenuFunc_Click", Ui.Field<Label>(frm, "lblPSmerge"), Left);
+                    Assert.Equal(new[] { "MessageBoxForm", "MessageBoxForm" }, Answering(() => Call(frm, "startConversion")));
+                    Assert.Equal(0, frm.lviewFile.Items.Count);
+                    Assert.Empty(frm.fileQueue);
                 }
                 finally { frm.Dispose(); }
             });
