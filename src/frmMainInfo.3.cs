@@ -791,6 +791,7 @@ namespace ZalviTra.WinForm
             {
                 pnlClearList.Enabled = true;
                 picClearList.Enabled = true;
+                picClearList.BackgroundImage.Dispose();
                 picClearList.BackgroundImage = System.Drawing.Image.FromFile(spathicon + "clearlist01.png");
                 pnlClearList.Enabled = true;
                 lblClearListTxt.Enabled = true;

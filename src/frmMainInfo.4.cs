@@ -769,7 +769,8 @@ namespace ZalviTra.WinForm
         {
             if (picpnlAddFile.Enabled)
             {
-                // The hover image is read from disk on every event.
+                // The hover image is read from disk on every event; the one it replaces is disposed.
+                picpnlAddFile.Image.Dispose();
                 picpnlAddFile.Image = Image.FromFile(spathicon + "addfiles02.png");
             }
         }
@@ -778,6 +779,7 @@ namespace ZalviTra.WinForm
         {
             if (picpnlAddFile.Enabled)
             {
+                picpnlAddFile.Image.Dispose();
                 picpnlAddFile.Image = Image.FromFile(spathicon + "addfiles03.png");
             }
         }
@@ -786,6 +788,7 @@ namespace ZalviTra.WinForm
         {
             if (picpnlAddFile.Enabled)
             {
+                picpnlAddFile.Image.Dispose();
                 picpnlAddFile.Image = Image.FromFile(spathicon + "addfiles01.png");
             }
         }

@@ -484,8 +484,9 @@ namespace ZalviTra.WinForm
         /// <param name="pram">线程号</param>
         private void WorkThread(object pram)
         {
-            // A pass that throws ends only itself: the worker waits and goes on with the queue.
-            while (!isClose)
+            // While the window lives, a pass that throws ends only itself: the worker waits and goes
+            // on with the queue.
+            while (!isClose && !IsDisposed)
             try
             {
                 int tmp = System.Convert.ToInt32(pram);

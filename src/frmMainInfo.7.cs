@@ -117,7 +117,7 @@ namespace ZalviTra.WinForm
                 {
                     frmDownloadTip dialog = new frmDownloadTip();
                     dialog.StartPosition = FormStartPosition.CenterParent;
-                    dialog.urlDownload = "http://www.pdftools.example/" + Program.httpVersionCurrent + " / " + Program.setupName + " / " + Program.httpMachineCode;
+                    dialog.urlDownload = "http://www.pdftools.example/" + Program.httpVersionCurrent + "/" + Program.setupName + "/" + Program.httpMachineCode;
                     dialog.softName = "GalvitiaPDFEditor";
                     dialog.ifRandom = false;
                     dialog.ifUnzip = false;
@@ -161,7 +161,7 @@ namespace ZalviTra.WinForm
                 {
                     frmDownloadTip dialog = new frmDownloadTip();
                     dialog.StartPosition = FormStartPosition.CenterParent;
-                    dialog.urlDownload = "http://www.pdftools.example/" + Program.httpVersionCurrent + " / " + Program.setupName + " / " + Program.httpMachineCode;
+                    dialog.urlDownload = "http://www.pdftools.example/" + Program.httpVersionCurrent + "/" + Program.setupName + "/" + Program.httpMachineCode;
                     dialog.softName = "JSOCR";
                     dialog.ifRandom = false;
                     dialog.ifUnzip = false;

@@ -970,35 +970,45 @@ namespace ZalviTra.WinForm
 
         private void picStartconvert_MouseEnter(object sender, EventArgs e)
         {
+            this.uctlStartconvert_02.BackgroundImage.Dispose();
             this.uctlStartconvert_02.BackgroundImage = Image.FromFile(spathicon + @"frmMaininfo\" + "icon_startconvert02.png");
+            this.uctlStartconvert_02.Image.Dispose();
             this.uctlStartconvert_02.Image = Image.FromFile(spathicon + @"frmMaininfo\" + "icon_startconvert02_add.png");
             this.uctlStartconvert_02.ForeColor = Color.FromArgb(113, 194, 29);
         }
 
         private void picStartconvert_MouseDown(object sender, MouseEventArgs e)
         {
+            this.uctlStartconvert_02.BackgroundImage.Dispose();
             this.uctlStartconvert_02.BackgroundImage = Image.FromFile(spathicon + @"frmMaininfo\" + "icon_startconvert03.png");
+            this.uctlStartconvert_02.Image.Dispose();
             this.uctlStartconvert_02.Image = Image.FromFile(spathicon + @"frmMaininfo\" + "icon_startconvert03_add.png");
             this.uctlStartconvert_02.ForeColor = Color.FromArgb(113, 194, 29);
         }
 
         private void picStartconvert_MouseLeave(object sender, EventArgs e)
         {
+            this.uctlStartconvert_02.BackgroundImage.Dispose();
             this.uctlStartconvert_02.BackgroundImage = Image.FromFile(spathicon + @"frmMaininfo\" + "icon_startconvert01.png");
+            this.uctlStartconvert_02.Image.Dispose();
             this.uctlStartconvert_02.Image = Image.FromFile(spathicon + @"frmMaininfo\" + "icon_startconvert01_add.png");
             this.uctlStartconvert_02.ForeColor = Color.FromArgb(255, 255, 255);
         }
 
         private void uctlStartconvert_MouseUp(object sender, MouseEventArgs e)
         {
+            this.uctlStartconvert_02.BackgroundImage.Dispose();
             this.uctlStartconvert_02.BackgroundImage = Image.FromFile(spathicon + @"frmMaininfo\" + "icon_startconvert01.png");
+            this.uctlStartconvert_02.Image.Dispose();
             this.uctlStartconvert_02.Image = Image.FromFile(spathicon + @"frmMaininfo\" + "icon_startconvert01_add.png");
             this.uctlStartconvert_02.ForeColor = Color.FromArgb(255, 255, 255);
         }
 
         private void uctlStartconvert_MouseLeave(object sender, EventArgs e)
         {
+            this.uctlStartconvert_02.BackgroundImage.Dispose();
             this.uctlStartconvert_02.BackgroundImage = Image.FromFile(spathicon + @"frmMaininfo\" + "icon_startconvert01.png");
+            this.uctlStartconvert_02.Image.Dispose();
             this.uctlStartconvert_02.Image = Image.FromFile(spathicon + @"frmMaininfo\" + "icon_startconvert01_add.png");
             this.uctlStartconvert_02.ForeColor = Color.FromArgb(255, 255, 255);
         }
