@@ -127,7 +127,7 @@ namespace ZalviTra.WinForm
                 // Encoded because the body is sent as HTML, so a typed "<" shows as text and not
                 // as markup.
                 string mailcontent = System.Net.WebUtility.HtmlEncode(txtEmail.Text.Trim() + ": " + txtMessage.Text.Trim());
-                if (SendEmail("sender@mail.example", "YOUR_SMTP_PASSWORD", sendemail, mailtitle, mailcontent, null, "smtp.sina.com") == 1)
+                if (SendEmail("sender@mail.example", ini_config.read_ini("SendEmailPwd", "Email"), sendemail, mailtitle, mailcontent, null, "smtp.sina.com") == 1)
                 {
                     string strTitle = GetINI.Language_Load(iniLanguage, this.Name, "MSG_01");
                     string strMess = GetINI.Language_Load(iniLanguage, this.Name, "MSG_03");
@@ -214,7 +214,7 @@ namespace ZalviTra.WinForm
                 string[] sendemail = emailstr.Split(';');
                 string mailtitle = "PDF转换器客户端V" + Program.httpVersionCurrent + "反馈问题" + "  " + DateTime.Now.ToString("yyyy-MM-dd HH:mm");
                 string mailcontent = System.Net.WebUtility.HtmlEncode(txtEmail.Text.Trim() + ": " + txtMessage.Text.Trim());
-                if (SendEmail("sender@mail.example", "YOUR_SMTP_PASSWORD", sendemail, mailtitle, mailcontent, null, "smtp.sina.com") == 1)
+                if (SendEmail("sender@mail.example", ini_config.read_ini("SendEmailPwd", "Email"), sendemail, mailtitle, mailcontent, null, "smtp.sina.com") == 1)
                 {
                     string strTitle = GetINI.Language_Load(iniLanguage, this.Name, "MSG_01");
                     string strMess = GetINI.Language_Load(iniLanguage, this.Name, "MSG_03");
