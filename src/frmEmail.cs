@@ -192,6 +192,11 @@ namespace ZalviTra.WinForm
             {
                 return 0;
             }
+            finally
+            {
+                objMsg.Dispose();
+                smtpclient.Dispose();
+            }
         }
 
         private void lblConfirm_MouseClick(object sender, MouseEventArgs e)
