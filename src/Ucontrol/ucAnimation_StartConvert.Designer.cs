@@ -17,6 +17,10 @@ namespace ZalviTra.WinForm.Ucontrol
             {
                 components.Dispose();
             }
+            if (disposing && (btntimer != null))
+            {
+                btntimer.Dispose();
+            }
             base.Dispose(disposing);
         }
 

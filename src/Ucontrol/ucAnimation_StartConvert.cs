@@ -61,10 +61,12 @@ namespace ZalviTra.WinForm.Ucontrol
             string newFileName = imgFN + incementCur.ToString() + ".png";
             // A frame file that disappears after loading makes Image.FromFile throw inside the
             // timer tick.
+            Image oldFrame = pictureBox1.BackgroundImage;
             pictureBox1.BackgroundImage = Image.FromFile(newFileName);
+            if (oldFrame != null) oldFrame.Dispose();
             incementCur++;
-            // At 200 ms per tick, one cycle of six frames lasts 1.2 s. The forced collection runs
-            // once per cycle so that replaced frames, which are not disposed here, are finalized.
+            // At 200 ms per tick, one cycle of six frames lasts 1.2 s. The replaced frame is
+            // disposed above, and the forced collection runs once per cycle.
             if (incementCur > aniCount)
             {
                 incementCur = 1;
