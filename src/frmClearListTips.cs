@@ -62,6 +62,7 @@ namespace ZalviTra.WinForm
             uctlContent.Text = ZalviTra.bllBase.GetINI.Language_Load(iniLanguage, this.Name, "uctlContent.Text");
             lblConfirm.Text = ZalviTra.bllBase.GetINI.Language_Load(iniLanguage, this.Name, "lblConfirm.Text");
             lblOver.Text = ZalviTra.bllBase.GetINI.Language_Load(iniLanguage, this.Name, "lblOver.Text");
+            pbClose.BackgroundImage.Dispose();
             pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose\\close_01.png");
         }
         #region pbClose
@@ -69,6 +70,7 @@ namespace ZalviTra.WinForm
         {
             if (e.Button == MouseButtons.Left)
             {
+                pbClose.BackgroundImage.Dispose();
                 pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose\\close_03.png");
                 this.DialogResult = DialogResult.Cancel;
                 this.Close();
@@ -77,16 +79,19 @@ namespace ZalviTra.WinForm
 
         private void pbClose_MouseEnter(object sender, EventArgs e)
         {
+            pbClose.BackgroundImage.Dispose();
             pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose\\close_02.png");
         }
 
         private void pbClose_MouseLeave(object sender, EventArgs e)
         {
+            pbClose.BackgroundImage.Dispose();
             pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose\\close_01.png");
         }
 
         private void pbClose_MouseDown(object sender, MouseEventArgs e)
         {
+            pbClose.BackgroundImage.Dispose();
             pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose\\close_03.png");
         }
         #endregion

@@ -77,16 +77,19 @@ namespace ZalviTra.WinForm
         {
             // close_01 is the resting state, close_02 hover and close_03 pressed. Leaving the box
             // restores close_01.
+            if (pbClose.Image != null) pbClose.Image.Dispose();
             pbClose.Image = Image.FromFile(spathicon + "childClose\\close_02.png");
         }
 
         private void pbClose_MouseLeave(object sender, EventArgs e)
         {
+            if (pbClose.Image != null) pbClose.Image.Dispose();
             pbClose.Image = Image.FromFile(spathicon + "childClose\\close_01.png");
         }
 
         private void pbClose_MouseDown(object sender, MouseEventArgs e)
         {
+            if (pbClose.Image != null) pbClose.Image.Dispose();
             pbClose.Image = Image.FromFile(spathicon + "childClose\\close_03.png");
         }
 

@@ -169,14 +169,17 @@ namespace ZalviTra.WinForm
         }
         private void pbClose_MouseEnter(object sender, EventArgs e)
         {
+            this.pbClose.BackgroundImage.Dispose();
             this.pbClose.BackgroundImage = Image.FromFile(pagthicon + @"childClose\close_02.png");
         }
         private void pbClose_MouseLeave(object sender, EventArgs e)
         {
+            this.pbClose.BackgroundImage.Dispose();
             this.pbClose.BackgroundImage = Image.FromFile(pagthicon + @"childClose\close_01.png");
         }
         private void pbClose_MouseDown(object sender, MouseEventArgs e)
         {
+            this.pbClose.BackgroundImage.Dispose();
             this.pbClose.BackgroundImage = Image.FromFile(pagthicon + @"childClose\close_03.png");
         }
         private void pbClose_MouseClick(object sender, MouseEventArgs e)
@@ -205,18 +208,21 @@ namespace ZalviTra.WinForm
         private void lblTrial_MouseDown(object sender, MouseEventArgs e)
         {
             lblTrial.BackColor = ColorTranslator.FromHtml("#009fbc");
+            lblTrial.Image.Dispose();
             lblTrial.Image = Image.FromFile(pagthicon + @"shiyong-2.png");
             lblTrial.ForeColor = Color.FromArgb(255, 255, 255);
         }
         private void lblTrial_MouseEnter(object sender, EventArgs e)
         {
             lblTrial.BackColor = ColorTranslator.FromHtml("#D9F7FD");
+            lblTrial.Image.Dispose();
             lblTrial.Image = Image.FromFile(pagthicon + @"shiyong-1.png");
             lblTrial.ForeColor = Color.FromArgb(0, 159, 188);
         }
         private void lblTrial_MouseLeave(object sender, EventArgs e)
         {
             lblTrial.BackColor = ColorTranslator.FromHtml("#FFFFFF");
+            lblTrial.Image.Dispose();
             lblTrial.Image = Image.FromFile(pagthicon + @"shiyong-1.png");
             lblTrial.ForeColor = Color.FromArgb(0, 159, 188);
         }
@@ -275,10 +281,12 @@ namespace ZalviTra.WinForm
         }
         private void picCopy_MouseLeave(object sender, EventArgs e)
         {
+            picCopy.Image.Dispose();
             picCopy.Image = Image.FromFile(pagthicon + @"frmRegDlg\btn-copy-01.png");
         }
         private void picCopy_MouseEnter(object sender, EventArgs e)
         {
+            picCopy.Image.Dispose();
             picCopy.Image = Image.FromFile(pagthicon + @"frmRegDlg\btn-copy-02.png");
         }
         private void frmRegDlg_Activated(object sender, EventArgs e)
@@ -287,6 +295,7 @@ namespace ZalviTra.WinForm
         }
         private void picCopy_MouseDown(object sender, MouseEventArgs e)
         {
+            picCopy.Image.Dispose();
             picCopy.Image = Image.FromFile(pagthicon + @"frmRegDlg\btn-copy-03.png");
         }
     }

@@ -62,16 +62,19 @@ namespace ZalviTra.WinForm
         
         private void pbClose_MouseEnter(object sender, EventArgs e)
         {
+            if (pbClose.Image != null) pbClose.Image.Dispose();
             pbClose.Image = Image.FromFile(pagthicon + "childClose\\close_02.png");
         }
 
         private void pbClose_MouseLeave(object sender, EventArgs e)
         {
+            if (pbClose.Image != null) pbClose.Image.Dispose();
             pbClose.Image = Image.FromFile(pagthicon + "childClose\\close_01.png");
         }
 
         private void pbClose_MouseDown(object sender, MouseEventArgs e)
         {
+            if (pbClose.Image != null) pbClose.Image.Dispose();
             pbClose.Image = Image.FromFile(pagthicon + "childClose\\close_03.png");
         }
 
