@@ -77,16 +77,19 @@ namespace ZalviTra.WinForm
         {
             // close_01 is the resting state, close_02 hover and close_03 pressed. Leaving the box
             // restores close_01.
+            if (pbClose.Image != null) pbClose.Image.Dispose();
             pbClose.Image = Image.FromFile(spathicon + "childClose\\close_02.png");
         }
 
         private void pbClose_MouseLeave(object sender, EventArgs e)
         {
+            if (pbClose.Image != null) pbClose.Image.Dispose();
             pbClose.Image = Image.FromFile(spathicon + "childClose\\close_01.png");
         }
 
         private void pbClose_MouseDown(object sender, MouseEventArgs e)
         {
+            if (pbClose.Image != null) pbClose.Image.Dispose();
             pbClose.Image = Image.FromFile(spathicon + "childClose\\close_03.png");
         }
 
@@ -127,7 +130,7 @@ namespace ZalviTra.WinForm
                 // Encoded because the body is sent as HTML, so a typed "<" shows as text and not
                 // as markup.
                 string mailcontent = System.Net.WebUtility.HtmlEncode(txtEmail.Text.Trim() + ": " + txtMessage.Text.Trim());
-                if (SendEmail("sender@mail.example", "YOUR_SMTP_PASSWORD", sendemail, mailtitle, mailcontent, null, "smtp.sina.com") == 1)
+                if (SendEmail("sender@mail.example", ini_config.read_ini("SendEmailPwd", "Email"), sendemail, mailtitle, mailcontent, null, "smtp.sina.com") == 1)
                 {
                     string strTitle = GetINI.Language_Load(iniLanguage, this.Name, "MSG_01");
                     string strMess = GetINI.Language_Load(iniLanguage, this.Name, "MSG_03");
@@ -192,6 +195,11 @@ namespace ZalviTra.WinForm
             {
                 return 0;
             }
+            finally
+            {
+                objMsg.Dispose();
+                smtpclient.Dispose();
+            }
         }
 
         private void lblConfirm_MouseClick(object sender, MouseEventArgs e)
@@ -214,7 +222,7 @@ namespace ZalviTra.WinForm
                 string[] sendemail = emailstr.Split(';');
                 string mailtitle = "PDF转换器客户端V" + Program.httpVersionCurrent + "反馈问题" + "  " + DateTime.Now.ToString("yyyy-MM-dd HH:mm");
                 string mailcontent = System.Net.WebUtility.HtmlEncode(txtEmail.Text.Trim() + ": " + txtMessage.Text.Trim());
-                if (SendEmail("sender@mail.example", "YOUR_SMTP_PASSWORD", sendemail, mailtitle, mailcontent, null, "smtp.sina.com") == 1)
+                if (SendEmail("sender@mail.example", ini_config.read_ini("SendEmailPwd", "Email"), sendemail, mailtitle, mailcontent, null, "smtp.sina.com") == 1)
                 {
                     string strTitle = GetINI.Language_Load(iniLanguage, this.Name, "MSG_01");
                     string strMess = GetINI.Language_Load(iniLanguage, this.Name, "MSG_03");
