@@ -336,7 +336,7 @@ namespace ZalviTra.WinForm
             string outPath = this.outPath;
 
             // The range is normalised first, so that ';' separates independent output groups.
-            string strPages = ((ItemInfomation)lv.Tag).pageRangeSave;
+            string strPages = ((ItemInfomation)lv.Tag).pageRangeSave ?? "";
 
             if (strPages != null)
                 strPages = Fpagenum.strMergeNum(strPages, true);
@@ -657,6 +657,7 @@ namespace ZalviTra.WinForm
             catch (Exception ex)
             {
                 ex.ToString();
+                (lv.Tag as ItemInfomation).HasError = true;
             }
 
         }
@@ -747,6 +748,7 @@ namespace ZalviTra.WinForm
             catch (Exception ex)
             {
                 ex.ToString();
+                (lv.Tag as ItemInfomation).HasError = true;
             }
 
         }
@@ -1196,7 +1198,7 @@ namespace ZalviTra.WinForm
         private void FileToExcel(Form dlg = null, string fileType = null, ListViewItem lv = null)
         {
             string outPath = this.outPath;
-            string strPages = ((ItemInfomation)lv.Tag).pageRangeSave;
+            string strPages = ((ItemInfomation)lv.Tag).pageRangeSave ?? "";
 
             if (strPages != null)
                 strPages = Fpagenum.strMergeNum(strPages, true);
@@ -1582,7 +1584,7 @@ namespace ZalviTra.WinForm
         private void FileToPPT(Form dlg = null, string fileType = null, ListViewItem lv = null)
         {
             string outPath = this.outPath;
-            string strPages = ((ItemInfomation)lv.Tag).pageRangeSave;
+            string strPages = ((ItemInfomation)lv.Tag).pageRangeSave ?? "";
 
             if (strPages != null)
                 strPages = Fpagenum.strMergeNum(strPages, true);
@@ -1918,7 +1920,7 @@ namespace ZalviTra.WinForm
 
                         Aspose.Slides.LoadOptions pptOption1 = new Aspose.Slides.LoadOptions();
                         pptOption1.LoadFormat = Aspose.Slides.LoadFormat.Pptx;
-                        pptOption1.OnlyLoadDocumentProperties = true;
+                        pptOption1.OnlyLoadDocumentProperties = false;
 
                         try
                         {
@@ -2099,7 +2101,7 @@ namespace ZalviTra.WinForm
         private void FileToHTML(Form dlg = null, string fileType = null, ListViewItem lv = null)
         {
             string outPath = this.outPath;
-            string strPages = ((ItemInfomation)lv.Tag).pageRangeSave;
+            string strPages = ((ItemInfomation)lv.Tag).pageRangeSave ?? "";
 
             if (strPages != null)
                 strPages = Fpagenum.strMergeNum(strPages, true);
@@ -2280,7 +2282,7 @@ namespace ZalviTra.WinForm
         /// <summary>
         /// Exports HTML on a worker thread while this thread polls the "_files" folder the export
         /// creates, to estimate progress. It returns once style.css appears, the item is done, or
-        /// the app is closing.
+        /// the app is closing; an export thread that ends without style.css marks the item failed.
         /// </summary>
         private void FileToHTML(Aspose.Pdf.Document pdfDoc2, int startBar, int endBar, Form dlg = null, string fileType = null, ListViewItem lv = null)
         {
@@ -2291,7 +2293,7 @@ namespace ZalviTra.WinForm
                 ThreadPar thd = new ThreadPar();
                 thd.outfilePath = outPath + ".html";
                 thd.pdfDochtml = pdfDoc2;
-                System.Threading.Thread thread = new System.Threading.Thread(thd.pdf_to_html_callback);
+                System.Threading.Thread thread = new System.Threading.Thread(() => { try { thd.pdf_to_html_callback(); } catch { } });
                 thread.Start();
 
                 int i = 1;
@@ -2372,8 +2374,9 @@ namespace ZalviTra.WinForm
 
                         }
 
-                        // The page loop ends once the poll has counted up to the page count.
-                        if (i == PageCount)
+                        // The page loop ends once the poll has counted up to the page count, or once
+                        // the export thread has ended.
+                        if (i == PageCount || !thread.IsAlive)
                         {
                             break;
                         }
@@ -2396,6 +2399,7 @@ namespace ZalviTra.WinForm
                             break;
                         }
 
+                        bool ended = !thread.IsAlive;
                         if (Directory.Exists(outPath + "_files") == true)
                         {
                             if (Directory.GetFiles(outPath + "_files", "style.css").Length != 0)
@@ -2403,6 +2407,10 @@ namespace ZalviTra.WinForm
                                 break;
                             }
                         }
+                        // The export thread ended without writing style.css: the export failed.
+                        if (ended)
+                            throw new IOException(outPath + "_files\\style.css");
+                        System.Threading.Thread.Sleep(30);
                     }
                     UpdateProcess(mainInfo, lv, endBar);
                 }
@@ -2590,7 +2598,7 @@ namespace ZalviTra.WinForm
         private void FileToTXT(Form dlg = null, string fileType = null, ListViewItem lv = null)
         {
             string outPath = this.outPath;
-            string strPages = ((ItemInfomation)lv.Tag).pageRangeSave;
+            string strPages = ((ItemInfomation)lv.Tag).pageRangeSave ?? "";
 
             if (strPages != null)
                 strPages = Fpagenum.strMergeNum(strPages, true);
@@ -3043,7 +3051,7 @@ namespace ZalviTra.WinForm
         private void FileToIMG(Form dlg = null, string fileType = null, ListViewItem lv = null)
         {
             string outPath = this.outPath;
-            string strPages = ((ItemInfomation)lv.Tag).pageRangeSave;
+            string strPages = ((ItemInfomation)lv.Tag).pageRangeSave ?? "";
 
             if (strPages != null)
                 strPages = Fpagenum.strMergeNum(strPages, true);
@@ -3387,7 +3395,7 @@ namespace ZalviTra.WinForm
             {
                
                 string outPath = this.outPath;
-                string strPages = ((ItemInfomation)lv.Tag).pageRangeSave;
+                string strPages = ((ItemInfomation)lv.Tag).pageRangeSave ?? "";
 
                 if (strPages != null)
                     strPages = Fpagenum.strMergeNum(strPages, true);
@@ -4158,6 +4166,8 @@ namespace ZalviTra.WinForm
                                 string strErrorMsg = GetINI.Language_Load(strLan, "Convert.cs", "MSG_01");
                                 string strBody = GetINI.Language_Load(strLan, "Convert.cs", "MSG_05");
                                 MessageBox.Show(strBody, strErrorMsg, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                ((ItemInfomation)mainInfo.lviewFile.Items[i].Tag).HasError = true;
+                                UpdateProcess(mainInfo, mainInfo.lviewFile.Items[i], 100);
                                 continue;
                             }
                         }
@@ -4850,10 +4860,10 @@ namespace ZalviTra.WinForm
                 {
                     if (disposing)
                     {
-                        pdf_doc.Dispose();
-                        excel_doc.Dispose();
-                        ppt_doc.Dispose();
-                        fileStream.Dispose();
+                        if (pdf_doc != null) pdf_doc.Dispose();
+                        if (excel_doc != null) excel_doc.Dispose();
+                        if (ppt_doc != null) ppt_doc.Dispose();
+                        if (fileStream != null) fileStream.Dispose();
                     }
                 }
                 finally

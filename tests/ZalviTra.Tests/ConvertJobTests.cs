@@ -214,6 +214,24 @@ namespace ZalviTra.Tests
         }
 
         [Fact]
+        public void PdfToWordWhoseOutputIsLockedEndsInError()
+        {
+            string pdf = Pdf("doc.pdf", 2);
+            ItemInfomation[] rows = null;
+            using (File.Open(Path.Combine(dir, "doc.docx"), FileMode.Create, FileAccess.ReadWrite, FileShare.None))
+                Window(frm => { frm.rbtnView.Checked = true; rows = Rows(frm, "lblPword", "", pdf); });
+            Assert.Equal(StatusType.Error, rows[0].Status);
+        }
+
+        [Fact]
+        public void PdfToWordWithNoStoredRangeConvertsEveryPage()
+        {
+            string pdf = Pdf("doc.pdf", 2);
+            Window(frm => { frm.rbtnView.Checked = true; AllDone(Rows(frm, "lblPword", null, pdf)); });
+            Assert.Equal(Texts("Page", 1, 2), Paragraphs(Path.Combine(dir, "doc.docx")));
+        }
+
+        [Fact]
         public void PptToExcelGivesOneSheetPerSlide()
         {
             string deck = Pptx("deck.pptx", 3);
@@ -240,6 +258,16 @@ namespace ZalviTra.Tests
             Assert.Contains("Page 3 text", html);
             Assert.DoesNotContain("Page 1 text", html);
             Assert.True(File.Exists(Path.Combine(dir, "word_files", "style.css")));
+        }
+
+        [Fact]
+        public void HtmlWhosePageIsLockedEndsInError()
+        {
+            string pdf = Pdf("doc.pdf", 2);
+            ItemInfomation[] rows = null;
+            using (File.Open(Path.Combine(dir, "doc.html"), FileMode.Create, FileAccess.ReadWrite, FileShare.None))
+                Window(frm => rows = Rows(frm, "lblPhtml", "", pdf));
+            Assert.Equal(StatusType.Error, rows[0].Status);
         }
 
         [Fact]
@@ -287,6 +315,15 @@ namespace ZalviTra.Tests
         }
 
         [Fact]
+        public void PptToPdfGivesEachGroupItsSlides()
+        {
+            string deck = Pptx("deck.pptx", 3);
+            Window(frm => AllDone(Rows(frm, "lblOppt", "1;3", deck)));
+            Assert.Equal(Texts("Slide", 1), PdfPages(Path.Combine(dir, "deck1.pdf")));
+            Assert.Equal(Texts("Slide", 3), PdfPages(Path.Combine(dir, "deck3.pdf")));
+        }
+
+        [Fact]
         public void SplitGivesOnePdfPerPage()
         {
             string pdf = Pdf("doc.pdf", 3);
@@ -304,6 +341,17 @@ namespace ZalviTra.Tests
             AllDone(rows);
             // two pages of the first file, then the trial's five of the second
             Assert.Equal(Texts("Page", 1, 2, 1, 2, 3, 4, 5), PdfPages(Local(rows[0].FileFullConvertPath)));
+        }
+
+        [Fact]
+        public void MergeLeavesOutAFileWhosePasswordIsCancelled()
+        {
+            string a = Pdf("a.pdf", 1, "secret"), b = Pdf("b.pdf", 2);
+            ItemInfomation[] rows = null;
+            using (new Answerer(f => { if (f is frmPasswordDlg) Answerer.Click(f, "lblOver"); else f.Close(); }))
+                Window(frm => rows = Rows(frm, "lblPSmerge", "", a, b));
+            Assert.Equal(new[] { StatusType.Error, StatusType.Done }, rows.Select(r => r.Status).ToArray());
+            Assert.Equal(Texts("Page", 1, 2), PdfPages(Local(rows[1].FileFullConvertPath)));
         }
 
         [Fact]
