@@ -140,6 +140,10 @@ namespace ZalviTra.WinForm
                     }
                     catch 
                     {
+                        // An unreadable presentation is not a locked PDF: the caller reports it
+                        // and removes the row, with no password prompt.
+                        file_can_work = false;
+                        return;
                     }
                     pages = ppt_doc.Slides.Count;
                 }
@@ -223,16 +227,16 @@ namespace ZalviTra.WinForm
         /// </summary>
         public void SaveConvert(Form dlg = null, string fileType = "", ListViewItem lv = null)
         {
-            // Set only when the password prompt was cancelled. Nothing is converted for such a
-            // file.
+            // Set only when the password prompt was cancelled or a presentation could not be
+            // read. Nothing is converted for such a file.
             if (file_can_work == false)
                 return;
 
             try
             {
                 // Dispatches on the target format fixed in the constructor. Every branch reports
-                // its own progress and errors through lv, so exceptions that escape are dropped
-                // here.
+                // its own progress and errors through lv; an exception that escapes one marks the
+                // row failed here.
                 switch (targetFormat)
                 {
                     case Fconstant.FORMAT.PDFToWord:
@@ -325,6 +329,8 @@ namespace ZalviTra.WinForm
             catch(Exception ex)
             {
                 ex.ToString();
+                ((ItemInfomation)lv.Tag).HasError = true;
+                UpdateProcess(dlg as frmMainInfo, lv, 100);
             }
         }
 
@@ -4145,11 +4151,11 @@ namespace ZalviTra.WinForm
                             {
                                 try
                                 {
-                                    FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read);
-                                    pdfDoc = new Aspose.Pdf.Document(fileStream, pwdialog.new_password);
-                                    trying = false;
-                                    fileStream.Close();
-                                    fileStream.Dispose();
+                                    using (FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
+                                    {
+                                        pdfDoc = new Aspose.Pdf.Document(fileStream, pwdialog.new_password);
+                                        trying = false;
+                                    }
                                 }
                                 catch
                                 {
@@ -4240,7 +4246,8 @@ namespace ZalviTra.WinForm
             }
             catch
             {
-
+                (lv.Tag as ItemInfomation).HasError = true;
+                UpdateProcess(mainInfo, lv, 100);
             }
         }
 
