@@ -140,6 +140,10 @@ namespace ZalviTra.WinForm
                     }
                     catch 
                     {
+                        // An unreadable presentation is not a locked PDF: the caller reports it
+                        // and removes the row, with no password prompt.
+                        file_can_work = false;
+                        return;
                     }
                     pages = ppt_doc.Slides.Count;
                 }
@@ -223,16 +227,16 @@ namespace ZalviTra.WinForm
         /// </summary>
         public void SaveConvert(Form dlg = null, string fileType = "", ListViewItem lv = null)
         {
-            // Set only when the password prompt was cancelled. Nothing is converted for such a
-            // file.
+            // Set only when the password prompt was cancelled or a presentation could not be
+            // read. Nothing is converted for such a file.
             if (file_can_work == false)
                 return;
 
             try
             {
                 // Dispatches on the target format fixed in the constructor. Every branch reports
-                // its own progress and errors through lv, so exceptions that escape are dropped
-                // here.
+                // its own progress and errors through lv; an exception that escapes one marks the
+                // row failed here.
                 switch (targetFormat)
                 {
                     case Fconstant.FORMAT.PDFToWord:
@@ -325,6 +329,8 @@ namespace ZalviTra.WinForm
             catch(Exception ex)
             {
                 ex.ToString();
+                ((ItemInfomation)lv.Tag).HasError = true;
+                UpdateProcess(dlg as frmMainInfo, lv, 100);
             }
         }
 
@@ -336,7 +342,7 @@ namespace ZalviTra.WinForm
             string outPath = this.outPath;
 
             // The range is normalised first, so that ';' separates independent output groups.
-            string strPages = ((ItemInfomation)lv.Tag).pageRangeSave;
+            string strPages = ((ItemInfomation)lv.Tag).pageRangeSave ?? "";
 
             if (strPages != null)
                 strPages = Fpagenum.strMergeNum(strPages, true);
@@ -657,6 +663,7 @@ namespace ZalviTra.WinForm
             catch (Exception ex)
             {
                 ex.ToString();
+                (lv.Tag as ItemInfomation).HasError = true;
             }
 
         }
@@ -747,6 +754,7 @@ namespace ZalviTra.WinForm
             catch (Exception ex)
             {
                 ex.ToString();
+                (lv.Tag as ItemInfomation).HasError = true;
             }
 
         }
@@ -1196,7 +1204,7 @@ namespace ZalviTra.WinForm
         private void FileToExcel(Form dlg = null, string fileType = null, ListViewItem lv = null)
         {
             string outPath = this.outPath;
-            string strPages = ((ItemInfomation)lv.Tag).pageRangeSave;
+            string strPages = ((ItemInfomation)lv.Tag).pageRangeSave ?? "";
 
             if (strPages != null)
                 strPages = Fpagenum.strMergeNum(strPages, true);
@@ -1582,7 +1590,7 @@ namespace ZalviTra.WinForm
         private void FileToPPT(Form dlg = null, string fileType = null, ListViewItem lv = null)
         {
             string outPath = this.outPath;
-            string strPages = ((ItemInfomation)lv.Tag).pageRangeSave;
+            string strPages = ((ItemInfomation)lv.Tag).pageRangeSave ?? "";
 
             if (strPages != null)
                 strPages = Fpagenum.strMergeNum(strPages, true);
@@ -1918,7 +1926,7 @@ namespace ZalviTra.WinForm
 
                         Aspose.Slides.LoadOptions pptOption1 = new Aspose.Slides.LoadOptions();
                         pptOption1.LoadFormat = Aspose.Slides.LoadFormat.Pptx;
-                        pptOption1.OnlyLoadDocumentProperties = true;
+                        pptOption1.OnlyLoadDocumentProperties = false;
 
                         try
                         {
@@ -2099,7 +2107,7 @@ namespace ZalviTra.WinForm
         private void FileToHTML(Form dlg = null, string fileType = null, ListViewItem lv = null)
         {
             string outPath = this.outPath;
-            string strPages = ((ItemInfomation)lv.Tag).pageRangeSave;
+            string strPages = ((ItemInfomation)lv.Tag).pageRangeSave ?? "";
 
             if (strPages != null)
                 strPages = Fpagenum.strMergeNum(strPages, true);
@@ -2280,7 +2288,7 @@ namespace ZalviTra.WinForm
         /// <summary>
         /// Exports HTML on a worker thread while this thread polls the "_files" folder the export
         /// creates, to estimate progress. It returns once style.css appears, the item is done, or
-        /// the app is closing.
+        /// the app is closing; an export thread that ends without style.css marks the item failed.
         /// </summary>
         private void FileToHTML(Aspose.Pdf.Document pdfDoc2, int startBar, int endBar, Form dlg = null, string fileType = null, ListViewItem lv = null)
         {
@@ -2291,7 +2299,7 @@ namespace ZalviTra.WinForm
                 ThreadPar thd = new ThreadPar();
                 thd.outfilePath = outPath + ".html";
                 thd.pdfDochtml = pdfDoc2;
-                System.Threading.Thread thread = new System.Threading.Thread(thd.pdf_to_html_callback);
+                System.Threading.Thread thread = new System.Threading.Thread(() => { try { thd.pdf_to_html_callback(); } catch { } });
                 thread.Start();
 
                 int i = 1;
@@ -2372,8 +2380,9 @@ namespace ZalviTra.WinForm
 
                         }
 
-                        // The page loop ends once the poll has counted up to the page count.
-                        if (i == PageCount)
+                        // The page loop ends once the poll has counted up to the page count, or once
+                        // the export thread has ended.
+                        if (i == PageCount || !thread.IsAlive)
                         {
                             break;
                         }
@@ -2396,6 +2405,7 @@ namespace ZalviTra.WinForm
                             break;
                         }
 
+                        bool ended = !thread.IsAlive;
                         if (Directory.Exists(outPath + "_files") == true)
                         {
                             if (Directory.GetFiles(outPath + "_files", "style.css").Length != 0)
@@ -2403,6 +2413,10 @@ namespace ZalviTra.WinForm
                                 break;
                             }
                         }
+                        // The export thread ended without writing style.css: the export failed.
+                        if (ended)
+                            throw new IOException(outPath + "_files\\style.css");
+                        System.Threading.Thread.Sleep(30);
                     }
                     UpdateProcess(mainInfo, lv, endBar);
                 }
@@ -2590,7 +2604,7 @@ namespace ZalviTra.WinForm
         private void FileToTXT(Form dlg = null, string fileType = null, ListViewItem lv = null)
         {
             string outPath = this.outPath;
-            string strPages = ((ItemInfomation)lv.Tag).pageRangeSave;
+            string strPages = ((ItemInfomation)lv.Tag).pageRangeSave ?? "";
 
             if (strPages != null)
                 strPages = Fpagenum.strMergeNum(strPages, true);
@@ -3043,7 +3057,7 @@ namespace ZalviTra.WinForm
         private void FileToIMG(Form dlg = null, string fileType = null, ListViewItem lv = null)
         {
             string outPath = this.outPath;
-            string strPages = ((ItemInfomation)lv.Tag).pageRangeSave;
+            string strPages = ((ItemInfomation)lv.Tag).pageRangeSave ?? "";
 
             if (strPages != null)
                 strPages = Fpagenum.strMergeNum(strPages, true);
@@ -3387,7 +3401,7 @@ namespace ZalviTra.WinForm
             {
                
                 string outPath = this.outPath;
-                string strPages = ((ItemInfomation)lv.Tag).pageRangeSave;
+                string strPages = ((ItemInfomation)lv.Tag).pageRangeSave ?? "";
 
                 if (strPages != null)
                     strPages = Fpagenum.strMergeNum(strPages, true);
@@ -4137,11 +4151,11 @@ namespace ZalviTra.WinForm
                             {
                                 try
                                 {
-                                    FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read);
-                                    pdfDoc = new Aspose.Pdf.Document(fileStream, pwdialog.new_password);
-                                    trying = false;
-                                    fileStream.Close();
-                                    fileStream.Dispose();
+                                    using (FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
+                                    {
+                                        pdfDoc = new Aspose.Pdf.Document(fileStream, pwdialog.new_password);
+                                        trying = false;
+                                    }
                                 }
                                 catch
                                 {
@@ -4158,6 +4172,8 @@ namespace ZalviTra.WinForm
                                 string strErrorMsg = GetINI.Language_Load(strLan, "Convert.cs", "MSG_01");
                                 string strBody = GetINI.Language_Load(strLan, "Convert.cs", "MSG_05");
                                 MessageBox.Show(strBody, strErrorMsg, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                ((ItemInfomation)mainInfo.lviewFile.Items[i].Tag).HasError = true;
+                                UpdateProcess(mainInfo, mainInfo.lviewFile.Items[i], 100);
                                 continue;
                             }
                         }
@@ -4230,7 +4246,8 @@ namespace ZalviTra.WinForm
             }
             catch
             {
-
+                (lv.Tag as ItemInfomation).HasError = true;
+                UpdateProcess(mainInfo, lv, 100);
             }
         }
 
@@ -4850,10 +4867,10 @@ namespace ZalviTra.WinForm
                 {
                     if (disposing)
                     {
-                        pdf_doc.Dispose();
-                        excel_doc.Dispose();
-                        ppt_doc.Dispose();
-                        fileStream.Dispose();
+                        if (pdf_doc != null) pdf_doc.Dispose();
+                        if (excel_doc != null) excel_doc.Dispose();
+                        if (ppt_doc != null) ppt_doc.Dispose();
+                        if (fileStream != null) fileStream.Dispose();
                     }
                 }
                 finally
