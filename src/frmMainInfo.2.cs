@@ -225,9 +225,9 @@ namespace ZalviTra.WinForm
                 {
                     pnlContact.Visible = false;
                 }
-                // Column widths are recalculated on a background thread so that resizing does not
-                // wait for it.
-                new Thread(new ThreadStart(SetListView_Width)) { IsBackground = true }.Start();
+                // Column widths are recalculated after this handler returns, on the window's own
+                // thread, so that resizing does not wait for it.
+                if (IsHandleCreated) BeginInvoke(new MethodInvoker(SetListView_Width)); else SetListView_Width();
             }
 
         }
