@@ -368,11 +368,11 @@ namespace ZalviTra.WinForm
                     try
                     {
                         HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(strurl);
-                        HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+                        using HttpWebResponse response = (HttpWebResponse)request.GetResponse();
 
                         long totalBytes = response.ContentLength;
-                        Stream st = response.GetResponseStream();
-                        Stream so = new FileStream(filepath, FileMode.Create);
+                        using Stream st = response.GetResponseStream();
+                        using Stream so = new FileStream(filepath, FileMode.Create);
                         long totalDownloadByte = 0;
                         byte[] by = new byte[1024];
                         int osize = st.Read(by, 0, by.Length);
