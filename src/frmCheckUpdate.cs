@@ -126,6 +126,7 @@ namespace ZalviTra.WinForm
             this.lblConfirm.Text = GetINI.Language_Load(iniLanguage, Name, this.lblConfirm.Name + ".Text");
             //取消按键
             this.lblOver.Text = GetINI.Language_Load(iniLanguage, Name, this.lblOver.Name + ".Text");
+            this.pbClose.BackgroundImage.Dispose();
             this.pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose\\close_01.png");
         }
 
@@ -157,8 +158,8 @@ namespace ZalviTra.WinForm
             string MSG_02 = string.Empty;
             oldVersion = Program.httpVersionCurrent;
 
-            //Program.httpVersionNew=1.0.14****仅保留百位可以比较
-            //Program.httpVersionCurrent=1.1****仅保留百位可以比较
+            //Program.httpVersionNew=1.0.14****按版本号逐段比较
+            //Program.httpVersionCurrent=1.1****按版本号逐段比较
 
             string MSG_01 = GetINI.Language_Load(iniLanguage, Name, "MSG_01");
 
@@ -178,7 +179,12 @@ namespace ZalviTra.WinForm
                     byRemoteInfo = client.DownloadData("http://pdf.example/obvabex6/pdf2word/update/" + Program.httpVersionCurrent + "/" + Program.httpMachineCode + "/" + Program.setupName);
                     sRemoteInfo = Encoding.Default.GetString(byRemoteInfo);
                 }
-                catch { }
+                catch
+                {
+                    lblContent.Text = MSG_01;
+                    pbTip.BackgroundImage = Image.FromFile(spathicon + "frmCheckUpdate\\tip03.png");
+                    return;
+                }
                 if (sRemoteInfo == "" || !sRemoteInfo.Contains("version") || !sRemoteInfo.Contains("url") || !sRemoteInfo.Contains("how"))
                 {
                     MSG_02 = GetINI.Language_Load(iniLanguage, Name, "MSG_02");
@@ -199,7 +205,7 @@ namespace ZalviTra.WinForm
             }
             if ((!string.IsNullOrEmpty(Program.httpVersionNew) &&
                 !string.IsNullOrEmpty(oldVersion) &&
-                Decimal.Parse(Program.httpVersionNew.Trim()) <= Decimal.Parse(oldVersion.Trim())) || (Program.httpVersionNew == string.Empty))
+                new System.Version(Program.httpVersionNew.Trim()) <= new System.Version(oldVersion.Trim())) || (Program.httpVersionNew == string.Empty))
             {
                 //当前已经是最新版
                 MSG_02 = GetINI.Language_Load(iniLanguage, Name, "MSG_02");
@@ -320,15 +326,15 @@ namespace ZalviTra.WinForm
             {
                 //文件大小
                 HttpWebRequest requestFile = (HttpWebRequest)WebRequest.Create(urlDownload);
-                HttpWebResponse responseFile = (HttpWebResponse)requestFile.GetResponse();
+                using HttpWebResponse responseFile = (HttpWebResponse)requestFile.GetResponse();
                 long ContentLength = responseFile.ContentLength;
                 //写入文件
-                Stream st = responseFile.GetResponseStream();
-                Stream so = new FileStream(filename, FileMode.Create);
+                using Stream st = responseFile.GetResponseStream();
+                using Stream so = new FileStream(filename, FileMode.Create);
                 long totalDownloadedByte = 0;
                 byte[] by = new byte[1024];
                 int osize = st.Read(by, 0, (int)by.Length);
-                while (osize > 0)
+                while (osize > 0 && DialogResult == DialogResult.None)
                 {
                     totalDownloadedByte = osize + totalDownloadedByte;
                     System.Windows.Forms.Application.DoEvents();
@@ -350,6 +356,10 @@ namespace ZalviTra.WinForm
                 Close();
                 return;
             }
+            if (DialogResult == DialogResult.Cancel)//下载中已关闭
+            {
+                return;
+            }
             System.Diagnostics.Process.Start(filename);
             System.Windows.Forms.Application.Exit();
             System.Diagnostics.Process.GetCurrentProcess().Kill();
@@ -359,6 +369,7 @@ namespace ZalviTra.WinForm
         {
             if (e.Button == MouseButtons.Left)
             {
+                pbClose.BackgroundImage.Dispose();
                 pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose\\close_03.png");
                 //取消
                 DialogResult = DialogResult.Cancel;
@@ -367,15 +378,18 @@ namespace ZalviTra.WinForm
         }
         private void pbClose_MouseEnter(object sender, EventArgs e)
         {
+            pbClose.BackgroundImage.Dispose();
             pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose\\close_02.png");
         }
         private void pbClose_MouseLeave(object sender, EventArgs e)
         {
+            pbClose.BackgroundImage.Dispose();
             pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose\\close_01.png");
         }
 
         private void pbClose_MouseDown(object sender, MouseEventArgs e)
         {
+            pbClose.BackgroundImage.Dispose();
             pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose\\close_03.png");
         }
 

@@ -114,6 +114,33 @@ namespace ZalviTra.Tests
             });
         }
 
+        [Fact]
+        public void ManualCheckReadsAVersionOfThreeParts()
+        {
+            Ui.Run(() =>
+            {
+                Environment.CurrentDirectory = Application.StartupPath;
+                Program.Init();
+                try
+                {
+                    // as the start-up check leaves them, with an address from an earlier check
+                    Program.httpVersionNew = Program.httpVersionCurrent + ".1";
+                    Set(typeof(frmCheckUpdate), null, "urlDownload", "http://pdf.example/files/setup.exe");
+                    using (var frm = new frmCheckUpdate())
+                    {
+                        frm.checkVersion();
+                        Assert.False(Get<bool>(typeof(frmCheckUpdate), frm, "aleadyNew"));
+                        Assert.Contains(Program.httpVersionNew, Get<Label>(typeof(frmCheckUpdate), frm, "lblContent").Text);
+                    }
+                }
+                finally
+                {
+                    Program.httpVersionNew = "";
+                    Set(typeof(frmCheckUpdate), null, "urlDownload", null);
+                }
+            });
+        }
+
         static string GetINIText(string section, string key)
         {
             string lang = ZalviTra.bllBase.ini_config.read_ini("language", "App");
