@@ -67,6 +67,7 @@ namespace ZalviTra.WinForm
         {
             if (e.Button == MouseButtons.Left)
             {
+                pbClose.BackgroundImage.Dispose();
                 pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose\\close_03.png");
                 this.DialogResult = DialogResult.Cancel;
                 this.Close();
@@ -75,16 +76,19 @@ namespace ZalviTra.WinForm
 
         private void pbClose_MouseEnter(object sender, EventArgs e)
         {
+            pbClose.BackgroundImage.Dispose();
             pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose\\close_02.png");
         }
 
         private void pbClose_MouseLeave(object sender, EventArgs e)
         {
+            pbClose.BackgroundImage.Dispose();
             pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose\\close_01.png");
         }
 
         private void pbClose_MouseDown(object sender, MouseEventArgs e)
         {
+            pbClose.BackgroundImage.Dispose();
             pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose\\close_03.png");
         }
         #endregion
@@ -129,14 +133,14 @@ namespace ZalviTra.WinForm
             try
             {
                 HttpWebRequest Myrq = (HttpWebRequest)HttpWebRequest.Create(urlDownload);
-                HttpWebResponse myrp = (HttpWebResponse)Myrq.GetResponse();
+                using HttpWebResponse myrp = (HttpWebResponse)Myrq.GetResponse();
                 long totalBytes = myrp.ContentLength;
-                Stream st = myrp.GetResponseStream();
-                Stream so = new FileStream(filename, FileMode.Create);
+                using Stream st = myrp.GetResponseStream();
+                using Stream so = new FileStream(filename, FileMode.Create);
                 long totalDownloadedByte = 0;
                 byte[] by = new byte[1024];
                 int osize = st.Read(by, 0, (int)by.Length);
-                while (osize > 0)
+                while (osize > 0 && this.DialogResult == DialogResult.None)
                 {
                     totalDownloadedByte = osize + totalDownloadedByte;
                     Application.DoEvents();
@@ -158,12 +162,19 @@ namespace ZalviTra.WinForm
                 this.Close();
                 return;
             }
+            if (this.DialogResult == DialogResult.Cancel)//下载中已关闭
+            {
+                return;
+            }
             Thread.Sleep(5000);
             if (ifUnzip)//是否要解压处理
             {
                 try
                 {
-                    ExecuteDos("\"" + filename + "\"");                   
+                    if (ExecuteDos("\"" + filename + "\"") == "fail")
+                    {
+                        throw new IOException(filename);
+                    }
                 }
                 catch
                 {
@@ -176,9 +187,10 @@ namespace ZalviTra.WinForm
                 }
                 #region 等待解压后完成
 
+                int waited = 0;
                 while (true)
                 {
-                    if (System.IO.File.Exists(hasFile))
+                    if (string.IsNullOrEmpty(hasFile) || System.IO.File.Exists(hasFile) || ++waited > 600)//无文件可等或超过10分钟
                     {
                         break;
                     }
@@ -225,6 +237,7 @@ namespace ZalviTra.WinForm
                 p.StartInfo.RedirectStandardError = true;
                 p.StartInfo.CreateNoWindow = true;
                 p.Start();
+                p.BeginErrorReadLine();
                 p.StandardInput.WriteLine(dosCommand);
                 p.StandardInput.WriteLine("exit");
                 string strOut = p.StandardOutput.ReadToEnd();

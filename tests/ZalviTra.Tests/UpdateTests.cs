@@ -141,6 +141,35 @@ namespace ZalviTra.Tests
             });
         }
 
+        [Fact]
+        public void DownloadClosedByTheUserRunsNothing()
+        {
+            Ui.Run(() =>
+            {
+                Environment.CurrentDirectory = Application.StartupPath;
+                Program.Init();
+                var boxes = new System.Windows.Forms.Timer { Interval = 200 };
+                boxes.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.Close());
+                boxes.Start();
+                try
+                {
+                    using (var frm = new frmDownloadTip { urlDownload = "http://www.pdftools.example/", softName = "Closed", ifRun = true })
+                    {
+                        frm.DialogResult = DialogResult.Cancel; // the close box, pressed while the file downloads
+                        typeof(frmDownloadTip).GetMethod("DownloadFile", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, null);
+                    }
+                    Ui.Pump(1000);
+                    Assert.False(File.Exists(Path.Combine(server.Data, "installer.log")));
+                }
+                finally
+                {
+                    boxes.Dispose();
+                    File.Delete(Path.Combine(Application.StartupPath, "Update", "Closed.exe"));
+                    File.Delete(Path.Combine(server.Data, "installer.log"));
+                }
+            });
+        }
+
         static string GetINIText(string section, string key)
         {
             string lang = ZalviTra.bllBase.ini_config.read_ini("language", "App");
