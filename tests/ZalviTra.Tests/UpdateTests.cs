@@ -114,6 +114,62 @@ namespace ZalviTra.Tests
             });
         }
 
+        [Fact]
+        public void ManualCheckReadsAVersionOfThreeParts()
+        {
+            Ui.Run(() =>
+            {
+                Environment.CurrentDirectory = Application.StartupPath;
+                Program.Init();
+                try
+                {
+                    // as the start-up check leaves them, with an address from an earlier check
+                    Program.httpVersionNew = Program.httpVersionCurrent + ".1";
+                    Set(typeof(frmCheckUpdate), null, "urlDownload", "http://pdf.example/files/setup.exe");
+                    using (var frm = new frmCheckUpdate())
+                    {
+                        frm.checkVersion();
+                        Assert.False(Get<bool>(typeof(frmCheckUpdate), frm, "aleadyNew"));
+                        Assert.Contains(Program.httpVersionNew, Get<Label>(typeof(frmCheckUpdate), frm, "lblContent").Text);
+                    }
+                }
+                finally
+                {
+                    Program.httpVersionNew = "";
+                    Set(typeof(frmCheckUpdate), null, "urlDownload", null);
+                }
+            });
+        }
+
+        [Fact]
+        public void DownloadClosedByTheUserRunsNothing()
+        {
+            Ui.Run(() =>
+            {
+                Environment.CurrentDirectory = Application.StartupPath;
+                Program.Init();
+                var boxes = new System.Windows.Forms.Timer { Interval = 200 };
+                boxes.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.Close());
+                boxes.Start();
+                try
+                {
+                    using (var frm = new frmDownloadTip { urlDownload = "http://www.pdftools.example/", softName = "Closed", ifRun = true })
+                    {
+                        frm.DialogResult = DialogResult.Cancel; // the close box, pressed while the file downloads
+                        typeof(frmDownloadTip).GetMethod("DownloadFile", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, null);
+                    }
+                    Ui.Pump(1000);
+                    Assert.False(File.Exists(Path.Combine(server.Data, "installer.log")));
+                }
+                finally
+                {
+                    boxes.Dispose();
+                    File.Delete(Path.Combine(Application.StartupPath, "Update", "Closed.exe"));
+                    File.Delete(Path.Combine(server.Data, "installer.log"));
+                }
+            });
+        }
+
         static string GetINIText(string section, string key)
         {
             string lang = ZalviTra.bllBase.ini_config.read_ini("language", "App");
