@@ -143,48 +143,5 @@ namespace ZalviTra.Tests
             finally { Directory.Delete(dir, true); }
         }
 
-        [Fact]
-        public void ConvertToATargetThatCannotTakeTheRowsTypeLeavesItReadyAndTheQueueGoesOn()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "conv" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            string[] pictures = { Path.Combine(dir, "x.png"), Path.Combine(dir, "y.png") };
-            foreach (string p in pictures) using (var b = new System.Drawing.Bitmap(40, 30)) b.Save(p);
-            try
-            {
-                Ui.Run(() =>
-                {
-                    var frm = Ui.StartMain();
-                    try
-                    {
-                        var list = frm.lviewFile;
-                        for (int i = 0; i < 100 && !Ui.Field<bool>(frm, "loadComplete"); i++) Ui.Pump(100);
-                        Call(frm, "MenuFunc_Click", Ui.Field<Label>(frm, "lblOimg"), new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-                        Ui.Field<RadioButton>(frm, "rbtnMergeN").Checked = true;
-                        Call(frm, "lviewFile_DragDrop", list, new DragEventArgs(new DataObject(DataFormats.FileDrop, pictures), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
-                        var x = (ItemInfomation)list.Items[0].Tag;
-                        var y = (ItemInfomation)list.Items[1].Tag;
-                        list.Items[0].Selected = true;
-                        ClosingDialogs(() =>
-                        {
-                            // both rows are queued before a worker takes the first: a picture "converted to Word", then the other one
-                            lock (frm.fileQueue)
-                            {
-                                Call(frm, "tsmiConvertFormat_Click", Ui.Field<ToolStripMenuItem>(frm, "tsmiConvertWord"), EventArgs.Empty);
-                                Call(frm, "lviewFile_OnStatusButtonClicked", 1, StatusType.Ready, "");
-                            }
-                            var end = DateTime.Now.AddSeconds(60);
-                            while (y.Status != StatusType.Done && y.Status != StatusType.Error && DateTime.Now < end)
-                                Ui.Pump(200);
-                        });
-                        Assert.Equal(StatusType.Ready, x.Status);
-                        Assert.Equal(StatusType.Done, y.Status);
-                        Assert.True(File.Exists(Path.Combine(dir, "y.pdf")));
-                    }
-                    finally { frm.isClose = true; frm.Dispose(); }
-                });
-            }
-            finally { Directory.Delete(dir, true); }
-        }
     }
 }

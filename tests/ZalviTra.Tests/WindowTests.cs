@@ -268,6 +268,41 @@ namespace ZalviTra.Tests
         }
 
         [Fact]
+        public void ConvertToATargetThatCannotTakeTheRowsTypeLeavesItReadyAndTheQueueGoesOn()
+        {
+            string[] pictures = { Path.Combine(dir, "x.png"), Path.Combine(dir, "y.png") };
+            foreach (string p in pictures) using (var b = new System.Drawing.Bitmap(40, 30)) b.Save(p);
+            Ui.Run(() =>
+            {
+                var frm = Ui.StartMain();
+                try
+                {
+                    Loaded(frm);
+                    Call(frm, "MenuFunc_Click", Ui.Field<Label>(frm, "lblOimg"), Left);
+                    Ui.Field<RadioButton>(frm, "rbtnMergeN").Checked = true;
+                    Drop(frm, pictures);
+                    var x = (ItemInfomation)frm.lviewFile.Items[0].Tag;
+                    var y = (ItemInfomation)frm.lviewFile.Items[1].Tag;
+                    frm.lviewFile.Items[0].Selected = true;
+                    Answering(() =>
+                    {
+                        // both rows are queued before a worker takes the first: a picture "converted to Word", then the other one
+                        lock (frm.fileQueue)
+                        {
+                            Call(frm, "tsmiConvertFormat_Click", Ui.Field<ToolStripMenuItem>(frm, "tsmiConvertWord"), EventArgs.Empty);
+                            Call(frm, "lviewFile_OnStatusButtonClicked", 1, StatusType.Ready, "");
+                        }
+                        for (int i = 0; i < 300 && y.Status != StatusType.Done; i++) Ui.Pump(100);
+                    });
+                    Assert.Equal(StatusType.Ready, x.Status);
+                    Assert.Equal(StatusType.Done, y.Status);
+                    Assert.True(File.Exists(Path.Combine(dir, "y.pdf")));
+                }
+                finally { frm.Dispose(); }
+            });
+        }
+
+        [Fact]
         public void SameAsSourceOutputCanBeChosenAgainOnceTheListIsFinished()
         {
             string a = Pdf("a.pdf", 1);
