@@ -344,8 +344,7 @@ namespace ZalviTra.WinForm
             // The range is normalised first, so that ';' separates independent output groups.
             string strPages = ((ItemInfomation)lv.Tag).pageRangeSave ?? "";
 
-            if (strPages != null)
-                strPages = Fpagenum.strMergeNum(strPages, true);
+            strPages = Fpagenum.strMergeNum(strPages, true);
 
             int StartRate = 5;
             int EndRate = 100;
@@ -1206,8 +1205,7 @@ namespace ZalviTra.WinForm
             string outPath = this.outPath;
             string strPages = ((ItemInfomation)lv.Tag).pageRangeSave ?? "";
 
-            if (strPages != null)
-                strPages = Fpagenum.strMergeNum(strPages, true);
+            strPages = Fpagenum.strMergeNum(strPages, true);
 
             int StartRate = 5;
             int EndRate = 100;
@@ -1592,8 +1590,7 @@ namespace ZalviTra.WinForm
             string outPath = this.outPath;
             string strPages = ((ItemInfomation)lv.Tag).pageRangeSave ?? "";
 
-            if (strPages != null)
-                strPages = Fpagenum.strMergeNum(strPages, true);
+            strPages = Fpagenum.strMergeNum(strPages, true);
 
             int StartRate = 5;
             int EndRate = 100;
@@ -2109,8 +2106,7 @@ namespace ZalviTra.WinForm
             string outPath = this.outPath;
             string strPages = ((ItemInfomation)lv.Tag).pageRangeSave ?? "";
 
-            if (strPages != null)
-                strPages = Fpagenum.strMergeNum(strPages, true);
+            strPages = Fpagenum.strMergeNum(strPages, true);
 
             int StartRate = 5;
             int EndRate = 100;
@@ -2606,8 +2602,7 @@ namespace ZalviTra.WinForm
             string outPath = this.outPath;
             string strPages = ((ItemInfomation)lv.Tag).pageRangeSave ?? "";
 
-            if (strPages != null)
-                strPages = Fpagenum.strMergeNum(strPages, true);
+            strPages = Fpagenum.strMergeNum(strPages, true);
 
             int StartRate = 5;
             int EndRate = 100;
@@ -3059,8 +3054,7 @@ namespace ZalviTra.WinForm
             string outPath = this.outPath;
             string strPages = ((ItemInfomation)lv.Tag).pageRangeSave ?? "";
 
-            if (strPages != null)
-                strPages = Fpagenum.strMergeNum(strPages, true);
+            strPages = Fpagenum.strMergeNum(strPages, true);
 
             int StartRate = 5;
             int EndRate = 100;
@@ -3403,8 +3397,7 @@ namespace ZalviTra.WinForm
                 string outPath = this.outPath;
                 string strPages = ((ItemInfomation)lv.Tag).pageRangeSave ?? "";
 
-                if (strPages != null)
-                    strPages = Fpagenum.strMergeNum(strPages, true);
+                strPages = Fpagenum.strMergeNum(strPages, true);
 
                 int StartRate = 5;
                 int EndRate = 100;

@@ -257,10 +257,9 @@ namespace ZalviTra.WinForm
                     Thread.Sleep(500);
                 }
 
-                DirectoryInfo DicInfo = outFolder.Length < 1 ? null : new DirectoryInfo(outFolder);
                 string errorMsg = string.Empty;
                 // An empty outFolder shows MSG_15 and nothing is queued.
-                if (DicInfo == null)
+                if (outFolder.Length < 1)
                 {
                     errorMsg = GetINI.Language_Load(iniLanguage, this.Name, "MSG_15");
                     MessageBox.Show(errorMsg);

@@ -142,6 +142,5 @@ namespace ZalviTra.Tests
             }
             finally { Directory.Delete(dir, true); }
         }
-
     }
 }
