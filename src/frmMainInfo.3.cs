@@ -877,6 +877,7 @@ namespace ZalviTra.WinForm
                     if (lviewFile.IsAllFinished && fileQueue.Count < 1)
                     {
                         picClearList.Enabled = true;
+                        picClearList.BackgroundImage.Dispose();
                         picClearList.BackgroundImage = System.Drawing.Image.FromFile(spathicon + "clearlist01.png");
                         pnlClearList.Enabled = true;
                         lblClearListTxt.Enabled = true;

@@ -530,7 +530,11 @@ namespace ZalviTra.WinForm
                                     {
                                         pnlClearList.Enabled = true;
                                         picClearList.Enabled = true;
+                                        // The worker disposes the picture it replaces after the new one is set, so the
+                                        // window's thread is not left a disposed picture to paint.
+                                        Image oldPicture = picClearList.BackgroundImage;
                                         picClearList.BackgroundImage = System.Drawing.Image.FromFile(spathicon + "clearlist01.png");
+                                        oldPicture.Dispose();
                                         lblClearListTxt.Enabled = true;
                                         //转换开始动画显示与否
                                         ucAnimation_StartConvert1.Visible = false;
@@ -746,8 +750,14 @@ namespace ZalviTra.WinForm
                                 if (lviewFile.IsAllFinished)
                                 {
                                     picClearList.Enabled = true;
-                                    // The picture is loaded when the panel turns on, not on every pass.
-                                    if (!pnlClearList.Enabled) picClearList.BackgroundImage = System.Drawing.Image.FromFile(spathicon + "clearlist01.png");
+                                    // The picture is loaded when the panel turns on, not on every pass, and the one it
+                                    // replaces is disposed after it.
+                                    if (!pnlClearList.Enabled)
+                                    {
+                                        Image oldPicture = picClearList.BackgroundImage;
+                                        picClearList.BackgroundImage = System.Drawing.Image.FromFile(spathicon + "clearlist01.png");
+                                        oldPicture.Dispose();
+                                    }
                                     pnlClearList.Enabled = true;
                                     lblClearListTxt.Enabled = true;
                                 }
@@ -803,12 +813,17 @@ namespace ZalviTra.WinForm
             lblpnlAddFolder.Enabled = ifEnabled;
             lblAddFolder_2.Enabled = ifEnabled;
             //清除列表
+            // The merge worker calls this on every pass: the picture is loaded when the panel turns
+            // on, and the one it replaces is disposed after it.
+            bool clearListTurnsOn = ifEnabled && !pnlClearList.Enabled;
             picClearList.Enabled = ifEnabled;
             pnlClearList.Enabled = ifEnabled;
             lblClearListTxt.Enabled = ifEnabled;
-            if (ifEnabled)
+            if (clearListTurnsOn)
             {
+                Image oldPicture = picClearList.BackgroundImage;
                 picClearList.BackgroundImage = System.Drawing.Image.FromFile(spathicon + "clearlist01.png");
+                oldPicture.Dispose();
             }
         }
 
