@@ -23,7 +23,7 @@ namespace ZalviTra.bllBase
 
         /// <summary>
         /// 读取 config.ini，没有该项时返回 ""
-        /// (set.ini 由 frmMainInfo.2.cs 在启动时构造用于写入，之后的静态读取仍须是 config.ini 的 language)
+        /// (set.ini 由 frmMainInfo.Startup.cs 在启动时构造用于写入，之后的静态读取仍须是 config.ini 的 language)
         /// </summary>
         public static string read_ini(string key, string section)
         {

@@ -23,7 +23,7 @@ namespace ZalviTra.bllConvert
             PDFGetImg, Digital = PDFGetImg,
             // 图片转 PDF：合并选项（rbtnMergeY）和水印
             ImageToPDF, File2PDF = ImageToPDF, PDF2Word2 = ImageToPDF,
-            // Word/Excel/PPT 转 PDF：有水印（4.cs 启用、5.cs 打开水印窗）和页码设置
+            // Word/Excel/PPT 转 PDF：有水印（frmMainInfo.ListAndButtons.cs 启用、frmMainInfo.ContextMenuAndWorker.cs 打开水印窗）和页码设置
             WordToPDF, PDF2Print = WordToPDF, File2XPS = WordToPDF,
             ExcelToPDF, PDF2Digital = ExcelToPDF, File2ODF = ExcelToPDF,
             PPTToPDF, PDF2Compress = PPTToPDF, File2SWF = PPTToPDF,
