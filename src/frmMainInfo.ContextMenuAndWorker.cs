@@ -29,7 +29,6 @@ namespace ZalviTra.WinForm
             }
             else
             {
-                string fileName = lviewFile.SelectedItems[0].SubItems[1].Text;
                 int pageCount = System.Convert.ToInt32(lviewFile.SelectedItems[0].SubItems[2].Text);
                 if (!Program.appIsReg && pageCount >= 5)
                     pageCount = 5;
@@ -224,7 +223,7 @@ namespace ZalviTra.WinForm
                 frm1.Tag = "";                
                 frm1.AccessibleName = lviewFile.SelectedItems[0].SubItems[1].Text;
                                 
-                DialogResult drs = frm1.ShowDialog();
+                frm1.ShowDialog();
             }
         }
         private void tsmiClear_Click(object sender, EventArgs e)
@@ -382,7 +381,6 @@ namespace ZalviTra.WinForm
                             Application.DoEvents();
                             so.Write(by, 0, osize);
                             osize = st.Read(by, 0, by.Length);
-                            float fileLength = (float)totalDownloadByte / (float)totalBytes * 100;
                             Application.DoEvents();
                         }
                         so.Close();
@@ -427,7 +425,6 @@ namespace ZalviTra.WinForm
             int threadNumber = cpuNumber;
             while (true)
             {
-                bool loadComplete = this.loadComplete;
                 if (loadComplete)
                 {
                     break;

@@ -603,7 +603,7 @@ namespace ZalviTra.WinForm
                     {
                         Form frmchkupdate = new frmCheckUpdate();
                         frmchkupdate.StartPosition = FormStartPosition.CenterParent;
-                        DialogResult re = frmchkupdate.ShowDialog();
+                        frmchkupdate.ShowDialog();
                     }
                     break;
 
@@ -632,7 +632,7 @@ namespace ZalviTra.WinForm
                         Form frmemail = new frmEmail();
                         frmemail.StartPosition = FormStartPosition.CenterParent;
                         frmemail.Tag = "";
-                        DialogResult drfeedback = frmemail.ShowDialog();
+                        frmemail.ShowDialog();
                     }
                     break;
 

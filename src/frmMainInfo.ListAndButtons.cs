@@ -963,10 +963,9 @@ namespace ZalviTra.WinForm
                                     Thread.Sleep(500);
                                 }
 
-                                string str = outFolder;
                                 // Combining with an empty string leaves the path as outFolder.
                                 // CreateDirectory does nothing if the folder already exists.
-                                string outFile = Path.Combine(str, string.Empty);
+                                string outFile = Path.Combine(outFolder, string.Empty);
                                 System.IO.Directory.CreateDirectory(outFile);
 
                                 ucAnimation_StartConvert1.Visible = true;

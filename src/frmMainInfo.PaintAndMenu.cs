@@ -26,9 +26,8 @@ namespace ZalviTra.WinForm
             Graphics g = e.Graphics;
             g.Clear(this.BackColor);
             g.DrawImage(imgTopLeft, 0, 0, imgTopLeft.Width, imgTopLeft.Height);
-            // intnum is not used; the right-hand title image is stretched 30 pixels past the
-            // remaining width so no gap shows at the right edge.
-            int intnum = this.Width - imgTopLeft.Width;
+            // The right-hand title image is stretched 30 pixels past the remaining width so no
+            // gap shows at the right edge.
             int intnum2 = this.Width - imgTopLeft.Width + 30;
             g.DrawImage(imgTopRight, imgTopLeft.Width, 0, intnum2, imgTopRight.Height);
 
@@ -750,7 +749,7 @@ namespace ZalviTra.WinForm
                     hasFile = hasFile
                 })
                 {
-                    DialogResult dresult = dialog.ShowDialog();
+                    dialog.ShowDialog();
                 }
             }
         }
@@ -836,7 +835,6 @@ namespace ZalviTra.WinForm
 
                     if (dicThreadManagement.Count > 0 && dicThreadManagement.ContainsKey(info.FileFullPath))
                     {
-                        int value = dicThreadManagement[info.FileFullPath];
                         dicThreadManagement.Remove(info.FileFullPath);
                         if (diclst.ContainsKey(info.FileFullPath))
                         {

@@ -31,7 +31,6 @@ namespace ZalviTra.WinForm
             Fconstant.g_splitsettings.split_page_mode = Fconstant.tsplitpagemode.page_interval;
 
             Fconstant.pictureFormat = Fconstant.picFormat.JPEG;
-            string roalName = this.Name;
             //加载界面背景图片
             backGroundShowHide();
             string[] myNames = {"lblAddFile", "lblAddFolder", "lblClearList", "lblDirectory", "rbtnDirectoryO",
@@ -57,7 +56,7 @@ namespace ZalviTra.WinForm
                         };
             // Language_Load is expected to return one string per name in myNames, in the same
             // order; an index past its length throws and stops the rest of the form setup.
-            string[] jumString = ZalviTra.bllBase.GetINI.Language_Load(iniLanguage, roalName, myNames);
+            string[] jumString = ZalviTra.bllBase.GetINI.Language_Load(iniLanguage, this.Name, myNames);
             //文件路径
             lblpnlAddFile.Text = jumString[0];//添加文件
             lblAddFile_2.Text = jumString[0];//添加文件
@@ -307,7 +306,7 @@ namespace ZalviTra.WinForm
                     {
                         acButton = 0;
                         this.Invalidate(rMenu);
-                        contextMenuStrip2.Show(splitconMain, (int)rMenu.Left, -30);
+                        contextMenuStrip2.Show(splitconMain, rMenu.Left, -30);
                     }
                     else if (rMin.Contains(e.Location))//最小化
                     {

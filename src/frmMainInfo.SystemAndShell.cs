@@ -122,7 +122,7 @@ namespace ZalviTra.WinForm
                     dialog.ifRandom = false;
                     dialog.ifUnzip = false;
                     dialog.ifRun = true;
-                    DialogResult result = dialog.ShowDialog();
+                    dialog.ShowDialog();
                 }
             }
             catch
@@ -166,7 +166,7 @@ namespace ZalviTra.WinForm
                     dialog.ifRandom = false;
                     dialog.ifUnzip = false;
                     dialog.ifRun = true;
-                    DialogResult result = dialog.ShowDialog();
+                    dialog.ShowDialog();
                 }
             }
             catch
@@ -181,8 +181,7 @@ namespace ZalviTra.WinForm
             RegistryKey sbsubKey = hklm.OpenSubKey(regPath);
             if (sbsubKey != null)
             {
-                bool exist = Array.IndexOf(sbsubKey.GetSubKeyNames(), regName) >= 0;
-                return exist;
+                return Array.IndexOf(sbsubKey.GetSubKeyNames(), regName) >= 0;
             }
             else
             {
@@ -234,7 +233,6 @@ namespace ZalviTra.WinForm
                     File.Move(Application.StartupPath + @"\pdf2word.dll", Application.StartupPath + @"\pdf2word5.dll");
                     File.Move(Application.StartupPath + @"\pdf2word4.dll", Application.StartupPath + @"\pdf2word.dll");
                 }
-                DialogResult downloadBCLResult;
                 frmDownloadTip dialog = new frmDownloadTip();
                 dialog.StartPosition = FormStartPosition.CenterParent;
                 dialog.urlDownload = urlBCL;
@@ -243,7 +241,7 @@ namespace ZalviTra.WinForm
                 dialog.ifUnzip = false;
                 dialog.ifdel = false;
                 dialog.hasFile = bclpath;
-                downloadBCLResult = dialog.ShowDialog();
+                dialog.ShowDialog();
 
                 string Pdf2wordSDK = Application.StartupPath + @"\update\Pdf2WordSDK.exe";
                 try
@@ -323,7 +321,7 @@ namespace ZalviTra.WinForm
                 p.StandardInput.WriteLine("exit");
 
                 //获取cmd窗口的输出信息
-                string output = p.StandardOutput.ReadToEnd();
+                p.StandardOutput.ReadToEnd();
                 p.Close();
                 result = "success";
             }
@@ -356,8 +354,7 @@ namespace ZalviTra.WinForm
             switch (m.Msg)
             {
                 case WM_COPYDATA2:
-                    Type strType = (new COPYDATASTRUCT()).GetType();
-                    COPYDATASTRUCT cds = (COPYDATASTRUCT)m.GetLParam(strType);
+                    COPYDATASTRUCT cds = (COPYDATASTRUCT)m.GetLParam(typeof(COPYDATASTRUCT));
                     win_AddRightMenu_AddFile(cds.lpData);
                     iniName.write_ini("win_RigthMenuParams", "AlreadyRun", "App");
                     break;
@@ -528,8 +525,7 @@ namespace ZalviTra.WinForm
                     lviewFile.AddFile(str_itemInfo);
                     diclst.Add(inFileName, false);
                     backGroundShowHide();//显示或隐藏说明背景图片
-                    bool ifallfinished = lviewFile.IsAllFinished;
-                    if (ifallfinished)
+                    if (lviewFile.IsAllFinished)
                     {
                         this.SetThreeButtonValidate(true);
                     }
@@ -538,12 +534,11 @@ namespace ZalviTra.WinForm
                         this.SetThreeButtonValidate(false);
                     }
                     threadGetPageCount();
-                    string myMessageStr = GetINI.Language_Load(iniLanguage, this.Name, "MSG_01");
                     string myMessageBoxTitleStr = GetINI.Language_Load(iniLanguage, this.Name, "MSG_26");
                     DialogResult result = MessageBox.Show(myMessageBoxTitleStr + "\r\n\r\n" + myFilename + "." + myExt, Program.mainTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
                     if (myExt.ToLower().Equals("pdf"))
                     {
-                        if (result.ToString() == "Yes")
+                        if (result == DialogResult.Yes)
                         {
                             lviewFile_OnStatusButtonClicked(iStart, StatusType.Ready, "");
                         }
@@ -552,7 +547,7 @@ namespace ZalviTra.WinForm
                     {
                         if (myExt.ToLower().Equals("doc") || myExt.ToLower().Equals("docx"))
                         {
-                            if (result.ToString() == "Yes")
+                            if (result == DialogResult.Yes)
                             {
                                 lviewFile_OnStatusButtonClicked(iStart, StatusType.Ready, "");
                             }
