@@ -478,15 +478,15 @@ namespace ZalviTra.WinForm
         /// <summary>
         /// 多线程转换工作中心
         /// </summary>
-        /// <param name="pram">线程号</param>
-        private void WorkThread(object pram)
+        /// <param name="threadId">线程号</param>
+        private void WorkThread(object threadId)
         {
             // While the window lives, a pass that throws ends only itself: the worker waits and goes
             // on with the queue.
             while (!isClose && !IsDisposed)
             try
             {
-                int tmp = System.Convert.ToInt32(pram);
+                int threadIndex = System.Convert.ToInt32(threadId);
                 ListViewItem lvc = null;
                 while (true)
                 {
@@ -640,7 +640,7 @@ namespace ZalviTra.WinForm
 
                                 if (!dicThreadManagement.ContainsKey(fileName))
                                 {
-                                    dicThreadManagement.Add(fileName, tmp);
+                                    dicThreadManagement.Add(fileName, threadIndex);
                                 }
 
                                 if (!convert.Can_work())

@@ -260,13 +260,13 @@ namespace ZalviTra.WinForm
 
                                     continue;
                                 }
-                                ItemInfomation _iformation = new ItemInfomation(fileName);
+                                ItemInfomation newItem = new ItemInfomation(fileName);
                                 // A new item starts with an empty saved page range. The list shows
                                 // the localized MSG_04 text as its default page text.
-                                _iformation.pageRangeSave = "";
+                                newItem.pageRangeSave = "";
 
                                 lviewFile.ConversionPageDefaultText = GetINI.Language_Load(iniLanguage, this.Name, "MSG_04");
-                                lviewFile.AddFile(_iformation);
+                                lviewFile.AddFile(newItem);
                                 // diclst is keyed by full path and is the only duplicate check.
                                 // Add would throw on a repeated key, so the ContainsKey test above
                                 // must come first.
@@ -487,13 +487,13 @@ namespace ZalviTra.WinForm
             // Only the top level of the folder is listed, and each extension is matched against
             // the current format the same way as a dropped file.
             FileInfo[] info = fdir.GetFiles();//获取文件，放在一个FileInfo数组中 
-            foreach (FileInfo fino in info)
+            foreach (FileInfo file in info)
             {
-                string ext = fino.Extension.ToUpper();
+                string ext = file.Extension.ToUpper();
                 string filename = string.Empty;
                 if (Fconstant.IsMatched(ext, format))
                 {
-                    filename = fino.FullName;
+                    filename = file.FullName;
                     if (diclst.ContainsKey(filename))
                     {
                         string msgtips = GetINI.Language_Load(iniLanguage, this.Name, "MSG_01");
@@ -519,11 +519,11 @@ namespace ZalviTra.WinForm
                     // diclst.
                     if (!filename.Contains("$"))
                     {
-                        ItemInfomation _iformation = new ItemInfomation(filename);
-                        _iformation.pageRangeSave = "";
+                        ItemInfomation newItem = new ItemInfomation(filename);
+                        newItem.pageRangeSave = "";
 
                         lviewFile.ConversionPageDefaultText = GetINI.Language_Load(iniLanguage, this.Name, "MSG_04");
-                        lviewFile.AddFile(_iformation);
+                        lviewFile.AddFile(newItem);
                         diclst.Add(filename, false);
                         backGroundShowHide();
                         SetThreeButtonValidate(lviewFile.IsAllFinished);
@@ -955,11 +955,11 @@ namespace ZalviTra.WinForm
                 {
                     uctblPage.Text = GetINI.Language_Load(iniLanguage, this.Name, "MSG_04");
                 }
-                string _pageRange = Fpagenum.strMergeNum(uctblPage.Text, true);
-                uctblPage.Text = _pageRange;
+                string pageRange = Fpagenum.strMergeNum(uctblPage.Text, true);
+                uctblPage.Text = pageRange;
                 // Requires a selected row. The normalised range is written to column 3 of the
                 // first selected item.
-                this.lviewFile.SelectedItems[0].SubItems[3].Text = _pageRange;
+                this.lviewFile.SelectedItems[0].SubItems[3].Text = pageRange;
                 this.pltext.Visible = false;
                 lviewFile.Focus();
             }

@@ -291,20 +291,19 @@ namespace ZalviTra.WinForm
                             }
                         }
 
-                        // Despite its name, isAllDone becomes true as soon as any row is not Done.
-                        // The MSG_18 branch below therefore runs only when every row is already
-                        // Done.
-                        bool isAllDone = false;
+                        // hasUnfinishedRow becomes true as soon as any row is not Done. The MSG_18
+                        // branch below therefore runs only when every row is already Done.
+                        bool hasUnfinishedRow = false;
                         foreach (ListViewItem item in lviewFile.Items)
                         {
                             ItemInfomation file = (ItemInfomation)item.Tag;
                             if (file.Status != StatusType.Done)
                             {
-                                isAllDone = true;
+                                hasUnfinishedRow = true;
                                 break;
                             }
                         }
-                        if (!isAllDone)
+                        if (!hasUnfinishedRow)
                         {
                             if (lviewFile.Items.Count > 0 && (!lviewFile.IsAllFinished || fileQueue.Count > 0))
                             {

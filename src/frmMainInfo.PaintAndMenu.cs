@@ -28,8 +28,8 @@ namespace ZalviTra.WinForm
             g.DrawImage(imgTopLeft, 0, 0, imgTopLeft.Width, imgTopLeft.Height);
             // The right-hand title image is stretched 30 pixels past the remaining width so no
             // gap shows at the right edge.
-            int intnum2 = this.Width - imgTopLeft.Width + 30;
-            g.DrawImage(imgTopRight, imgTopLeft.Width, 0, intnum2, imgTopRight.Height);
+            int topRightWidth = this.Width - imgTopLeft.Width + 30;
+            g.DrawImage(imgTopRight, imgTopLeft.Width, 0, topRightWidth, imgTopRight.Height);
 
             ////用于下五行绘制
             Color clr = Color.FromArgb(242, 243, 243);

@@ -583,19 +583,19 @@ namespace ZalviTra.WinForm
                     // processor object the last one decides. Example: 4 cores and 8 logical
                     // processors give max(4, 8) = 8, minus one = 7 workers. A single-core result
                     // stays at 1.
-                    ManagementClass mcMemeory = new ManagementClass(new ManagementPath("Win32_Processor"));
-                    ManagementObjectCollection manageMoc = mcMemeory.GetInstances();
-                    foreach (ManagementObject m_mcMemeory in manageMoc)
+                    ManagementClass processorClass = new ManagementClass(new ManagementPath("Win32_Processor"));
+                    ManagementObjectCollection processors = processorClass.GetInstances();
+                    foreach (ManagementObject processor in processors)
                     {
-                        PropertyDataCollection collection2 = m_mcMemeory.Properties;
-                        if (collection2["NumberOfCores"].Value != null)
+                        PropertyDataCollection properties = processor.Properties;
+                        if (properties["NumberOfCores"].Value != null)
                         {
-                            int.TryParse(collection2["NumberOfCores"].Value.ToString(), out cpuNumber);
+                            int.TryParse(properties["NumberOfCores"].Value.ToString(), out cpuNumber);
                         }
-                        if (collection2["NumberOfLogicalProcessors"].Value != null)
+                        if (properties["NumberOfLogicalProcessors"].Value != null)
                         {
 
-                            int.TryParse(collection2["NumberOfLogicalProcessors"].Value.ToString(), out cpuLogicalNumber);
+                            int.TryParse(properties["NumberOfLogicalProcessors"].Value.ToString(), out cpuLogicalNumber);
                         }
                         cpuNumber = cpuNumber >= cpuLogicalNumber ? cpuNumber : cpuLogicalNumber;
                         if (cpuNumber > 1)

@@ -110,8 +110,8 @@ namespace ZalviTra.WinForm
                 {
                     RegistryKey hklm = Registry.LocalMachine;
                     RegistryKey key = hklm.OpenSubKey(pathPdfedite);
-                    string OCRext = key.GetValue("").ToString();
-                    RunEXE(OCRext);
+                    string exePath = key.GetValue("").ToString();
+                    RunEXE(exePath);
                 }
                 else
                 {
@@ -154,8 +154,8 @@ namespace ZalviTra.WinForm
                 {
                     RegistryKey hklm = Registry.LocalMachine;
                     RegistryKey key = hklm.OpenSubKey(pathOcr);
-                    string OCRext = key.GetValue("").ToString();
-                    RunEXE(OCRext);
+                    string exePath = key.GetValue("").ToString();
+                    RunEXE(exePath);
                 }
                 else
                 {
@@ -178,10 +178,10 @@ namespace ZalviTra.WinForm
         private bool IsRegeditExist(string regPath, string regName)
         {
             RegistryKey hklm = Registry.LocalMachine;
-            RegistryKey sbsubKey = hklm.OpenSubKey(regPath);
-            if (sbsubKey != null)
+            RegistryKey subKey = hklm.OpenSubKey(regPath);
+            if (subKey != null)
             {
-                return Array.IndexOf(sbsubKey.GetSubKeyNames(), regName) >= 0;
+                return Array.IndexOf(subKey.GetSubKeyNames(), regName) >= 0;
             }
             else
             {
@@ -213,22 +213,22 @@ namespace ZalviTra.WinForm
 
         private void DownloadBCL()
         {
-            int bbqOCR = 5;
-            string regFileSrt = "winxp.reg";
+            int bclSdkVersion = 5;
+            string regFileName = "winxp.reg";
             string urlBCL = "http://www.pdftools.example/";
             if (osVersion == "WinXP")
             {
-                bbqOCR = 4;
+                bclSdkVersion = 4;
                 urlBCL = "http://www.pdftools.example/";
             }
             else
             {
-                regFileSrt = osVersion.ToLower() + "_" + Is64Bit().ToString() + ".reg";
+                regFileName = osVersion.ToLower() + "_" + Is64Bit().ToString() + ".reg";
             }
-            string bclpath = @"C:\Program Files\BCL Technologies\easyConverter SDK " + bbqOCR.ToString() + @"\Rtf\beconv.dll";
+            string bclpath = @"C:\Program Files\BCL Technologies\easyConverter SDK " + bclSdkVersion.ToString() + @"\Rtf\beconv.dll";
             if (!File.Exists(bclpath))
             {
-                if (bbqOCR == 4 && !File.Exists(Application.StartupPath + @"\pdf2word5.dll"))
+                if (bclSdkVersion == 4 && !File.Exists(Application.StartupPath + @"\pdf2word5.dll"))
                 {
                     File.Move(Application.StartupPath + @"\pdf2word.dll", Application.StartupPath + @"\pdf2word5.dll");
                     File.Move(Application.StartupPath + @"\pdf2word4.dll", Application.StartupPath + @"\pdf2word.dll");
@@ -253,7 +253,7 @@ namespace ZalviTra.WinForm
                 }
                 try
                 {
-                    string regPath = Application.StartupPath + @"\registry\" + regFileSrt;
+                    string regPath = Application.StartupPath + @"\registry\" + regFileName;
                     regPath = "\"" + regPath + "\"";
                     Process.Start("regedit", string.Format(" /s {0}", regPath));
                 }
@@ -414,17 +414,17 @@ namespace ZalviTra.WinForm
                 if (!string.IsNullOrEmpty(apprunString))
                 {
                     string text = apprunString.ToLower().Replace(@"www.obvabex.com", "@").Replace("AlreadyRun".ToLower(), "");
-                    string[] arraryinfo = text.Split('@');
-                    if (arraryinfo.Length != 0)
+                    string[] paths = text.Split('@');
+                    if (paths.Length != 0)
                     {
-                        for (int i = 0; i < arraryinfo.Length; i++)
+                        for (int i = 0; i < paths.Length; i++)
                         {
-                            if (!string.IsNullOrEmpty(arraryinfo[i]))
+                            if (!string.IsNullOrEmpty(paths[i]))
                             {
                                 // The list and the questions belong to the window's thread, where a
                                 // Yes waits for the start-up work; so that work is let finish first.
                                 while (!loadComplete) { Thread.Sleep(500); }
-                                Invoke(new Action<string>(win_AddRightMenu_AddFile), arraryinfo[i]);
+                                Invoke(new Action<string>(win_AddRightMenu_AddFile), paths[i]);
                             }
                         }
                     }
@@ -518,11 +518,11 @@ namespace ZalviTra.WinForm
                             return;
                         }
                     }
-                    ItemInfomation str_itemInfo = new ItemInfomation(inFileName);
-                    str_itemInfo.pageRangeSave = "";
+                    ItemInfomation newItem = new ItemInfomation(inFileName);
+                    newItem.pageRangeSave = "";
                     lviewFile.ConversionPageDefaultText = GetINI.Language_Load(iniLanguage, this.Name, "MSG_04");
                     int iStart = lviewFile.Items.Count;
-                    lviewFile.AddFile(str_itemInfo);
+                    lviewFile.AddFile(newItem);
                     diclst.Add(inFileName, false);
                     backGroundShowHide();//显示或隐藏说明背景图片
                     if (lviewFile.IsAllFinished)
@@ -534,8 +534,8 @@ namespace ZalviTra.WinForm
                         this.SetThreeButtonValidate(false);
                     }
                     threadGetPageCount();
-                    string myMessageBoxTitleStr = GetINI.Language_Load(iniLanguage, this.Name, "MSG_26");
-                    DialogResult result = MessageBox.Show(myMessageBoxTitleStr + "\r\n\r\n" + myFilename + "." + myExt, Program.mainTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                    string startPrompt = GetINI.Language_Load(iniLanguage, this.Name, "MSG_26");
+                    DialogResult result = MessageBox.Show(startPrompt + "\r\n\r\n" + myFilename + "." + myExt, Program.mainTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
                     if (myExt.ToLower().Equals("pdf"))
                     {
                         if (result == DialogResult.Yes)
