@@ -266,17 +266,17 @@ namespace ZalviTra.WinForm
             {
                 switch (tsmiTemp.Name)
                 {
-                    case "tsmiConvertWord": format2 = Fconstant.FORMAT.File2WORD;
+                    case "tsmiConvertWord": convertToFormat = Fconstant.FORMAT.File2WORD;
                         lviewFile_OnStatusButtonClicked(rowNum, StatusType.Ready, "File2WORD"); break;
-                    case "tsmiConvertExcel": format2 = Fconstant.FORMAT.File2EXCEL;
+                    case "tsmiConvertExcel": convertToFormat = Fconstant.FORMAT.File2EXCEL;
                         lviewFile_OnStatusButtonClicked(rowNum, StatusType.Ready, "File2EXCEL"); break;
-                    case "tsmiConvertPic": format2 = Fconstant.FORMAT.File2IMG;
+                    case "tsmiConvertPic": convertToFormat = Fconstant.FORMAT.File2IMG;
                         lviewFile_OnStatusButtonClicked(rowNum, StatusType.Ready, "File2IMG"); break;
-                    case "tsmiConvertHtml": format2 = Fconstant.FORMAT.File2HTML;
+                    case "tsmiConvertHtml": convertToFormat = Fconstant.FORMAT.File2HTML;
                         lviewFile_OnStatusButtonClicked(rowNum, StatusType.Ready, "File2HTML"); break;
-                    case "tsmiConvertPpt": format2 = Fconstant.FORMAT.File2PPT;
+                    case "tsmiConvertPpt": convertToFormat = Fconstant.FORMAT.File2PPT;
                         lviewFile_OnStatusButtonClicked(rowNum, StatusType.Ready, "File2PPT"); break;
-                    case "tsmiConvertTxt": format2 = Fconstant.FORMAT.File2TXT;
+                    case "tsmiConvertTxt": convertToFormat = Fconstant.FORMAT.File2TXT;
                         lviewFile_OnStatusButtonClicked(rowNum, StatusType.Ready, "File2TXT"); break;
                 }
             }
@@ -589,7 +589,7 @@ namespace ZalviTra.WinForm
                             }
                             else
                             {
-                                IsVerify = Fconstant.ChekFileExt(Path.GetExtension(fileName).ToLower(), this.format2);
+                                IsVerify = Fconstant.ChekFileExt(Path.GetExtension(fileName).ToLower(), this.convertToFormat);
                             }
                             if (IsVerify)
                             {
@@ -625,7 +625,7 @@ namespace ZalviTra.WinForm
                                 }
                                 else
                                 {
-                                    convert = new Convert(fileName, saveFileName, this.format2, this);
+                                    convert = new Convert(fileName, saveFileName, this.convertToFormat, this);
                                 }
 
                                 convert.ErrorMessageEvent += new bllConvert.ErrorMessageHandler(ins_ErrorMessageEvent);

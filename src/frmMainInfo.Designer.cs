@@ -350,7 +350,7 @@ namespace ZalviTra.WinForm
             this.llblCqq.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.llblCqq.UseCompatibleTextRendering = true;
             this.llblCqq.VisitedLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(9)))), ((int)(((byte)(125)))), ((int)(((byte)(240)))));
-            this.llblCqq.MouseClick += new System.Windows.Forms.MouseEventHandler(this.llbCqq_MouseClick);
+            this.llblCqq.MouseClick += new System.Windows.Forms.MouseEventHandler(this.llblCqq_MouseClick);
             // 
             // lblCwebsite
             // 
@@ -1518,8 +1518,8 @@ namespace ZalviTra.WinForm
             this.uctblPage.TabIndex = 0;
             this.uctblPage.Tag = null;
             this.uctblPage.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.uctblPage.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBoxPage_KeyDown);
-            this.uctblPage.Leave += new System.EventHandler(this.comboBoxPage_Leave);
+            this.uctblPage.KeyDown += new System.Windows.Forms.KeyEventHandler(this.uctblPage_KeyDown);
+            this.uctblPage.Leave += new System.EventHandler(this.uctblPage_Leave);
             this.uctblPage.MouseDown += new System.Windows.Forms.MouseEventHandler(this.uctblPage_MouseDown);
             // 
             // picConvertstep

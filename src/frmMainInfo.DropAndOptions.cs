@@ -538,7 +538,7 @@ namespace ZalviTra.WinForm
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void llbCqq_MouseClick(object sender, MouseEventArgs e)
+        private void llblCqq_MouseClick(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -945,7 +945,7 @@ namespace ZalviTra.WinForm
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void comboBoxPage_KeyDown(object sender, KeyEventArgs e)
+        private void uctblPage_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)
             {

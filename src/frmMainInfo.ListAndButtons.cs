@@ -951,7 +951,7 @@ namespace ZalviTra.WinForm
                                 // batch uses it.
                                 if (uctblPage.Text != string.Empty)
                                 {
-                                    comboBoxPage_Leave(sender, e);
+                                    uctblPage_Leave(sender, e);
                                 }
                                 while (true)//先检查加载是否完全,才开始计算
                                 {
@@ -983,7 +983,7 @@ namespace ZalviTra.WinForm
         /// <summary>
         /// Any exception from resetPageSet is swallowed, so leaving the box never raises an error.
         /// </summary>
-        private void comboBoxPage_Leave(object sender, EventArgs e)
+        private void uctblPage_Leave(object sender, EventArgs e)
         {
             try
             {

@@ -189,7 +189,7 @@ namespace ZalviTra.WinForm
             }
         }
 
-        static int Is64Bit()
+        static int GetAddressWidth()
         {
             ConnectionOptions oConn = new ConnectionOptions();
             ManagementScope oMs = new ManagementScope("\\\\localhost", oConn);
@@ -223,7 +223,7 @@ namespace ZalviTra.WinForm
             }
             else
             {
-                regFileName = osVersion.ToLower() + "_" + Is64Bit().ToString() + ".reg";
+                regFileName = osVersion.ToLower() + "_" + GetAddressWidth().ToString() + ".reg";
             }
             string bclpath = @"C:\Program Files\BCL Technologies\easyConverter SDK " + bclSdkVersion.ToString() + @"\Rtf\beconv.dll";
             if (!File.Exists(bclpath))
@@ -275,7 +275,7 @@ namespace ZalviTra.WinForm
         {
             try
             {
-                string showMenu = Application.StartupPath + @"\zalvitramenu" + Is64Bit().ToString() + ".dll";
+                string menuDllPath = Application.StartupPath + @"\zalvitramenu" + GetAddressWidth().ToString() + ".dll";
                 if (Program.apprunFirst)
                 {
                     //逐行执行程序
@@ -287,7 +287,7 @@ namespace ZalviTra.WinForm
                     p1.StartInfo.RedirectStandardError = true;
                     p1.StartInfo.CreateNoWindow = true;
                     p1.Start();
-                    p1.StandardInput.WriteLine(@"Regsvr32 /s " + "\"" + showMenu + "\"");
+                    p1.StandardInput.WriteLine(@"Regsvr32 /s " + "\"" + menuDllPath + "\"");
                     // The end of its input lets cmd exit once the command has run.
                     p1.StandardInput.Close();
                 }

@@ -25,7 +25,7 @@ namespace ZalviTra.WinForm
         private System.Threading.Thread[] thread;
         #region 定义全局变量
         private ZalviTra.bllConvert.Fconstant.FORMAT format = new ZalviTra.bllConvert.Fconstant.FORMAT();
-        private ZalviTra.bllConvert.Fconstant.FORMAT format2 = new ZalviTra.bllConvert.Fconstant.FORMAT();
+        private ZalviTra.bllConvert.Fconstant.FORMAT convertToFormat = new ZalviTra.bllConvert.Fconstant.FORMAT();
 
         private SynchronizationContext syncContext = null;
 

@@ -1,7 +1,7 @@
 // Stand-in for System.Management (WMI), which Mono does not implement. It holds only the types and
-// members the program calls (frmMainInfo.Startup.cs onlyRunOnce, frmMainInfo.SystemAndShell.cs Is64Bit)
-// and answers the class Win32_Processor from this machine: one processor object whose counts are the
-// processors the runtime sees and whose address width is that of the operating system.
+// members the program calls (frmMainInfo.Startup.cs onlyRunOnce, frmMainInfo.SystemAndShell.cs
+// GetAddressWidth) and answers the class Win32_Processor from this machine: one processor object whose
+// counts are the processors the runtime sees and whose address width is that of the operating system.
 using System.Collections;
 using System.Collections.Generic;
 

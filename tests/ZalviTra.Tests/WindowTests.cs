@@ -144,12 +144,12 @@ namespace ZalviTra.Tests
                     string all = row.SubItems[3].Text;
 
                     box.Text = "2-3";
-                    Assert.Empty(Answering(() => Call(frm, "comboBoxPage_Leave", box, EventArgs.Empty)));
+                    Assert.Empty(Answering(() => Call(frm, "uctblPage_Leave", box, EventArgs.Empty)));
                     Assert.Equal("2-3", row.SubItems[3].Text);
                     Assert.Equal("2-3", ((ItemInfomation)row.Tag).pageRangeSave);
 
                     box.Text = "6-7";
-                    Assert.Equal(new[] { "MessageBoxForm" }, Answering(() => Call(frm, "comboBoxPage_Leave", box, EventArgs.Empty)));
+                    Assert.Equal(new[] { "MessageBoxForm" }, Answering(() => Call(frm, "uctblPage_Leave", box, EventArgs.Empty)));
                     Assert.Equal(all, row.SubItems[3].Text);
                     Assert.Equal("", ((ItemInfomation)row.Tag).pageRangeSave);
                 }
