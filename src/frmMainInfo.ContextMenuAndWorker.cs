@@ -168,8 +168,8 @@ namespace ZalviTra.WinForm
                 if (format == Fconstant.FORMAT.File2WORD || format == Fconstant.FORMAT.File2EXCEL
                     || format == Fconstant.FORMAT.File2PPT || format == Fconstant.FORMAT.File2HTML
                     || format == Fconstant.FORMAT.File2TXT || format == Fconstant.FORMAT.File2IMG
-                    || format == Fconstant.FORMAT.File2XPS || format == Fconstant.FORMAT.File2ODF
-                    || format == Fconstant.FORMAT.File2SWF || format == Fconstant.FORMAT.File2CHM)
+                    || format == Fconstant.FORMAT.WordToPDF || format == Fconstant.FORMAT.ExcelToPDF
+                    || format == Fconstant.FORMAT.PPTToPDF || format == Fconstant.FORMAT.File2CHM)
                 {
                     int pageCount = 0;
                     try
@@ -214,8 +214,8 @@ namespace ZalviTra.WinForm
         private void tsmiAddWater_Click(object sender, EventArgs e)
         {
             if (lviewFile.SelectedItems.Count > 0 && (format == Fconstant.FORMAT.File2PDF ||
-                format == Fconstant.FORMAT.File2XPS || format == Fconstant.FORMAT.File2ODF ||
-                format == Fconstant.FORMAT.File2SWF ||
+                format == Fconstant.FORMAT.WordToPDF || format == Fconstant.FORMAT.ExcelToPDF ||
+                format == Fconstant.FORMAT.PPTToPDF ||
                 format == Fconstant.FORMAT.File2JzDh))
             {
                 frmWatermark frm1 = new frmWatermark();

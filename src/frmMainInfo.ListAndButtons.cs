@@ -478,7 +478,7 @@ namespace ZalviTra.WinForm
                     RightMenu_ConvertTo(Path.GetExtension(itfinfo.FileFullPath).ToLower());
 
 
-                    if (format == Fconstant.FORMAT.Print || format == Fconstant.FORMAT.Digital)
+                    if (format == Fconstant.FORMAT.PDFToIMG || format == Fconstant.FORMAT.PDFGetImg)
                     {
                         tsmiPicFormat.Enabled = true;
                         tsmiPicFormat.Visible = true;
@@ -502,7 +502,7 @@ namespace ZalviTra.WinForm
                         tsmiPageSet.Enabled = false;
                     }
                     // Watermarks are offered only for these formats and only when registered. This
-                    // overrides the earlier enable from line 392.
+                    // overrides the enable set by the registration state above.
                     if (Program.appIsReg && (format == Fconstant.FORMAT.PDF2Word2 || format == Fconstant.FORMAT.PDF2Print || format == Fconstant.FORMAT.PDF2Digital || format == Fconstant.FORMAT.PDF2Compress))
                     {
                         tsmiAddWater.Enabled = true;

@@ -314,7 +314,7 @@ namespace ZalviTra.WinForm
         public frmMainInfo()
         {
             this.InitializeComponent();
-            //解决启动时的收degduixi
+            //启动时找不到的 Aspose 程序集从各自的文件夹加载
             AppDomain.CurrentDomain.AssemblyResolve += CurrentDomain_AssemblyResolve;
             // Painting is done by the form itself with double buffering, so the custom skin
             // redraws on resize without flicker.

@@ -19,14 +19,14 @@ namespace ZalviTra.bllConvert
             PDFToHTML, File2HTML = PDFToHTML,
             PDFToTXT, File2TXT = PDFToTXT,
             // 显示图片格式菜单的两个功能：PDF 转图片、提取图片
-            PDFToIMG, File2IMG = PDFToIMG, Print = PDFToIMG,
-            PDFGetImg, Digital = PDFGetImg,
+            PDFToIMG, File2IMG = PDFToIMG,
+            PDFGetImg,
             // 图片转 PDF：合并选项（rbtnMergeY）和水印
             ImageToPDF, File2PDF = ImageToPDF, PDF2Word2 = ImageToPDF,
             // Word/Excel/PPT 转 PDF：有水印（frmMainInfo.ListAndButtons.cs 启用、frmMainInfo.ContextMenuAndWorker.cs 打开水印窗）和页码设置
-            WordToPDF, PDF2Print = WordToPDF, File2XPS = WordToPDF,
-            ExcelToPDF, PDF2Digital = ExcelToPDF, File2ODF = ExcelToPDF,
-            PPTToPDF, PDF2Compress = PPTToPDF, File2SWF = PPTToPDF,
+            WordToPDF, PDF2Print = WordToPDF,
+            ExcelToPDF, PDF2Digital = ExcelToPDF,
+            PPTToPDF, PDF2Compress = PPTToPDF,
             PDFSplit,
             // 合并：至少 2 个 PDF、试用版 5 个文件
             PDFMerge, AutoMerge = PDFMerge, PDF2Composition = PDFMerge,
