@@ -60,7 +60,7 @@ namespace ZalviTra.WinForm
         /// Native entry point signature. It takes the source path, the target path and the target
         /// extension as ANSI strings, and returns 0 on success.
         /// </summary>
-        public delegate int DlTestMethod([MarshalAs(UnmanagedType.LPStr)]string pdfPath, [MarshalAs(UnmanagedType.LPStr)]string wordPath, [MarshalAs(UnmanagedType.LPStr)]string fileEXt);
+        public delegate int PDFToWordMethod([MarshalAs(UnmanagedType.LPStr)]string pdfPath, [MarshalAs(UnmanagedType.LPStr)]string wordPath, [MarshalAs(UnmanagedType.LPStr)]string fileEXt);
 
         public bool CloseDirect = false;
         private ZalviTra.bllConvert.Fconstant.FORMAT targetFormat;
@@ -326,9 +326,8 @@ namespace ZalviTra.WinForm
                         break;
                 }
             }
-            catch(Exception ex)
+            catch
             {
-                ex.ToString();
                 ((ItemInfomation)lv.Tag).HasError = true;
                 UpdateProcess(dlg as frmMainInfo, lv, 100);
             }
@@ -352,7 +351,6 @@ namespace ZalviTra.WinForm
             // Single group: one output covering the whole 5–100% span.
             if (!strPages.Contains(";"))
             {
-                this.outPath = outPath;
                 FileToWord(this.outPath, StartRate, EndRate, strPages, dlg, fileType, lv);
             }
             else
@@ -404,8 +402,8 @@ namespace ZalviTra.WinForm
 
             frmMainInfo mainInfo = dlg as frmMainInfo;
 
-            bool boolOneFile = mainInfo.rbtnDoc.Checked;
-            if (boolOneFile) //doc文档，以前的老格式
+            bool saveAsDoc = mainInfo.rbtnDoc.Checked;
+            if (saveAsDoc) //doc文档，以前的老格式
             {
                 // For the legacy .doc choice the trailing 'x' is dropped, turning ".docx" into
                 // ".doc".
@@ -556,7 +554,7 @@ namespace ZalviTra.WinForm
 
                 // Returns null when the export is absent. In that case no progress is reported and
                 // the item is left unchanged.
-                DlTestMethod method = (DlTestMethod)GetAddress("PDFToWord", typeof(DlTestMethod));
+                PDFToWordMethod method = (PDFToWordMethod)GetAddress("PDFToWord", typeof(PDFToWordMethod));
                 if (method != null)
                 {
                     // The target extension is passed through, so the native side knows whether
@@ -659,9 +657,8 @@ namespace ZalviTra.WinForm
                     FileToWord_Page_Stream(dlg, startBar, endBar, pdfDoc, docXOptions, outPath, PageRange, lv);
                 }
             }
-            catch (Exception ex)
+            catch
             {
-                ex.ToString();
                 (lv.Tag as ItemInfomation).HasError = true;
             }
 
@@ -686,8 +683,7 @@ namespace ZalviTra.WinForm
                 }
                 for (int i = 0; i < pageLst.Count; i++)
                 {
-                    bool isClose = frmmainInfo.isClose;
-                    if (isClose)
+                    if (frmmainInfo.isClose)
                         break;
 
                     // Pauses by pumping UI messages until the user resumes or removes the item. A
@@ -737,8 +733,8 @@ namespace ZalviTra.WinForm
 
                 // The user's .doc choice saves in the legacy binary format. Otherwise the format
                 // follows the extension of outPath.
-                bool boolOneFile = frmmainInfo.rbtnDoc.Checked;
-                if(boolOneFile) //doc文档，以前的老格式
+                bool saveAsDoc = frmmainInfo.rbtnDoc.Checked;
+                if(saveAsDoc) //doc文档，以前的老格式
                 {
                     DocResult.Save(outPath, Aspose.Words.SaveFormat.Doc);
                 }
@@ -750,9 +746,8 @@ namespace ZalviTra.WinForm
 
                 Fconstant.memoryDispose(this);
             }
-            catch (Exception ex)
+            catch
             {
-                ex.ToString();
                 (lv.Tag as ItemInfomation).HasError = true;
             }
 
@@ -798,8 +793,7 @@ namespace ZalviTra.WinForm
 
             for (int lst = 1; lst <= count; lst++)
             {
-                bool isClose = frmmainInfo.isClose;
-                if (isClose)
+                if (frmmainInfo.isClose)
                     break;
                 while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && frmmainInfo.lviewFile.Items.Contains(lv))
                 {
@@ -820,12 +814,11 @@ namespace ZalviTra.WinForm
                 FileStream f1 = new FileStream(Path.Combine(tempFolder,tempFileName + lst.ToString()+".docx"), FileMode.OpenOrCreate, FileAccess.ReadWrite);
                 // Zero-based start and exclusive end indexes of this chunk within pageLst. The end
                 // is clamped to the list length for the last chunk.
-                int startRate = (lst - 1) * 50;
-                int endRate = lst * 50 > pageLst.Count ? pageLst.Count : lst * 50;
-                for (int i = startRate; i < endRate; i++)
+                int chunkStart = (lst - 1) * 50;
+                int chunkEnd = lst * 50 > pageLst.Count ? pageLst.Count : lst * 50;
+                for (int i = chunkStart; i < chunkEnd; i++)
                 {
-                    bool isClose2 = frmmainInfo.isClose;
-                    if (isClose2)
+                    if (frmmainInfo.isClose)
                         break;
                     while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && frmmainInfo.lviewFile.Items.Contains(lv))
                     {
@@ -889,8 +882,7 @@ namespace ZalviTra.WinForm
             // temporary file after use.
             for (int lst = 1; lst <= count; lst++)
             {
-                bool isClose = frmmainInfo.isClose;
-                if (isClose)
+                if (frmmainInfo.isClose)
                     break;
                 while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && frmmainInfo.lviewFile.Items.Contains(lv))
                 {
@@ -917,8 +909,8 @@ namespace ZalviTra.WinForm
 
             }
 
-            bool boolOneFile = frmmainInfo.rbtnDoc.Checked;
-            if (boolOneFile) //doc文档，以前的老格式
+            bool saveAsDoc = frmmainInfo.rbtnDoc.Checked;
+            if (saveAsDoc) //doc文档，以前的老格式
             {
                 DocResult2.Save(outPath, Aspose.Words.SaveFormat.Doc);
             }
@@ -984,8 +976,7 @@ namespace ZalviTra.WinForm
             for (int lst = 1; lst <= count; lst++)
             {
 
-                bool isClose = frmmainInfo.isClose;
-                if (isClose)
+                if (frmmainInfo.isClose)
                     break;
                 while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && frmmainInfo.lviewFile.Items.Contains(lv))
                 {
@@ -995,15 +986,14 @@ namespace ZalviTra.WinForm
                 {
                     break;
                 }
-                int startRate = (lst - 1) * 50;
-                int endRate = lst * 50 > pages ? pages : lst * 50;
+                int chunkStart = (lst - 1) * 50;
+                int chunkEnd = lst * 50 > pages ? pages : lst * 50;
 
                 Aspose.Pdf.Document tempPDF = new Aspose.Pdf.Document();
 
-                for (int i = startRate; i < endRate; i++)
+                for (int i = chunkStart; i < chunkEnd; i++)
                 {
-                    bool isClose2 = frmmainInfo.isClose;
-                    if (isClose2)
+                    if (frmmainInfo.isClose)
                         break;
                     while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && frmmainInfo.lviewFile.Items.Contains(lv))
                     {
@@ -1037,8 +1027,7 @@ namespace ZalviTra.WinForm
             for (int lst = 1; lst <= count; lst++)
             {
 
-                bool isClose = frmmainInfo.isClose;
-                if (isClose)
+                if (frmmainInfo.isClose)
                     break;
                 while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && frmmainInfo.lviewFile.Items.Contains(lv))
                 {
@@ -1049,8 +1038,8 @@ namespace ZalviTra.WinForm
                     break;
                 }
 
-                int startRate = (lst - 1) * 50;
-                int endRate = lst * 50 > pages ? pages : lst * 50;
+                int chunkStart = (lst - 1) * 50;
+                int chunkEnd = lst * 50 > pages ? pages : lst * 50;
 
                 foreach (Aspose.Words.Node node in tempDoc.ChildNodes)
                 {
@@ -1063,15 +1052,14 @@ namespace ZalviTra.WinForm
 
                 FileStream f1;
                 f1 = new FileStream(tempFolder + "\\" + tempFileName + lst + ".docx", FileMode.OpenOrCreate, FileAccess.ReadWrite);
-                // Running total of pages converted so far. startRate2 is the number of pages in
+                // Running total of pages converted so far. pagesBefore is the number of pages in
                 // the chunks before this one, so progress is measured across the whole document.
                 pdfPageBar += pageCount;
-                int startRate2 = pdfPageBar - pageCount;
+                int pagesBefore = pdfPageBar - pageCount;
                 Aspose.Pdf.Document pdfDoc1 = new Aspose.Pdf.Document();
                 for (int i = 1; i <= pageCount; i++)
                 {
-                    bool isClose2 = frmmainInfo.isClose;
-                    if (isClose2)
+                    if (frmmainInfo.isClose)
                         break;
                     while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && frmmainInfo.lviewFile.Items.Contains(lv))
                     {
@@ -1110,7 +1098,7 @@ namespace ZalviTra.WinForm
                     {
                         // Example with 250 pages, span 5–100 (86 conversion points): page 10 of
                         // chunk 2 gives (10+50)·86/250 + 5 + 5 = 30.
-                        UpdateProcess(frmmainInfo, lv, (i + startRate2) * intrateBar / pages + startBar + pdfPageEndRate);
+                        UpdateProcess(frmmainInfo, lv, (i + pagesBefore) * intrateBar / pages + startBar + pdfPageEndRate);
                     }
                     pp.FreeMemory();
 
@@ -1135,8 +1123,7 @@ namespace ZalviTra.WinForm
             }
             for (int lst = 1; lst <= count; lst++)
             {
-                bool isClose = frmmainInfo.isClose;
-                if (isClose)
+                if (frmmainInfo.isClose)
                     break;
                 while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && frmmainInfo.lviewFile.Items.Contains(lv))
                 {
@@ -1166,8 +1153,8 @@ namespace ZalviTra.WinForm
 
             }
 
-            bool boolOneFile = frmmainInfo.rbtnDoc.Checked;
-            if (boolOneFile) //doc文档，以前的老格式
+            bool saveAsDoc = frmmainInfo.rbtnDoc.Checked;
+            if (saveAsDoc) //doc文档，以前的老格式
             {
                 DocResult2.Save(outPath, Aspose.Words.SaveFormat.Doc);
             }
@@ -1212,7 +1199,6 @@ namespace ZalviTra.WinForm
 
             if (!strPages.Contains(";"))
             {
-                this.outPath = outPath;
                 FileToExcel(this.outPath, StartRate, EndRate, strPages, dlg, fileType, lv);
             }
             else
@@ -1374,8 +1360,7 @@ namespace ZalviTra.WinForm
 
             for (int i = 0; i < pageLst.Count; i++)
             {
-                bool ifClose = mainInfo.isClose;
-                if (ifClose)
+                if (mainInfo.isClose)
                     break;
 
                 while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && mainInfo.lviewFile.Items.Contains(lv))
@@ -1463,8 +1448,7 @@ namespace ZalviTra.WinForm
 
             for (int lst = 1; lst <= count; lst++)
             {
-                bool isClose = mainInfo.isClose;
-                if (isClose)
+                if (mainInfo.isClose)
                     break;
                 while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && mainInfo.lviewFile.Items.Contains(lv))
                 {
@@ -1478,12 +1462,11 @@ namespace ZalviTra.WinForm
                 Aspose.Cells.Workbook book = new Aspose.Cells.Workbook();
                 book.Worksheets.Clear();
                 FileStream f1 = new FileStream(Path.Combine(tempFolder, tempFileName + lst.ToString() + ".xls"), FileMode.OpenOrCreate, FileAccess.ReadWrite);
-                int startRate = (lst - 1) * 50;
-                int endRate = lst * 50 > pageLst.Count ? pageLst.Count : lst * 50;
-                for (int i = startRate; i < endRate; i++)
+                int chunkStart = (lst - 1) * 50;
+                int chunkEnd = lst * 50 > pageLst.Count ? pageLst.Count : lst * 50;
+                for (int i = chunkStart; i < chunkEnd; i++)
                 {
-                    bool isClose2 = mainInfo.isClose;
-                    if (isClose2)
+                    if (mainInfo.isClose)
                         break;
 
                     while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && mainInfo.lviewFile.Items.Contains(lv))
@@ -1514,7 +1497,7 @@ namespace ZalviTra.WinForm
                     {
                         // Placeholder sheet for a failed page, named after the page number. The
                         // chunk's sheet count then stays aligned with its page slots.
-                        if (book.Worksheets.Count < i - startRate + 1)
+                        if (book.Worksheets.Count < i - chunkStart + 1)
                         {
                             book.Worksheets.Add(pageLst[i].ToString());
                         }
@@ -1537,8 +1520,7 @@ namespace ZalviTra.WinForm
             book2.Worksheets.Clear();
             for (int lst = 1; lst <= count; lst++)
             {
-                bool isClose = mainInfo.isClose;
-                if (isClose)
+                if (mainInfo.isClose)
                     break;
 
                 while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && mainInfo.lviewFile.Items.Contains(lv))
@@ -1597,7 +1579,6 @@ namespace ZalviTra.WinForm
 
             if (!strPages.Contains(";"))
             {
-                this.outPath = outPath;
                 FileToPPT(this.outPath, StartRate, EndRate, strPages, dlg, fileType, lv);
             }
             else
@@ -1703,7 +1684,7 @@ namespace ZalviTra.WinForm
                     //转换全部页数
                     if (!(PageRange != null && PageRange.Count >= 1 || !new reg().Is_Reg()) || intRate > 0)
                     {
-                        bool isFilePath = false;
+                        bool useImageFallback = false;
                         // Up to 10 pages are saved to PPTX in one call. A failure there falls back
                         // to image slides. Larger documents go page by page, and above 80 pages
                         // through 50-page temporary files.
@@ -1727,18 +1708,18 @@ namespace ZalviTra.WinForm
                         {
                             try
                             {
-                                isFilePath = false;
+                                useImageFallback = false;
                                 Aspose.Pdf.PptxSaveOptions options1 = new Aspose.Pdf.PptxSaveOptions();
                                 pdfDoc.Save(outPath, options1);
                                 UpdateProcess(mainInfo, lv, endBar);
                             }
                             catch
                             {
-                                isFilePath = true;
+                                useImageFallback = true;
                             }
                         }
 
-                        if (isFilePath)
+                        if (useImageFallback)
                         {
                             // The image fallback reopens the source file from disk.
                             FileToImgPPT(mainInfo, lv, pdfDoc, FilePath, outPath, intFnum, intRate);
@@ -1793,8 +1774,8 @@ namespace ZalviTra.WinForm
             option1.ExtractOcrSublayerOnly = false;
             option1.CloseResponse = false;
 
-            int pdfdocCount = (int)pdfDoc.Pages.Count;
-            int docPcount = (int)pageLst.Count;
+            int pdfdocCount = pdfDoc.Pages.Count;
+            int docPcount = pageLst.Count;
 
             Aspose.Pdf.Document pdfTempResult = new Aspose.Pdf.Document();
 
@@ -1808,8 +1789,7 @@ namespace ZalviTra.WinForm
             int p = 1;
             while (i < docPcount)
             {
-                bool isClose = mainInfo.isClose;
-                if (isClose)
+                if (mainInfo.isClose)
                     break;
 
                 while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && mainInfo.lviewFile.Items.Contains(lv))
@@ -1872,8 +1852,7 @@ namespace ZalviTra.WinForm
             for (int lst = 1; lst <= count; lst++)
             {
 
-                bool isClose = mainInfo.isClose;
-                if (isClose)
+                if (mainInfo.isClose)
                     break;
                 while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && mainInfo.lviewFile.Items.Contains(lv))
                 {
@@ -1898,13 +1877,12 @@ namespace ZalviTra.WinForm
                 }
                 Aspose.Pdf.Document pdfDoc1 = new Aspose.Pdf.Document();
                 FileStream f1 = new FileStream(Path.Combine(tempFolder, tempFileName + lst.ToString() + ".pptx"), FileMode.OpenOrCreate, FileAccess.ReadWrite);
-                int startRate = (lst - 1) * 50;
-                int endRate = lst * 50 > pageLst.Count ? pageLst.Count : lst * 50;
+                int chunkStart = (lst - 1) * 50;
+                int chunkEnd = lst * 50 > pageLst.Count ? pageLst.Count : lst * 50;
 
-                for (int i = startRate, p = 1 + startRate; i < endRate; i++)
+                for (int i = chunkStart, p = 1 + chunkStart; i < chunkEnd; i++)
                 {
-                    bool isClose2 = mainInfo.isClose;
-                    if (isClose2)
+                    if (mainInfo.isClose)
                         break;
 
                     while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && mainInfo.lviewFile.Items.Contains(lv))
@@ -1957,7 +1935,7 @@ namespace ZalviTra.WinForm
 
             }
 
-            Aspose.Slides.Presentation pptDoc3 = new Aspose.Slides.Presentation(); ;
+            Aspose.Slides.Presentation pptDoc3 = new Aspose.Slides.Presentation();
             if (pptDoc3.Slides.Count > 0)
             {
                 pptDoc3.Slides.RemoveAt(0);
@@ -1970,8 +1948,7 @@ namespace ZalviTra.WinForm
 
             for (int lst = 1; lst <= count; lst++)
             {
-                bool isClose = mainInfo.isClose;
-                if (isClose)
+                if (mainInfo.isClose)
                     break;
                 while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && mainInfo.lviewFile.Items.Contains(lv))
                 {
@@ -2045,8 +2022,7 @@ namespace ZalviTra.WinForm
             int p = 1;
             while (i < docPcount)
             {
-                bool isClose = mainInfo.isClose;
-                if (isClose)
+                if (mainInfo.isClose)
                     break;
 
                 while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && mainInfo.lviewFile.Items.Contains(lv))
@@ -2113,7 +2089,6 @@ namespace ZalviTra.WinForm
 
             if (!strPages.Contains(";"))
             {
-                this.outPath = outPath;
                 FileToHTML(this.outPath, StartRate, EndRate, strPages, dlg, fileType, lv);
             }
             else
@@ -2146,8 +2121,7 @@ namespace ZalviTra.WinForm
         private void FileToHTML(string outPath, int startBar, int endBar, string strPages, Form dlg = null, string fileType = null, ListViewItem lv = null)
         {
             frmMainInfo mainInfo = dlg as frmMainInfo;
-            bool isClose = mainInfo.isClose;
-            if (isClose)
+            if (mainInfo.isClose)
                 return;
 
             while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && mainInfo.lviewFile.Items.Contains(lv))
@@ -2159,7 +2133,7 @@ namespace ZalviTra.WinForm
                 return;
             }
 
-            int twageRate = 0;
+            int intRate = 0;
             try
             {
                 int midRate = startBar + (endBar - startBar) / 2;
@@ -2176,7 +2150,7 @@ namespace ZalviTra.WinForm
                     {
                         pdfDoc.Pages.Add(pdf_doc.Pages[i]);
                     }
-                    twageRate = 0;
+                    intRate = 0;
                 }
                 else if (fileType == ".doc" || fileType == ".docx")
                 {
@@ -2185,7 +2159,7 @@ namespace ZalviTra.WinForm
                         lv.SubItems[2].Text = word_doc.PageCount.ToString();
                     }
                     pdfDoc = DocToPDF(dlg, lv, strPages, startBar,midRate);
-                    twageRate = 50;
+                    intRate = 50;
                 }
                 else if (fileType == ".ppt" || fileType == ".pptx")
                 {
@@ -2194,7 +2168,7 @@ namespace ZalviTra.WinForm
                         lv.SubItems[2].Text = ppt_doc.Slides.Count.ToString();
                     }
                     pdfDoc = PptToPDF(dlg, lv, strPages, startBar, midRate);
-                    twageRate = 50;
+                    intRate = 50;
                 }
                 else if (fileType == ".xls" || fileType == ".xlsx")
                 {
@@ -2203,10 +2177,10 @@ namespace ZalviTra.WinForm
                         lv.SubItems[2].Text = excel_doc.Worksheets.Count.ToString();
                     }
                     pdfDoc = XlsToPDF(dlg, lv, strPages, startBar,midRate);
-                    twageRate = 50;
+                    intRate = 50;
                 }
 
-                if (twageRate > 0)
+                if (intRate > 0)
                 {
                     startBar = midRate;
                     UpdateProcess(mainInfo, lv, startBar);
@@ -2226,7 +2200,7 @@ namespace ZalviTra.WinForm
                 string strAll = GetINI.Language_Load(strLan, "Convert.cs", "MSG_11");
                 // Explicit range on a PDF source: numberDeduction gives the pages to exclude, and
                 // those pages are then deleted.
-                if (strPages != string.Empty && !strPages.Contains(strAll) && twageRate == 0)
+                if (strPages != string.Empty && !strPages.Contains(strAll) && intRate == 0)
                 {
                     string filePageNum = Fpagenum.numberDeduction(strPages, strappTips, pdfDoc.Pages.Count);
                     List<int> PageRange = Fpagenum.GetPage(Fpagenum.strMergeNum(filePageNum, true), pdfDoc.Pages.Count, strappTips);
@@ -2242,7 +2216,7 @@ namespace ZalviTra.WinForm
                 {
                     // Office sources were already reduced by the pre-render, so no deletion runs
                     // for them.
-                    if (twageRate == 0)
+                    if (intRate == 0)
                     {
                         string filePageNum = Fpagenum.numberDeduction(strPages, strappTips, docPcount);
                         List<int> PageRange = new List<int>();
@@ -2307,8 +2281,7 @@ namespace ZalviTra.WinForm
                     string fileName = Path.GetFileName(FilePath);
                     string strErrorMsg = GetINI.Language_Load(strLan, "Convert.cs", "MSG_12");
                     strErrorMsg = GetINI.strReplace(strErrorMsg, "$S", new string[] { fileName });
-                    string strBody = strErrorMsg;
-                    ErrorMessageArgs args = new ErrorMessageArgs(strBody);
+                    ErrorMessageArgs args = new ErrorMessageArgs(strErrorMsg);
                     if (ErrorMessageEvent != null)
                     {
                         ErrorMessageEvent(this, args);
@@ -2319,18 +2292,17 @@ namespace ZalviTra.WinForm
                 else
                 {
                     UpdateProcess(mainInfo, lv, startBar);
-                    int intrateep = 1;
-                    int temUpbar = endBar;
+                    int estimatedPage = 1;
+                    int upperBar = endBar;
                     // Keeps 5 points below endBar for the final step, so that the bar moves
                     // visibly before completion.
                     if (endBar > 5) //防止最后一行数据不显示，给5做过度效果
                     {
-                        temUpbar = endBar - 5;
+                        upperBar = endBar - 5;
                     }
                     while (true)
                     {
-                        bool isClose = mainInfo.isClose;
-                        if (isClose)
+                        if (mainInfo.isClose)
                             break;
                         if (((ItemInfomation)lv.Tag).Status == StatusType.Done)
                         {
@@ -2351,10 +2323,10 @@ namespace ZalviTra.WinForm
                             // No output folder yet: the bar advances one page per wait. The wait
                             // grows with size: 1 s under 50 pages, 2 s under 100, 3 s under 200, 5
                             // s otherwise.
-                            if (intrateep < PageCount)
+                            if (estimatedPage < PageCount)
                             {
-                                intrateep++;
-                                UpdateProcess(mainInfo, lv, intrateep * (temUpbar - startBar - 1) / PageCount + startBar);
+                                estimatedPage++;
+                                UpdateProcess(mainInfo, lv, estimatedPage * (upperBar - startBar - 1) / PageCount + startBar);
                             }
 
                             if (PageCount < 50)
@@ -2384,7 +2356,7 @@ namespace ZalviTra.WinForm
                         }
                         if (j != i)
                         {
-                            UpdateProcess(mainInfo, lv, i * (temUpbar - startBar - 1) / PageCount + startBar);
+                            UpdateProcess(mainInfo, lv, i * (upperBar - startBar - 1) / PageCount + startBar);
                             System.Threading.Thread.Sleep(30);
                         }
                     }
@@ -2393,8 +2365,7 @@ namespace ZalviTra.WinForm
                     // taken as the last artefact written.
                     while (true)
                     {
-                        bool isClose3 = mainInfo.isClose;
-                        if (isClose3)
+                        if (mainInfo.isClose)
                             break;
                         if (((ItemInfomation)lv.Tag).Status == StatusType.Done)
                         {
@@ -2483,8 +2454,7 @@ namespace ZalviTra.WinForm
 
             for (int i = 0; i < count; i++)
             {
-                bool isClose = mainInfo.isClose;
-                if (isClose)
+                if (mainInfo.isClose)
                     break;
                 while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && mainInfo.lviewFile.Items.Contains(lv))
                 {
@@ -2609,7 +2579,6 @@ namespace ZalviTra.WinForm
 
             if (!strPages.Contains(";"))
             {
-                this.outPath = outPath;
                 FileToTXT(this.outPath, StartRate, EndRate, strPages, dlg, fileType, lv);
             }
             else
@@ -2791,8 +2760,7 @@ namespace ZalviTra.WinForm
 
             while (i < pageLst.Count)
             {
-                bool isClose = mainInfo.isClose;
-                if (isClose)
+                if (mainInfo.isClose)
                     break;
                 while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && mainInfo.lviewFile.Items.Contains(lv))
                 {
@@ -2920,8 +2888,7 @@ namespace ZalviTra.WinForm
 
                     for (int i = 0; i < intPages.Count; i++)
                     {
-                        bool isClose = mainInfo.isClose;
-                        if (isClose)
+                        if (mainInfo.isClose)
                             break;
                         while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && mainInfo.lviewFile.Items.Contains(lv))
                         {
@@ -2937,7 +2904,7 @@ namespace ZalviTra.WinForm
                         CellsFile.Save(ms, options);
                         ms.Position = 0;//必须，要指定返回流的首位置，要不打开会报异常
 
-                        byte[] partBytes = (byte[])(((MemoryStream)ms).ToArray());//读取临时流中的内容
+                        byte[] partBytes = ((MemoryStream)ms).ToArray();//读取临时流中的内容
                         ms.Close();
                         ms.Dispose();
 
@@ -3038,8 +3005,7 @@ namespace ZalviTra.WinForm
             string fileName = Path.GetFileName(FilePath);
             string strErrorMsg = GetINI.Language_Load(strLan, "Convert.cs", "MSG_12");
             strErrorMsg = GetINI.strReplace(strErrorMsg, "$S", new string[] { fileName });
-            string strBody = strErrorMsg;
-            ErrorMessageArgs args = new ErrorMessageArgs(strBody);
+            ErrorMessageArgs args = new ErrorMessageArgs(strErrorMsg);
             if (ErrorMessageEvent != null)
             {
                 ErrorMessageEvent(this, args);
@@ -3061,7 +3027,6 @@ namespace ZalviTra.WinForm
 
             if (!strPages.Contains(";"))
             {
-                this.outPath = outPath;
                 FileToIMG(this.outPath, StartRate, EndRate, strPages, dlg, fileType, lv);
             }
             else
@@ -3199,8 +3164,7 @@ namespace ZalviTra.WinForm
                 for (int i = 0; i < PageRange.Count; i++)
                 {
 
-                    bool isClose = mainInfo.isClose;
-                    if (isClose)
+                    if (mainInfo.isClose)
                         break;
                     while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && mainInfo.lviewFile.Items.Contains(lv))
                     {
@@ -3240,14 +3204,14 @@ namespace ZalviTra.WinForm
                             // The intermediate .bmp stays next to the TIF or WMF output.
                             bmpDev.Process(PdfFile.Pages[p], saveFileName + ".bmp");
                             System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(saveFileName + ".bmp");
-                            bmp.Save(fileSaveFullName, System.Drawing.Imaging.ImageFormat.Tiff); ;
+                            bmp.Save(fileSaveFullName, System.Drawing.Imaging.ImageFormat.Tiff);
                             bmp.Dispose();
                             break;
                         case Fconstant.picFormat.WMF:
                             fileSaveFullName = saveFileName + ".wmf";
                             bmpDev.Process(PdfFile.Pages[p], saveFileName + ".bmp");
                             System.Drawing.Bitmap wmp = new System.Drawing.Bitmap(saveFileName + ".bmp");
-                            wmp.Save(fileSaveFullName, System.Drawing.Imaging.ImageFormat.Wmf); ;
+                            wmp.Save(fileSaveFullName, System.Drawing.Imaging.ImageFormat.Wmf);
                             wmp.Dispose();
                             break;
                     }
@@ -3313,8 +3277,7 @@ namespace ZalviTra.WinForm
 
                     for (int i = 0; i < PageRange.Count; i++)
                     {
-                        bool isClose = mainInfo.isClose;
-                        if (isClose)
+                        if (mainInfo.isClose)
                             break;
                         while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && mainInfo.lviewFile.Items.Contains(lv))
                         {
@@ -3404,7 +3367,6 @@ namespace ZalviTra.WinForm
 
                 if (!strPages.Contains(";"))
                 {
-                    this.outPath = outPath;
                     // The .pdf suffix is added once, so a repeated call leaves the path unchanged.
                     if (!this.outPath.EndsWith(".pdf"))
                         this.outPath += ".pdf";//增大精度，输出结果改为pdf文档
@@ -3530,8 +3492,7 @@ namespace ZalviTra.WinForm
                 for (int i = 0; i < intPages.Count; i++)
                 {
                     
-                    bool isClose = mainInfo.isClose;
-                    if (isClose)
+                    if (mainInfo.isClose)
                         break;
                     while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && mainInfo.lviewFile.Items.Contains(lv))
                     {
@@ -3550,8 +3511,7 @@ namespace ZalviTra.WinForm
                         // The image collection is indexed from 1.
                         for (int gos = 1; gos <= PDFImages.Count; gos++)
                         {
-                            bool isClose2 = mainInfo.isClose;
-                            if (isClose2)
+                            if (mainInfo.isClose)
                                 break;
                             while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && mainInfo.lviewFile.Items.Contains(lv))
                             {
@@ -3750,8 +3710,7 @@ namespace ZalviTra.WinForm
 
                     for (int i = 0; i < PageRange.Count; i++)
                     {
-                        bool isClose = mainInfo.isClose;
-                        if (isClose)
+                        if (mainInfo.isClose)
                             break;
                         while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && mainInfo.lviewFile.Items.Contains(lv))
                         {
@@ -4013,8 +3972,7 @@ namespace ZalviTra.WinForm
 
                         for (int i = 0; i < PageRange.Count; i++)
                         {
-                            bool isClose = mainInfo.isClose;
-                            if (isClose)
+                            if (mainInfo.isClose)
                                 break;
                             while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && mainInfo.lviewFile.Items.Contains(lv))
                             {
@@ -4112,8 +4070,7 @@ namespace ZalviTra.WinForm
                 Aspose.Pdf.Document pdfResult = new Aspose.Pdf.Document();
                 for (int i = 0; i < count; i++)
                 {
-                    bool isClose = mainInfo.isClose;
-                    if (isClose)
+                    if (mainInfo.isClose)
                         break;
                     while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && mainInfo.lviewFile.Items.Contains(lv))
                     {
@@ -4188,8 +4145,7 @@ namespace ZalviTra.WinForm
                         err_msg = String.Empty;
                         for (int j = 1; j <= pageCount; j++)
                         {
-                            bool isClose2 = mainInfo.isClose;
-                            if (isClose2)
+                            if (mainInfo.isClose)
                                 break;
                             while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && mainInfo.lviewFile.Items.Contains(lv))
                             {
@@ -4271,11 +4227,10 @@ namespace ZalviTra.WinForm
                 string strAll = GetINI.Language_Load(strLan, "Convert.cs", "MSG_11");
                 if (groupNum != string.Empty && !groupNum.Contains(strAll))
                 {
-                        string[] groupNumGD = groupNum.Split(';');
-                        for (int gByJd = 0; gByJd < groupNumGD.Length; gByJd++)
+                        string[] groups = groupNum.Split(';');
+                        for (int groupIndex = 0; groupIndex < groups.Length; groupIndex++)
                         {
-                            bool isClose = mainInfo.isClose;
-                            if (isClose)
+                            if (mainInfo.isClose)
                                 break;
                             while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && mainInfo.lviewFile.Items.Contains(lv))
                             {
@@ -4286,11 +4241,11 @@ namespace ZalviTra.WinForm
                                 break;
                             }
 
-                            outFileName = groupNumGD[gByJd];
+                            outFileName = groups[groupIndex];
                             // Each output is named after the base path plus its group text.
-                            // PDF_File then adds "_split.pdf".
+                            // PDFSplit_File then adds "_split.pdf".
                             outPath = oldoutPath + outFileName;
-                            PDFSplit_File(outFileName, gByJd + 1, groupNumGD.Length, dlg, fileType, lv);
+                            PDFSplit_File(outFileName, groupIndex + 1, groups.Length, dlg, fileType, lv);
                         }
                         UpdateProcess(mainInfo, lv, 100);
                 }
@@ -4302,8 +4257,7 @@ namespace ZalviTra.WinForm
                             // pe stays 1, so this mode writes one file per page.
                             for (int p = 1, pe = 1; p <= docPcount; p = p + pe)
                             {
-                                bool isClose = mainInfo.isClose;
-                                if (isClose)
+                                if (mainInfo.isClose)
                                     break;
                                 while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && mainInfo.lviewFile.Items.Contains(lv))
                                 {
@@ -4322,8 +4276,7 @@ namespace ZalviTra.WinForm
                         case Fconstant.tsplitpagemode.奇偶页:
                             for (int p = 1; p <= docPcount; p++)
                             {
-                                bool isClose = mainInfo.isClose;
-                                if (isClose)
+                                if (mainInfo.isClose)
                                     break;
                                 while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && mainInfo.lviewFile.Items.Contains(lv))
                                 {
@@ -4348,8 +4301,7 @@ namespace ZalviTra.WinForm
 
                             for (int p = 1; p <= docPcount; p++)
                             {
-                                bool isClose = mainInfo.isClose;
-                                if (isClose)
+                                if (mainInfo.isClose)
                                     break;
                                 while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && mainInfo.lviewFile.Items.Contains(lv))
                                 {
@@ -4380,8 +4332,7 @@ namespace ZalviTra.WinForm
                             string[] arrayGroup = groupNum.Split(';');
                             for (int i = 0; i < arrayGroup.Length; i++)
                             {
-                                bool isClose = mainInfo.isClose;
-                                if (isClose)
+                                if (mainInfo.isClose)
                                     break;
                                 while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && mainInfo.lviewFile.Items.Contains(lv))
                                 {
@@ -4402,11 +4353,10 @@ namespace ZalviTra.WinForm
                         case Fconstant.tsplitpagemode.间隔页:
                             // Step size from the settings. Each pass starts a new file at p, p+N,
                             // p+2N, and so on.
-                            int requestNum = int.Parse(ZalviTra.bllConvert.Fconstant.g_splitsettings.split_page_interval.ToString()) ;
+                            int requestNum = Fconstant.g_splitsettings.split_page_interval;
                             for (int p = 1; p <= docPcount; p = p + requestNum)
                             {
-                                bool isClose = mainInfo.isClose;
-                                if (isClose)
+                                if (mainInfo.isClose)
                                     break;
                                
                                 while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && mainInfo.lviewFile.Items.Contains(lv))
@@ -4486,8 +4436,7 @@ namespace ZalviTra.WinForm
             for (int i = 0, j = 1; i < intPages.Count; i++, j++)
             {
                 start = true;
-                bool isClose = mainInfo.isClose;
-                if (isClose)
+                if (mainInfo.isClose)
                     break;
                 while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && mainInfo.lviewFile.Items.Contains(lv))
                 {
@@ -4587,8 +4536,7 @@ namespace ZalviTra.WinForm
                 Aspose.Pdf.Document pdfResult = new Aspose.Pdf.Document();
                 for (int i = 0, j = 1; i < PageRange.Count; i++, j++)
                 {
-                    bool isClose = mainInfo.isClose;
-                    if (isClose)
+                    if (mainInfo.isClose)
                         break;
                     while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && mainInfo.lviewFile.Items.Contains(lv))
                     {
@@ -4681,8 +4629,7 @@ namespace ZalviTra.WinForm
                 // index fails to resolve is skipped.
                 for (int i = 0; i < intFnum; i++)
                 {
-                    bool isClose = mainInfo.isClose;
-                    if (isClose)
+                    if (mainInfo.isClose)
                         break;
                     while (((ItemInfomation)lv.Tag).Status == StatusType.Pause && mainInfo.lviewFile.Items.Contains(lv))
                     {
