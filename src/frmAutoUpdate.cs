@@ -55,13 +55,11 @@ namespace ZalviTra.WinForm
 
             x.comPropertyLabel(Name, uctlTitle);
             //文字
-            var txt = GetINI.Language_Load(iniLanguage, Name, this.uctlContent1.Name + ".Text");
-            this.uctlContent1.Text = txt;
+            this.uctlContent1.Text = GetINI.Language_Load(iniLanguage, Name, this.uctlContent1.Name + ".Text");
 
             x.comPropertyLabel(Name, uctlContent1);
 
-            txt = GetINI.Language_Load(iniLanguage, Name, this.uctlContent2.Name + ".Text");
-            this.uctlContent2.Text = txt;
+            this.uctlContent2.Text = GetINI.Language_Load(iniLanguage, Name, this.uctlContent2.Name + ".Text");
 
             x.comPropertyLabel(Name, uctlContent2);
 

@@ -2,7 +2,6 @@ using ZalviTra.bllBase;
 using ZalviTra.bllSkinForm;
 using ZalviTra.WinForm.Ucontrol;
 using System;
-using System.Collections.Specialized;
 using System.Text;
 using System.Drawing;
 using System.Globalization;
@@ -56,8 +55,7 @@ namespace ZalviTra.WinForm
 
             spathicon = Application.StartupPath + "\\images\\";
 
-            string MSG_05 = GetINI.Language_Load(iniLanguage, Name, "MSG_05");
-            lblContent.Text = MSG_05;
+            lblContent.Text = GetINI.Language_Load(iniLanguage, Name, "MSG_05");
 
             pbTip.BackgroundImage = Image.FromFile(spathicon + "frmCheckUpdate\\tip01.png");
 
@@ -78,8 +76,7 @@ namespace ZalviTra.WinForm
 
             xmlH.comPropertyLabel(Name, uctlTitle);
 
-            string uctlContent = GetINI.Language_Load(iniLanguage, Name, "uctlContent.Text");
-            lblContent.Text = uctlContent;
+            lblContent.Text = GetINI.Language_Load(iniLanguage, Name, "uctlContent.Text");
             xmlH.comPropertyLabel(Name, lblContent);
 
         }
@@ -173,7 +170,6 @@ namespace ZalviTra.WinForm
                 //先尝试连接服务器
                 
                 WebClient client = new WebClient();
-                NameValueCollection nvc = new NameValueCollection();
                 try
                 {
                     byRemoteInfo = client.DownloadData("http://pdf.example/obvabex6/pdf2word/update/" + Program.httpVersionCurrent + "/" + Program.httpMachineCode + "/" + Program.setupName);
@@ -225,9 +221,6 @@ namespace ZalviTra.WinForm
 
             if (aleadyNew)
             {
-                lblOver.Visible = false;
-                lblConfirm.Visible = true;
-
                 lblOver.Visible = false;
                 lblConfirm.Visible = true;
             }
@@ -307,8 +300,6 @@ namespace ZalviTra.WinForm
         /// </summary>
         private void DownloadFile()
         {
-            int nean = 10;
-            Random r = new Random(nean);
             long tick = DateTime.Now.Ticks;
             Random rdm = new Random(((int)(tick & 0xffffffffL)) | ((int)(tick >> 32)));
             int value = rdm.Next();
@@ -333,13 +324,13 @@ namespace ZalviTra.WinForm
                 using Stream so = new FileStream(filename, FileMode.Create);
                 long totalDownloadedByte = 0;
                 byte[] by = new byte[1024];
-                int osize = st.Read(by, 0, (int)by.Length);
+                int osize = st.Read(by, 0, by.Length);
                 while (osize > 0 && DialogResult == DialogResult.None)
                 {
                     totalDownloadedByte = osize + totalDownloadedByte;
                     System.Windows.Forms.Application.DoEvents();
                     so.Write(by, 0, osize);
-                    osize = st.Read(by, 0, (int)by.Length);
+                    osize = st.Read(by, 0, by.Length);
                     float coe = (float)totalDownloadedByte / (float)ContentLength * 100;
                     ucProgressBar1.Value = (int)Math.Round(coe, 0);
 

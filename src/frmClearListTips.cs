@@ -39,14 +39,13 @@ namespace ZalviTra.WinForm
         }
         private void frmClearListTips_KeyDown(object sender, KeyEventArgs e)
         {
-            // ESC:27 Enter:13 backspace: 8 Space:32
-            if (e.KeyValue == 27)
+            if (e.KeyCode == Keys.Escape)
             {
                 lblOver.BackColor = System.Drawing.ColorTranslator.FromHtml("#eb8f13");
                 this.DialogResult = DialogResult.Cancel;
                 this.Close();
             }
-            if (e.KeyValue == 13 || e.KeyValue == 32)
+            if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Space)
             {
                 lblConfirm.BackColor = System.Drawing.ColorTranslator.FromHtml("#1e60cb");
                 this.DialogResult = DialogResult.OK;

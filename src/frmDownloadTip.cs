@@ -120,11 +120,9 @@ namespace ZalviTra.WinForm
             string filename = string.Empty;
             if (ifRandom)//是否随机数
             {
-                int seed = 10;
-                var r1 = new Random(seed);
                 long tick = DateTime.Now.Ticks;
-                var ran = new Random((int)(tick & 0xffffffffL) | (int)(tick >> 32)); int temp = ran.Next();
-                filename = Application.StartupPath + "\\Update\\" + softName + temp.ToString() + ".exe";
+                var ran = new Random((int)(tick & 0xffffffffL) | (int)(tick >> 32));
+                filename = Application.StartupPath + "\\Update\\" + softName + ran.Next().ToString() + ".exe";
             }
             else
             {
@@ -139,13 +137,13 @@ namespace ZalviTra.WinForm
                 using Stream so = new FileStream(filename, FileMode.Create);
                 long totalDownloadedByte = 0;
                 byte[] by = new byte[1024];
-                int osize = st.Read(by, 0, (int)by.Length);
+                int osize = st.Read(by, 0, by.Length);
                 while (osize > 0 && this.DialogResult == DialogResult.None)
                 {
                     totalDownloadedByte = osize + totalDownloadedByte;
                     Application.DoEvents();
                     so.Write(by, 0, osize);
-                    osize = st.Read(by, 0, (int)by.Length);
+                    osize = st.Read(by, 0, by.Length);
                     float num = (float)totalDownloadedByte / (float)totalBytes * 100;
                     //进度条
                     ucProgressBarCircular2_1.Value = (int)Math.Round(num, 1);
@@ -240,7 +238,7 @@ namespace ZalviTra.WinForm
                 p.BeginErrorReadLine();
                 p.StandardInput.WriteLine(dosCommand);
                 p.StandardInput.WriteLine("exit");
-                string strOut = p.StandardOutput.ReadToEnd();
+                p.StandardOutput.ReadToEnd();
                 p.Close();
                 str = "success";
             }

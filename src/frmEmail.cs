@@ -16,8 +16,6 @@ namespace ZalviTra.WinForm
         public frmEmail()
         {
             InitializeComponent();
-            string msg = GetINI.Language_Load(iniLanguage, this.Name, "MSG_02");
-            msg = GetINI.Language_Load(iniLanguage, this.Name, "MSG_03");
             // Per-language folder under the install folder, passed to xmlHandle to load the form's
             // texts.
             spath01 = Application.StartupPath + "\\" + iniLanguage + "\\";
@@ -159,7 +157,7 @@ namespace ZalviTra.WinForm
             System.Net.Mail.SmtpClient smtpclient = new System.Net.Mail.SmtpClient(host);
             smtpclient.UseDefaultCredentials = false;
             smtpclient.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
-            smtpclient.Credentials = new System.Net.NetworkCredential(sendArr[0].ToString(), sendEmailPwd);
+            smtpclient.Credentials = new System.Net.NetworkCredential(sendArr[0], sendEmailPwd);
             System.Net.Mail.MailMessage objMsg = new System.Net.Mail.MailMessage();
             objMsg.From = new System.Net.Mail.MailAddress(sendEmailAddress);
             for (int i = 0; i < msgToEmail.Length; i++)

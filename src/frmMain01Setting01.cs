@@ -64,15 +64,14 @@ namespace ZalviTra.WinForm
             this.Close();
         }
 
-        // Enter: 13 ESC: 27
         private void txtPage_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 e.SuppressKeyPress = true;
                 Confirm();
             }
-            if (e.KeyValue == 27)
+            if (e.KeyCode == Keys.Escape)
             {
                 this.DialogResult = DialogResult.Cancel;
                 this.Close();

@@ -62,15 +62,14 @@ namespace ZalviTra.WinForm
             this.Close();
         }
 
-        // Enter: 13 ESC: 27
         private void txtPassword_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 e.SuppressKeyPress = true;
                 Confirm();
             }
-            if (e.KeyValue == 27)
+            if (e.KeyCode == Keys.Escape)
             {
                 Over();
             }

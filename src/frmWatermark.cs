@@ -26,10 +26,8 @@ namespace ZalviTra.WinForm
             rtbTemp.Left = this.Width + 10;
             rtbTemp.Top = 0;
             
-            string str = GetINI.Language_Load(iniLanguage, this.Name, "MSG_02");
-            tbPageSelect1.WaterText = str;
-            str = GetINI.Language_Load(iniLanguage, this.Name, "MSG_03");
-            tbPageSelect2.WaterText = str;
+            tbPageSelect1.WaterText = GetINI.Language_Load(iniLanguage, this.Name, "MSG_02");
+            tbPageSelect2.WaterText = GetINI.Language_Load(iniLanguage, this.Name, "MSG_03");
             tbPageSelect1.MaxLength = 20;
             // Starts in text mode, matching uctlContent1 being checked at the end of the
             // constructor.
@@ -109,10 +107,8 @@ namespace ZalviTra.WinForm
             this.Refresh();
             
             this.Text = GetINI.Language_Load(iniLanguage, this.Name, "this.Text");
-            string str = GetINI.Language_Load(iniLanguage, this.Name, "MSG_02");
-            toolTip1.SetToolTip(tbPageSelect1, str);
-            str = GetINI.Language_Load(iniLanguage, this.Name, "MSG_03");
-            toolTip1.SetToolTip(tbPageSelect2, str);
+            toolTip1.SetToolTip(tbPageSelect1, GetINI.Language_Load(iniLanguage, this.Name, "MSG_02"));
+            toolTip1.SetToolTip(tbPageSelect2, GetINI.Language_Load(iniLanguage, this.Name, "MSG_03"));
             
             tbPageSelect1.TextAlign = HorizontalAlignment.Left;
             tbPageSelect2.TextAlign = HorizontalAlignment.Left;
@@ -177,8 +173,8 @@ namespace ZalviTra.WinForm
 
         private void allKeyPress(KeyEventArgs e)
         {
-            // 27 is Escape, which cancels exactly like the close button, with an empty Tag.
-            if (e.KeyValue == 27)
+            // Escape cancels exactly like the close button, with an empty Tag.
+            if (e.KeyCode == Keys.Escape)
             {
                 this.Tag = "";
                 this.DialogResult = DialogResult.Cancel;
@@ -207,7 +203,7 @@ namespace ZalviTra.WinForm
             {
                 lblConfirm.BackColor = System.Drawing.ColorTranslator.FromHtml("#1e60cb");
                 // Empty text skips the check and is stored as an empty string.
-                if ((tbPageSelect1.Text.Trim() ?? "")!="")
+                if (tbPageSelect1.Text.Trim() != "")
                 {
                     string SPageSelect1 = tbPageSelect1.Text.Trim();
                     // ASCII and full-width spaces are removed only for the check. The stored value

@@ -128,7 +128,6 @@ namespace ZalviTra.WinForm
         public void comPropertyButton(string formName, Button obj)
         {
             xmlRead(formName, obj.Name);
-            FontConverter cvt = new FontConverter();
 
             FontFamily fontFamily;
             // The FontFamily constructor throws for a name that is not an installed family. Any
@@ -168,7 +167,6 @@ namespace ZalviTra.WinForm
             // All navigation bars share the single "oneNav" entry; their own names are not used
             // for lookup.
             xmlRead(formName, "oneNav");
-            FontConverter cvt = new FontConverter();
             FontFamily fontFamily;
             try { fontFamily = new FontFamily(dic_ver["Font_Name"]); }
             catch{ fontFamily = GetFont(); }
@@ -192,7 +190,6 @@ namespace ZalviTra.WinForm
         {
             // All labels passed here share the single "twoNav" entry.
             xmlRead(formName, "twoNav");
-            FontConverter cvt = new FontConverter();
             FontFamily fontFamily;
             try { fontFamily = new FontFamily(dic_ver["Font_Name"]); }
             catch { fontFamily = GetFont(); }
@@ -215,7 +212,6 @@ namespace ZalviTra.WinForm
         public void comPropertyListView(string formName, ucListViewPlus obj)
         {
             xmlRead(formName, obj.Name);
-            FontConverter cvt = new FontConverter();
             FontFamily fontFamily;
             try { fontFamily = new FontFamily(dic_ver["Font_Name"]); }
             catch { fontFamily = GetFont(); }
@@ -237,7 +233,6 @@ namespace ZalviTra.WinForm
         public void comPropertyRadioButton(string formName, RadioButton obj)
         {
             xmlRead(formName, obj.Name);
-            FontConverter cvt = new FontConverter();
             FontFamily fontFamily;
             try { fontFamily = new FontFamily(dic_ver["Font_Name"]); }
             catch { fontFamily = GetFont(); }
@@ -302,7 +297,6 @@ namespace ZalviTra.WinForm
         public void comPropertyTextBox(string formName, TextBox obj)
         {
             xmlRead(formName, obj.Name);
-            FontConverter cvt = new FontConverter();
             FontFamily fontFamily;
             try { fontFamily = new FontFamily(dic_ver["Font_Name"]); }
             catch { fontFamily = GetFont(); }
@@ -350,7 +344,6 @@ namespace ZalviTra.WinForm
             // Uses the fixed "qqtelwebsite" entry whatever the label's name. Location and colour
             // are not applied.
             xmlRead(formName, "qqtelwebsite");
-            FontConverter cvt = new FontConverter();
             FontFamily fontFamily;
             try { fontFamily = new FontFamily(dic_ver["Font_Name"]); }
             catch { fontFamily = GetFont(); }
@@ -381,7 +374,6 @@ namespace ZalviTra.WinForm
         {
             // Uses the fixed "qqtelright" entry. Only size and font are applied.
             xmlRead(formName, "qqtelright");
-            FontConverter cvt = new FontConverter();
             FontFamily fontFamily;
             try { fontFamily = new FontFamily(dic_ver["Font_Name"]); }
             catch { fontFamily = GetFont(); }
@@ -413,7 +405,6 @@ namespace ZalviTra.WinForm
         {
             // Uses the fixed "qqwebsitelink" entry. Only size and font are applied.
             xmlRead(formName, "qqwebsitelink");
-            FontConverter cvt = new FontConverter();
             FontFamily fontFamily;
             try { fontFamily = new FontFamily(dic_ver["Font_Name"]); }
             catch { fontFamily = GetFont(); }
@@ -445,7 +436,6 @@ namespace ZalviTra.WinForm
         {
             // Every context menu shares the single "ContextMenuStrip" entry.
             xmlRead(formName, "ContextMenuStrip");
-            FontConverter cvt = new FontConverter();
             FontFamily fontFamily;
             try { fontFamily = new FontFamily(dic_ver["Font_Name"]); }
             catch { fontFamily = GetFont(); }
@@ -472,7 +462,6 @@ namespace ZalviTra.WinForm
         public void comPropertyUcTextBoxListView(string formName, ucTextBoxListView obj)
         {
             xmlRead(formName, obj.Name);
-            FontConverter cvt = new FontConverter();
             FontFamily fontFamily;
             try { fontFamily = new FontFamily(dic_ver["Font_Name"]); }
             catch { fontFamily = GetFont(); }
@@ -598,8 +587,7 @@ namespace ZalviTra.WinForm
         {
             string[] s = xmlReadSub(formname, controlname, new string[] { "ForeColor" });
             // An empty ForeColor defaults to "#333333", which is RGB(51, 51, 51).
-            Color colo = ColorTranslator.FromHtml(string.IsNullOrEmpty(s[0])?"#333333":s[0]);
-            return colo;
+            return ColorTranslator.FromHtml(string.IsNullOrEmpty(s[0])?"#333333":s[0]);
         }
 
         /// <summary>
