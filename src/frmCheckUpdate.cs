@@ -27,7 +27,7 @@ namespace ZalviTra.WinForm
         string oldVersion = String.Empty;//当前版本号
         private PictureBox pbTip;
         private PictureBox pbClose;
-        private ucProgressBar1_ ucProgressBar1;
+        private ucProgressBar ucProgressBar1;
 
         private string sRemoteInfo = String.Empty;
         private byte[] byRemoteInfo = null;
@@ -472,7 +472,7 @@ namespace ZalviTra.WinForm
             this.lblOver = new System.Windows.Forms.Label();
             this.lblConfirm = new System.Windows.Forms.Label();
             this.uctlTitle = new System.Windows.Forms.Label();
-            this.ucProgressBar1 = new ZalviTra.WinForm.Ucontrol.ucProgressBar1_();
+            this.ucProgressBar1 = new ZalviTra.WinForm.Ucontrol.ucProgressBar();
             ((System.ComponentModel.ISupportInitialize)(this.pbClose)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbTip)).BeginInit();
             this.SuspendLayout();

@@ -29,7 +29,7 @@ namespace ZalviTra.WinForm
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmDownloadTip));
-            this.ucProgressBarCircular2_1 = new ZalviTra.WinForm.Ucontrol.ucProgressBarCircular2_();
+            this.ucProgressBarCircular1 = new ZalviTra.WinForm.Ucontrol.ucProgressBarCircular();
             this.lblPrompt1 = new System.Windows.Forms.Label();
             this.lblPrompt2 = new System.Windows.Forms.Label();
             this.pbClose = new System.Windows.Forms.PictureBox();
@@ -85,14 +85,14 @@ namespace ZalviTra.WinForm
             this.uctlTitle.TabIndex = 111;
             this.uctlTitle.Text = "window title";
             // 
-            // ucProgressBarCircular2_1
+            // ucProgressBarCircular1
             // 
-            this.ucProgressBarCircular2_1.BackColor = System.Drawing.Color.Transparent;
-            this.ucProgressBarCircular2_1.Location = new System.Drawing.Point(83, 62);
-            this.ucProgressBarCircular2_1.Name = "ucProgressBarCircular2_1";
-            this.ucProgressBarCircular2_1.ProgressColor = System.Drawing.Color.FromArgb(((int)(((byte)(41)))), ((int)(((byte)(197)))), ((int)(((byte)(230)))));
-            this.ucProgressBarCircular2_1.Size = new System.Drawing.Size(150, 150);
-            this.ucProgressBarCircular2_1.TabIndex = 1;
+            this.ucProgressBarCircular1.BackColor = System.Drawing.Color.Transparent;
+            this.ucProgressBarCircular1.Location = new System.Drawing.Point(83, 62);
+            this.ucProgressBarCircular1.Name = "ucProgressBarCircular1";
+            this.ucProgressBarCircular1.ProgressColor = System.Drawing.Color.FromArgb(((int)(((byte)(41)))), ((int)(((byte)(197)))), ((int)(((byte)(230)))));
+            this.ucProgressBarCircular1.Size = new System.Drawing.Size(150, 150);
+            this.ucProgressBarCircular1.TabIndex = 1;
             // 
             // frmDownloadTip
             // 
@@ -103,7 +103,7 @@ namespace ZalviTra.WinForm
             this.Controls.Add(this.pbClose);
             this.Controls.Add(this.lblPrompt1);
             this.Controls.Add(this.lblPrompt2);
-            this.Controls.Add(this.ucProgressBarCircular2_1);
+            this.Controls.Add(this.ucProgressBarCircular1);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "frmDownloadTip";
             this.Text = "frmDownloadTip";
@@ -115,7 +115,7 @@ namespace ZalviTra.WinForm
         }
 
         #endregion
-        private Ucontrol.ucProgressBarCircular2_ ucProgressBarCircular2_1;
+        private Ucontrol.ucProgressBarCircular ucProgressBarCircular1;
         private System.Windows.Forms.Label lblPrompt1;
         private System.Windows.Forms.Label lblPrompt2;
         private System.Windows.Forms.PictureBox pbClose;

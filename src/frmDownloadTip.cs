@@ -21,8 +21,8 @@ namespace ZalviTra.WinForm
         public string softName = string.Empty;//程序名称
         public bool ifUnzip = false;//是否解压
         public bool ifRun = false;//是否要执行
-        public bool ifRandom = false;//是否是否随机名称
-        public string hasFile = string.Empty;//是为存在此文
+        public bool ifRandom = false;//是否随机名称
+        public string hasFile = string.Empty;//解压后要等待出现的文件
         public bool ifdel = true;//是否删除安装包   
 
         private string oldVersion = string.Empty;
@@ -53,14 +53,14 @@ namespace ZalviTra.WinForm
             pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose\\close_01.png");
 
             //位置调整
-            ucProgressBarCircular2_1.Left = (this.Width - ucProgressBarCircular2_1.Width) / 2;
+            ucProgressBarCircular1.Left = (this.Width - ucProgressBarCircular1.Width) / 2;
             lblPrompt1.Left = (this.Width - lblPrompt1.Width) / 2;
             lblPrompt2.Left = (this.Width - lblPrompt2.Width) / 2;
         }
 
         private void frmDownloadTip_Load(object sender, EventArgs e)
         {
-            threadGetVersion();//初始化之后开启下载
+            threadDownload();//初始化之后开启下载
         }
         #region pbClose
         private void pbClose_MouseClick(object sender, MouseEventArgs e)
@@ -95,13 +95,13 @@ namespace ZalviTra.WinForm
 
         #region 自动升级
 
-        private void threadGetVersion()
+        private void threadDownload()
         {
             try
             {
-                Thread getVersionThread = new Thread(DownloadFile);
-                getVersionThread.IsBackground = true;
-                getVersionThread.Start();
+                Thread downloadThread = new Thread(DownloadFile);
+                downloadThread.IsBackground = true;
+                downloadThread.Start();
             }
             catch
             {
@@ -146,7 +146,7 @@ namespace ZalviTra.WinForm
                     osize = st.Read(by, 0, by.Length);
                     float num = (float)totalDownloadedByte / (float)totalBytes * 100;
                     //进度条
-                    ucProgressBarCircular2_1.Value = (int)Math.Round(num, 1);
+                    ucProgressBarCircular1.Value = (int)Math.Round(num, 1);
                     Application.DoEvents();
                 }
                 so.Close();

@@ -190,7 +190,7 @@ namespace ZalviTra.WinForm
         /// True only for one or more ASCII letters or digits. An empty string, punctuation or
         /// non-Latin letters fail.
         /// </summary>
-        private bool IsNatural_Number(string str)
+        private bool IsLettersOrDigits(string str)
         {
             //^[A-Za-z0-9]+$  是英文和数字
             Regex rex = new Regex("^[A-Za-z0-9]+$");
@@ -210,7 +210,7 @@ namespace ZalviTra.WinForm
                     // is just trimmed, so "ab 12" passes and is saved as "ab 12".
                     SPageSelect1 = SPageSelect1.Replace(" ", "");
                     SPageSelect1 = SPageSelect1.Replace("　", "");
-                    if (!IsNatural_Number(SPageSelect1))
+                    if (!IsLettersOrDigits(SPageSelect1))
                     {
                         string msgTitle = GetINI.Language_Load(iniLanguage, this.Name, "MSG_01");
                         string msgBody = GetINI.Language_Load(iniLanguage, this.Name, "MSG_04");

@@ -48,7 +48,7 @@ namespace ZalviTra.WinForm.Ucontrol
             this.Controls.Add(this.pictureBox1);
             this.Name = "ucAnimation_StartConvert";
             this.Size = new System.Drawing.Size(220, 85);
-            this.Load += new System.EventHandler(this.ucWaiting_StartConvert_Load);
+            this.Load += new System.EventHandler(this.ucAnimation_StartConvert_Load);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.ResumeLayout(false);
 

@@ -82,7 +82,7 @@ namespace ZalviTra.WinForm.Ucontrol
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void ucWaiting_StartConvert_Load(object sender, EventArgs e)
+        private void ucAnimation_StartConvert_Load(object sender, EventArgs e)
         {
             bool flag = true;
             // All six frames must exist. Otherwise no timer is created and the control stays blank

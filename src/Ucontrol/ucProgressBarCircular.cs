@@ -5,12 +5,12 @@ using System.Windows.Forms;
 namespace ZalviTra.WinForm.Ucontrol
 {
     /// <summary>A ring that fills clockwise to Value percent in ProgressColor, the percentage in its middle.</summary>
-    public class ucProgressBarCircular2_ : UserControl
+    public class ucProgressBarCircular : UserControl
     {
         private int value;
         private Color progressColor = Color.FromArgb(41, 197, 230);
 
-        public ucProgressBarCircular2_()
+        public ucProgressBarCircular()
         {
             SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.OptimizedDoubleBuffer
                 | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint, true);

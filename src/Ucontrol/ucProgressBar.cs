@@ -4,11 +4,11 @@ using System.Windows.Forms;
 namespace ZalviTra.WinForm.Ucontrol
 {
     /// <summary>A flat progress bar: Value percent of its width filled, the percentage written on it.</summary>
-    public class ucProgressBar1_ : UserControl
+    public class ucProgressBar : UserControl
     {
         private int value;
 
-        public ucProgressBar1_()
+        public ucProgressBar()
         {
             DoubleBuffered = true;
         }
