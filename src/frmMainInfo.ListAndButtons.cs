@@ -668,9 +668,9 @@ namespace ZalviTra.WinForm
             // can therefore be activated several times before loadComplete becomes true.
             if (!loadComplete)
             {
-                Thread initParam = new Thread(new ThreadStart(onlyRunOnce));
-                initParam.IsBackground = true;
-                initParam.Start();
+                Thread loadThread = new Thread(new ThreadStart(onlyRunOnce));
+                loadThread.IsBackground = true;
+                loadThread.Start();
                 if (picConvertstep.Image == null)
                 {
                     picConvertstep.Image = ImgGuide;

@@ -17,8 +17,8 @@ namespace ZalviTra.WinForm
     public partial class frmMainInfo : SkinWin7
     {
         /// <summary>
-        /// The order of myNames fixes the index of every entry in jumString, so any entry added or
-        /// removed here must be matched by the same shift in every jumString index that follows.
+        /// The order of myNames fixes the index of every entry in texts, so any entry added or
+        /// removed here must be matched by the same shift in every texts index that follows.
         /// </summary>
         public void frmMainInfo_Load(object sender, EventArgs e)
         {
@@ -56,124 +56,124 @@ namespace ZalviTra.WinForm
                         };
             // Language_Load is expected to return one string per name in myNames, in the same
             // order; an index past its length throws and stops the rest of the form setup.
-            string[] jumString = ZalviTra.bllBase.GetINI.Language_Load(iniLanguage, this.Name, myNames);
+            string[] texts = ZalviTra.bllBase.GetINI.Language_Load(iniLanguage, this.Name, myNames);
             //文件路径
-            lblpnlAddFile.Text = jumString[0];//添加文件
-            lblAddFile_2.Text = jumString[0];//添加文件
-            lblpnlAddFolder.Text = jumString[1];//添加文件夹
-            lblAddFolder_2.Text = jumString[1];//添加文件夹
-            lblClearListTxt.Text = jumString[2];//清空列表
+            lblpnlAddFile.Text = texts[0];//添加文件
+            lblAddFile_2.Text = texts[0];//添加文件
+            lblpnlAddFolder.Text = texts[1];//添加文件夹
+            lblAddFolder_2.Text = texts[1];//添加文件夹
+            lblClearListTxt.Text = texts[2];//清空列表
             //目标文件夹
-            lblDirectory.Text = jumString[3];//目标文件夹
-            rbtnDirectoryO.Text = jumString[4];//与原文件同一目录
-            rbtnDirectoryN.Text = jumString[5];//自定义文件夹
+            lblDirectory.Text = texts[3];//目标文件夹
+            rbtnDirectoryO.Text = texts[4];//与原文件同一目录
+            rbtnDirectoryN.Text = texts[5];//自定义文件夹
                                                    //PDF转换为Word,关联文档模式
-            lblPdfMergeTxt.Text = jumString[6];
-            rbtnMergeY.Text = jumString[7];
-            rbtnMergeN.Text = jumString[8];
-            lblwordmode.Text = jumString[9];
+            lblPdfMergeTxt.Text = texts[6];
+            rbtnMergeY.Text = texts[7];
+            rbtnMergeN.Text = texts[8];
+            lblwordmode.Text = texts[9];
             // Index 10 comes from the "rbtnFast" key and index 11 from "rbtnCompatible", so the
             // edit and view buttons take their captions from those two keys.
-            rbtnEdit.Text = jumString[10];
-            rbtnView.Text = jumString[11];
+            rbtnEdit.Text = texts[10];
+            rbtnView.Text = texts[11];
             //Word的版本
-            lblFormat.Text = jumString[12];
-            rbtnDoc.Text = jumString[13];
-            rbtnDocx.Text = jumString[14];
+            lblFormat.Text = texts[12];
+            rbtnDoc.Text = texts[13];
+            rbtnDocx.Text = texts[14];
             // This is only an initial state; onlyRunOnce later sets Doc or Docx from the saved
             // wordFormat value.
             rbtnDocx.Checked = true;
             //联系方式
-            lblCqq.Text = jumString[15];
-            lblCtel.Text = jumString[16];
-            lblCwebsite.Text = jumString[17];
+            lblCqq.Text = texts[15];
+            lblCtel.Text = texts[16];
+            lblCwebsite.Text = texts[17];
             //右键菜单
-            tsmitemTutorial.Text = jumString[18];//帮助
-            tsmitemLanguage.Text = jumString[19];//语言
-            tsmitemUpdate.Text = jumString[20];//升级
-            tsmitemFeedback.Text = jumString[21];//反馈
-            tsmitemAbout.Text = jumString[22];//关于软件
-            tsmitemLanTW.Text = jumString[23];//语言-中文（繁体）
-            tsmitemLanCN.Text = jumString[24];//语言-中文（简体）
-            tsmitemLanEN.Text = jumString[25];//语言-英文
-            tsmitemLanJA.Text = jumString[26];
+            tsmitemTutorial.Text = texts[18];//帮助
+            tsmitemLanguage.Text = texts[19];//语言
+            tsmitemUpdate.Text = texts[20];//升级
+            tsmitemFeedback.Text = texts[21];//反馈
+            tsmitemAbout.Text = texts[22];//关于软件
+            tsmitemLanTW.Text = texts[23];//语言-中文（繁体）
+            tsmitemLanCN.Text = texts[24];//语言-中文（简体）
+            tsmitemLanEN.Text = texts[25];//语言-英文
+            tsmitemLanJA.Text = texts[26];
             //ListView属性
-            lviewFile.IndexText = jumString[27];
-            lviewFile.FileNameText = jumString[28];
-            lviewFile.PageCountText = jumString[29];
-            lviewFile.SelectPageText = jumString[30];
-            lviewFile.StatusText = jumString[31];
-            lviewFile.OpenText = jumString[32];
-            lviewFile.FolderText = jumString[33];
-            lviewFile.DelText = jumString[34];
-            lviewFile.StateReady = jumString[35];
-            lviewFile.StateDoing = jumString[36];
-            lviewFile.StateDone = jumString[37];
+            lviewFile.IndexText = texts[27];
+            lviewFile.FileNameText = texts[28];
+            lviewFile.PageCountText = texts[29];
+            lviewFile.SelectPageText = texts[30];
+            lviewFile.StatusText = texts[31];
+            lviewFile.OpenText = texts[32];
+            lviewFile.FolderText = texts[33];
+            lviewFile.DelText = texts[34];
+            lviewFile.StateReady = texts[35];
+            lviewFile.StateDoing = texts[36];
+            lviewFile.StateDone = texts[37];
             //右键菜单
-            tsmiStart.Text = jumString[38];
-            tsmiClear.Text = jumString[39];//清空列表
-            tsmiPageSet.Text = jumString[40];//页面设置
-            tsmiAddWater.Text = jumString[41];//添加水印
-            tsmiPicFormat.Text = jumString[42];//生成图片格式
-            tsmiConvertTo.Text = jumString[43];//转换到其他格式
-            tsmiPicJPG.Text = jumString[44];
-            tsmiPicPNG.Text = jumString[45];
-            tsmiPicBMP.Text = jumString[46];
-            tsmiPicGIF.Text = jumString[47];
-            tsmiPicTIF.Text = jumString[48];
-            tsmiPicEMF.Text = jumString[49];
-            tsmiPicWMF.Text = jumString[50];
+            tsmiStart.Text = texts[38];
+            tsmiClear.Text = texts[39];//清空列表
+            tsmiPageSet.Text = texts[40];//页面设置
+            tsmiAddWater.Text = texts[41];//添加水印
+            tsmiPicFormat.Text = texts[42];//生成图片格式
+            tsmiConvertTo.Text = texts[43];//转换到其他格式
+            tsmiPicJPG.Text = texts[44];
+            tsmiPicPNG.Text = texts[45];
+            tsmiPicBMP.Text = texts[46];
+            tsmiPicGIF.Text = texts[47];
+            tsmiPicTIF.Text = texts[48];
+            tsmiPicEMF.Text = texts[49];
+            tsmiPicWMF.Text = texts[50];
             //转换到其他格式                 
-            tsmiConvertWord.Text = jumString[51];
-            tsmiConvertExcel.Text = jumString[52];
-            tsmiConvertPic.Text = jumString[53];
-            tsmiConvertHtml.Text = jumString[54];
-            tsmiConvertPpt.Text = jumString[55];
-            tsmiConvertTxt.Text = jumString[56];
+            tsmiConvertWord.Text = texts[51];
+            tsmiConvertExcel.Text = texts[52];
+            tsmiConvertPic.Text = texts[53];
+            tsmiConvertHtml.Text = texts[54];
+            tsmiConvertPpt.Text = texts[55];
+            tsmiConvertTxt.Text = texts[56];
             Fconstant.g_splitsettings.split_page_mode = Fconstant.tsplitpagemode.page_interval;
             Fconstant.pictureFormat = Fconstant.picFormat.JPEG;
             //分类
-            ucpnbPdf.LabContext = jumString[57];
-            ucpnbPicOther.LabContext = jumString[58];
-            ucpnbPdfps.LabContext = jumString[59];
-            ucpnbEbook.LabContext = jumString[60];
-            ucpnbCaj.LabContext = jumString[61];
+            ucpnbPdf.LabContext = texts[57];
+            ucpnbPicOther.LabContext = texts[58];
+            ucpnbPdfps.LabContext = texts[59];
+            ucpnbEbook.LabContext = texts[60];
+            ucpnbCaj.LabContext = texts[61];
             //二级
-            lblPDFEditor.Text = jumString[62];
-            lblOCR.Text = jumString[63];
+            lblPDFEditor.Text = texts[62];
+            lblOCR.Text = texts[63];
             // The tool labels get strSpace in front of their text, while the two headed entries
             // above them do not.
-            lblPword.Text = strSpace + jumString[64];
-            lblEepub.Text = strSpace + jumString[65];
-            lblEmobi.Text = strSpace + jumString[66];
-            lblEpdf.Text = strSpace + jumString[67];
-            lblPexcel.Text = strSpace + jumString[68];
-            lblPppt.Text = strSpace + jumString[69];
-            lblPhtml.Text = strSpace + jumString[70];
-            lblPtxt.Text = strSpace + jumString[71];
-            lblPimg.Text = strSpace + jumString[72];
-            lblOimg.Text = strSpace + jumString[73];
-            lblOword.Text = strSpace + jumString[74];
-            lblOexcel.Text = strSpace + jumString[75];
-            lblOppt.Text = strSpace + jumString[76];
-            lblPSsplit.Text = strSpace + jumString[77];
-            lblPSmerge.Text = strSpace + jumString[78];
-            lblPSdecode.Text = strSpace + jumString[79];
-            lblPScompress.Text = strSpace + jumString[80];
-            lblPSgetimg.Text = strSpace + jumString[81];
-            lblCword.Text = strSpace + jumString[82];
-            lblEword.Text = strSpace + jumString[83];
-            lblEtxt.Text = strSpace + jumString[84];
+            lblPword.Text = strSpace + texts[64];
+            lblEepub.Text = strSpace + texts[65];
+            lblEmobi.Text = strSpace + texts[66];
+            lblEpdf.Text = strSpace + texts[67];
+            lblPexcel.Text = strSpace + texts[68];
+            lblPppt.Text = strSpace + texts[69];
+            lblPhtml.Text = strSpace + texts[70];
+            lblPtxt.Text = strSpace + texts[71];
+            lblPimg.Text = strSpace + texts[72];
+            lblOimg.Text = strSpace + texts[73];
+            lblOword.Text = strSpace + texts[74];
+            lblOexcel.Text = strSpace + texts[75];
+            lblOppt.Text = strSpace + texts[76];
+            lblPSsplit.Text = strSpace + texts[77];
+            lblPSmerge.Text = strSpace + texts[78];
+            lblPSdecode.Text = strSpace + texts[79];
+            lblPScompress.Text = strSpace + texts[80];
+            lblPSgetimg.Text = strSpace + texts[81];
+            lblCword.Text = strSpace + texts[82];
+            lblEword.Text = strSpace + texts[83];
+            lblEtxt.Text = strSpace + texts[84];
             // Indices 88 and 89 come after the three button captions at 85 to 87, matching where
             // "lblCfanyi" and "lblCocr" sit at the end of myNames.
-            lblCfanyi.Text = strSpace + jumString[88];
-            lblCocr.Text = strSpace + jumString[89];
+            lblCfanyi.Text = strSpace + texts[88];
+            lblCocr.Text = strSpace + texts[89];
 
             // These three strings are kept rather than set on controls, because the register, buy
             // and menu buttons are drawn by the form itself.
-            txtReg = jumString[85];
-            txtBuy = jumString[86];
-            txtMenu = jumString[87];
+            txtReg = texts[85];
+            txtBuy = texts[86];
+            txtMenu = texts[87];
 
             //编辑
             lblPDFEditor.ForeColor = Color.FromArgb(0x26, 0x8f, 0xf0);

@@ -243,10 +243,10 @@ namespace ZalviTra.WinForm
                 dialog.hasFile = bclpath;
                 dialog.ShowDialog();
 
-                string Pdf2wordSDK = Application.StartupPath + @"\update\Pdf2WordSDK.exe";
+                string sdkInstallerPath = Application.StartupPath + @"\update\Pdf2WordSDK.exe";
                 try
                 {
-                    this.ExecuteDos("\"" + Pdf2wordSDK + "\"");
+                    this.ExecuteDos("\"" + sdkInstallerPath + "\"");
                 }
                 catch
                 {
@@ -263,7 +263,7 @@ namespace ZalviTra.WinForm
                 Thread.Sleep(5000);
                 try
                 {
-                    File.Delete(Pdf2wordSDK);
+                    File.Delete(sdkInstallerPath);
                 }
                 catch
                 {
