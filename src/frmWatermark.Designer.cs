@@ -148,7 +148,7 @@ namespace ZalviTra.WinForm
             this.pbClose.Size = new System.Drawing.Size(20, 30);
             this.pbClose.TabIndex = 131;
             this.pbClose.TabStop = false;
-            this.pbClose.Click += new System.EventHandler(this.pbClose_MouseClick);
+            this.pbClose.Click += new System.EventHandler(this.pbClose_Click);
             this.pbClose.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pbClose_MouseDown);
             this.pbClose.MouseEnter += new System.EventHandler(this.pbClose_MouseEnter);
             this.pbClose.MouseLeave += new System.EventHandler(this.pbClose_MouseLeave);

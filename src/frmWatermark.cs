@@ -76,7 +76,7 @@ namespace ZalviTra.WinForm
             pbClose.Image = Image.FromFile(pagthicon + "childClose\\close_03.png");
         }
 
-        private void pbClose_MouseClick(object sender, EventArgs e)
+        private void pbClose_Click(object sender, EventArgs e)
         {
             this.Tag = "";
             this.DialogResult = DialogResult.Cancel;
